@@ -1,4 +1,3 @@
-using OsirisSL;
 using MathNet.Numerics.LinearAlgebra.Double;
 using MathNet.Numerics.Optimization;
 using MathNet.Numerics.Optimization.ObjectiveFunctions;
@@ -6,7 +5,6 @@ using System;
 using System.Collections.Concurrent;
 using System.Windows.Forms;
 using System.Globalization;
-using OCAData;
 using System.Numerics;
 
 namespace GUI
