@@ -209,7 +209,7 @@ namespace GUI
             
             dataGridView1.DataSource = list_para;
             dataGridView1.Columns[0].DefaultCellStyle.Format = "N0";
-            dataGridView1.Columns[0].Width = 1;
+            dataGridView1.Columns[0].Width = dataGridView1.Columns[0].MinimumWidth;
             ScanDaten.ChkSearch = true;            
             nv = 0;
             sm = ScanDaten.Dmeas.Length;
