@@ -1,0 +1,110 @@
+using System.IO;
+using System.Numerics;
+using System.Reflection;
+using System.Windows.Forms;
+using GUI;
+using Xunit;
+
+namespace OCD.Tests
+{
+    public class ModelTests
+    {
+        internal static void Type(Control form, string name, string text)
+        {
+            form.Controls.Find(name, true)[0].Text = text;
+        }
+
+        // a click on the named button, as Button.OnClick gives it
+        internal static void Press(Control form, string name)
+        {
+            typeof(Button).GetMethod("OnClick", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(form.Controls.Find(name, true)[0], new object[] { System.EventArgs.Empty });
+        }
+
+        [Fact]
+        public void SavedStackFileLoadsBackIntoTheModel()
+        {
+            string stack = Path.GetTempFileName(), substrate = Path.GetTempFileName();
+            using (MainWindow window = new MainWindow())
+            {
+                window.Show();
+                GratingProfileForm model = window.Model;
+                Type(model, "textBoxPeriode", "330");
+                Type(model, "textBoxCD", "150");
+                Type(model, "textBoxCD2", "140");
+                Type(model, "textBoxH2", "25");
+                Type(model, "textBoxH3", "250");
+                Type(model, "textBoxH3R", "35");
+                Type(model, "textBoxH4", "20");
+                Type(model, "textBoxAng", "80");
+                ((CheckBox)model.Controls.Find("checkBoxMatSel3", true)[0]).Checked = false;
+                Type(model, "textBox_n3", "3.5");
+                Type(model, "textBox_k3", "0.1");
+                using (new UserAnswers(substrate, stack))
+                {
+                    Press(model, "buttonMaterialSub");
+                    Press(model, "buttonSaveStack");
+                }
+                Assert.Equal("'" + substrate + "'", File.ReadAllLines(stack)[7]);
+
+                Type(model, "textBoxPeriode", "300");
+                Type(model, "textBoxCD", "100");
+                Type(model, "textBoxCD2", "100");
+                Type(model, "textBoxH2", "10");
+                Type(model, "textBoxH3", "100");
+                Type(model, "textBoxH3R", "10");
+                Type(model, "textBoxH4", "10");
+                Type(model, "textBoxAng", "70");
+                Type(model, "textBox_n3", "1.0");
+                ScanDaten.FmatSub[0] = "";
+                using (new UserAnswers(stack))
+                    Press(model, "buttonLoad_Stack");
+
+                Assert.Equal(0.330, ScanDaten.Peri, 9);
+                Assert.Equal(0.150, ScanDaten.Cd, 9);
+                Assert.Equal(0.140, ScanDaten.Cd2, 9);
+                Assert.Equal(0.025, ScanDaten.H2, 9);
+                Assert.Equal(0.250, ScanDaten.H3, 9);
+                Assert.Equal(0.035, ScanDaten.H3R, 9);
+                Assert.Equal(0.020, ScanDaten.H4, 9);
+                Assert.Equal(80, ScanDaten.Ang, 9);
+                Assert.Equal(new Complex(3.5, 0.1), ScanDaten.Nk3);
+                Assert.Equal(substrate, ScanDaten.FmatSub[0]);
+            }
+        }
+
+        [Fact]
+        public void StackWithFiveLayersIsRefused()
+        {
+            string stack = Path.GetTempFileName();
+            using (MainWindow window = new MainWindow())
+            {
+                window.Show();
+                Type(window.Model, "textBoxH1", "10");
+                Type(window.Model, "textBoxCD", "120");
+                using (new UserAnswers(stack))
+                    Press(window.Model, "buttonSaveStack");
+                Assert.Equal("5", File.ReadAllLines(stack)[2]);
+                Type(window.Model, "textBoxCD", "100");
+                using (UserAnswers user = new UserAnswers(stack))
+                {
+                    Press(window.Model, "buttonLoad_Stack");
+                    Assert.Equal(new[] { "Number of layers must be between 2 and 4" }, user.Messages);
+                }
+                Assert.Equal(0.100, ScanDaten.Cd, 9);
+            }
+        }
+
+        [Fact]
+        public void SolverInputFollowsTheAngleAndTruncationBoxes()
+        {
+            using (MainWindow window = new MainWindow())
+            {
+                Type(window.Model, "textBoxAOI", "65.5");
+                Type(window.Model, "textBoxPHI", "12");
+                Type(window.Model, "textBoxOrder", "7");
+                string input = Path.Combine(Path.GetDirectoryName(typeof(ScanDaten).Assembly.Location), "input.txt");
+                Assert.Equal(new[] { "65.5", "12", "7", "20", "10", "10" }, File.ReadAllLines(input));
+            }
+        }
+    }
+}
