@@ -1,0 +1,143 @@
+using System;
+using System.IO;
+using System.Linq;
+using System.Numerics;
+using System.Windows.Forms;
+using GUI;
+using Xunit;
+using static OCD.Tests.ModelTests;
+
+namespace OCD.Tests
+{
+    public class SearchTests
+    {
+        static readonly string dir = Path.GetDirectoryName(typeof(ScanDaten).Assembly.Location);
+
+        // The model with n, k materials and a coarse solver setting; a measurement simulated at slope angle 45 and H3R 40 nm;
+        // slope angle and H3R float from start values off the true ones.
+        static MainWindow Prepared(string angle, string h3r)
+        {
+            MainWindow window = new MainWindow();
+            window.Show();
+            GratingProfileForm model = window.Model;
+            foreach (string box in new[] { "checkBoxMatSel2", "checkBoxMatSel3", "checkBoxMatSel4", "checkBoxMatSub", "checkBoxH2", "checkBoxCD2" })
+                ((CheckBox)model.Controls.Find(box, true)[0]).Checked = false;
+            Type(model, "textBox_n2", "2.0");
+            Type(model, "textBox_n3", "3.9");
+            Type(model, "textBox_k3", "0.05");
+            Type(model, "textBox_n4", "1.46");
+            Type(model, "textBox_k4", "0");
+            Type(model, "textBox_ns", "3.88");
+            Type(model, "textBox_ks", "0.02");
+            Type(model, "textBoxOrder", "2");
+            Type(model, "textBox_slc_slant", "3");
+            Type(model, "textBox_slc_cr", "2");
+            Type(model, "textBox_slc_tcr", "2");
+            Type(model, "textBoxH3RMin", "30");
+            Type(model, "textBoxH3RMax", "60");
+
+            string meas = Path.GetTempFileName();
+            File.WriteAllText(meas, "350 0 0\n420 0 0\n500 0 0\n580 0 0\n650 0 0\n");
+            Program.LoadMeasurement(meas);
+            Assert.True(GetFkt.RunSimulation(false, true));
+            File.WriteAllLines(meas, ScanDaten.Wvl.Select((w, i) => 1000 * w + " " + ScanDaten.D_check[i].Real.ToString("R") + " " + ScanDaten.D_check[i].Imaginary.ToString("R")));
+            Program.LoadMeasurement(meas);
+
+            Type(model, "textBoxAng", angle);
+            Type(model, "textBoxH3R", h3r);
+            window.Tabs.SelectedIndex = 1;
+            return window;
+        }
+
+        static double Chisq(Complex[] sim)
+        {
+            return Math.Sqrt(sim.Select((s, i) => Math.Pow(s.Real - ScanDaten.Dmeas[i].Real, 2) + Math.Pow(s.Imaginary - ScanDaten.Dmeas[i].Imaginary, 2)).Sum());
+        }
+
+        static double StartChisq()
+        {
+            Assert.True(GetFkt.RunSimulation(false, true));
+            return Chisq(ScanDaten.D_check);
+        }
+
+        [Fact]
+        public void CheckSimulatesEveryWavelength()
+        {
+            using (MainWindow window = Prepared("47.5", "48"))
+            {
+                ScanDaten.D_check = null;
+                Press(window.Search, "btCheck");
+                Assert.Equal(5, ScanDaten.D_check.Length);
+                Assert.True(Chisq(ScanDaten.D_check) > 0.01);
+            }
+        }
+
+        [Fact]
+        public void ParallelRunGivesTheSequentialResult()
+        {
+            using (MainWindow window = Prepared("47.5", "48"))
+            {
+                CheckBox parallel = (CheckBox)window.Search.Controls.Find("CheckBoxParallel", true)[0];
+                parallel.Checked = false;
+                Press(window.Search, "btCheck");
+                Complex[] sequential = ScanDaten.D_check;
+                parallel.Checked = true;
+                Press(window.Search, "btCheck");
+                Assert.Equal(sequential, ScanDaten.D_check);
+            }
+        }
+
+        [Fact]
+        public void LevenbergMarquardtSearchFitsTheFloatedValues()
+        {
+            using (MainWindow window = Prepared("47.5", "48"))
+            {
+                double start = StartChisq();
+                window.Search.Controls.Find("comboBox_Method", true)[0].Text = "Levenberg-Marquardt";
+                Type(window.Search, "tB_Itera_LM", "4");
+                Press(window.Search, "btSearch");
+                Assert.Equal(4, ((DataGridView)window.Search.Controls.Find("dataGridView1", true)[0]).Rows.Count);
+                Assert.True(Chisq(ScanDaten.D_searched) < start / 2);
+                Assert.True(Math.Abs(ScanDaten.Ang - 45) < 1.0);
+                Assert.True(Math.Abs(ScanDaten.H3R - 0.040) < 0.004);
+            }
+        }
+
+        [Fact]
+        public void ParticleSwarmSearchFitsTheFloatedValues()
+        {
+            using (MainWindow window = Prepared("49.5", "58"))
+            {
+                double start = StartChisq();
+                window.Search.Controls.Find("comboBox_Method", true)[0].Text = "Particle Swarm";
+                Type(window.Search, "tB_Par", "8");
+                Type(window.Search, "tB_Itera_PS", "2");
+                Press(window.Search, "btSearch");
+                Assert.Equal(3, ((DataGridView)window.Search.Controls.Find("dataGridView1", true)[0]).Rows.Count);
+                Assert.True(Chisq(ScanDaten.D_searched) < start);
+                Assert.True(Math.Abs(ScanDaten.Ang - 45) < 4.5);
+                Assert.True(Math.Abs(ScanDaten.H3R - 0.040) < 0.018);
+            }
+        }
+
+        [Fact]
+        public void MissingSolverLeavesTheSimulationAlone()
+        {
+            string solver = Path.Combine(dir, "unigit_1damat.exe");
+            using (MainWindow window = Prepared("47.5", "48"))
+            {
+                Complex[] before = ScanDaten.D_check;
+                File.Move(solver, solver + ".away");
+                try
+                {
+                    Assert.False(GetFkt.RunSimulation(false, true));
+                    Assert.Same(before, ScanDaten.D_check);
+                }
+                finally
+                {
+                    File.Move(solver + ".away", solver);
+                }
+            }
+        }
+    }
+}
