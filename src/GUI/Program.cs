@@ -83,7 +83,7 @@ namespace GUI
             }
             else
             {
-                Model.UpdateText();
+                if (ScanDaten.ChkSearch) Model.UpdateText();   // fitted values exist only after a search
                 Model.UpdateTextBoxes();
             }
         }

@@ -1747,7 +1747,7 @@ namespace GUI
             {
                 System.IO.StreamWriter file = new System.IO.StreamWriter(saveFileDialog1.FileName);
                 String line;
-                int nn = ScanDaten.D_searched.Length;                
+                int nn = ScanDaten.D_check.Length;                
                 line = "Wavelength/nm\tCos Delta Meas\tCos Delta Simu\tTan Psi Meas\tTan Psi Simu";
                 file.WriteLine(line);
                 if (ScanDaten.OpMode == true)
