@@ -14,6 +14,21 @@ namespace OCD.Tests
             form.Controls.Find(name, true)[0].Text = text;
         }
 
+        // a file in a folder of its own: Mono's file dialog can hang when it closes over a folder still being listed
+        internal static string NewFile(string name)
+        {
+            string folder = Path.Combine(Path.GetTempPath(), "ocd-test-" + System.Guid.NewGuid().ToString("N"));
+            Directory.CreateDirectory(folder);
+            File.WriteAllText(Path.Combine(folder, name), "");
+            return Path.Combine(folder, name);
+        }
+
+        // the file that the named file dialog of the model proposes next
+        static void Propose(GratingProfileForm model, string dialog, string path)
+        {
+            ((FileDialog)typeof(GratingProfileForm).GetField(dialog, BindingFlags.NonPublic | BindingFlags.Instance).GetValue(model)).FileName = path;
+        }
+
         // a click on the named button, as Button.OnClick gives it
         internal static void Press(Control form, string name)
         {
@@ -23,7 +38,7 @@ namespace OCD.Tests
         [Fact]
         public void SavedStackFileLoadsBackIntoTheModel()
         {
-            string stack = Path.GetTempFileName(), substrate = Path.GetTempFileName();
+            string stack = NewFile("stack.ust"), substrate = NewFile("substrate.nk");
             using (MainWindow window = new MainWindow())
             {
                 window.Show();
@@ -39,7 +54,9 @@ namespace OCD.Tests
                 ((CheckBox)model.Controls.Find("checkBoxMatSel3", true)[0]).Checked = false;
                 Type(model, "textBox_n3", "3.5");
                 Type(model, "textBox_k3", "0.1");
-                using (new UserAnswers(substrate, stack))
+                Propose(model, "openFileDialog1", substrate);
+                Type(model, "labelStack", stack);
+                using (new UserAnswers())
                 {
                     Press(model, "buttonMaterialSub");
                     Press(model, "buttonSaveStack");
@@ -56,7 +73,8 @@ namespace OCD.Tests
                 Type(model, "textBoxAng", "70");
                 Type(model, "textBox_n3", "1.0");
                 ScanDaten.FmatSub[0] = "";
-                using (new UserAnswers(stack))
+                Propose(model, "openFileDialog1", stack);
+                using (new UserAnswers())
                     Press(model, "buttonLoad_Stack");
 
                 Assert.Equal(0.330, ScanDaten.Peri, 9);
@@ -75,17 +93,19 @@ namespace OCD.Tests
         [Fact]
         public void StackWithFiveLayersIsRefused()
         {
-            string stack = Path.GetTempFileName();
+            string stack = NewFile("stack.ust");
             using (MainWindow window = new MainWindow())
             {
                 window.Show();
                 Type(window.Model, "textBoxH1", "10");
                 Type(window.Model, "textBoxCD", "120");
-                using (new UserAnswers(stack))
+                Type(window.Model, "labelStack", stack);
+                using (new UserAnswers())
                     Press(window.Model, "buttonSaveStack");
                 Assert.Equal("5", File.ReadAllLines(stack)[2]);
                 Type(window.Model, "textBoxCD", "100");
-                using (UserAnswers user = new UserAnswers(stack))
+                Propose(window.Model, "openFileDialog1", stack);
+                using (UserAnswers user = new UserAnswers())
                 {
                     Press(window.Model, "buttonLoad_Stack");
                     Assert.Equal(new[] { "Number of layers must be between 2 and 4" }, user.Messages);

@@ -6,44 +6,47 @@ using System.Windows.Forms;
 
 namespace OCD.Tests
 {
-    // Answers the modal dialogs the program opens, as a user would: a file name for a file dialog,
-    // OK (or Yes) for a message box, whose text it keeps.
+    // Confirms the modal dialogs the program opens, as a user would: Open or Save on a file dialog
+    // (with the file name it proposes), OK or Yes on a message box, whose text it keeps.
     sealed class UserAnswers : IDisposable
     {
         readonly Timer timer = new Timer { Interval = 100 };
-        readonly Queue<string> files;
-        readonly HashSet<Form> shown = new HashSet<Form>();
+        readonly Dictionary<Form, int> ticks = new Dictionary<Form, int>();
         public readonly List<string> Messages = new List<string>();
 
-        public UserAnswers(params string[] fileNames)
+        public UserAnswers()
         {
-            files = new Queue<string>(fileNames);
             timer.Tick += Answer;
             timer.Start();
         }
 
+        // a dialog is answered from its fifth tick on screen on, until it closes
         void Answer(object sender, EventArgs e)
         {
             foreach (Form form in Application.OpenForms.Cast<Form>().ToList())
             {
-                if (shown.Add(form))
-                    continue;      // answer a dialog once it has been on screen for a tick
+                if (!form.Visible)
+                {
+                    ticks.Remove(form);
+                    continue;
+                }
+                int seen = ticks[form] = (ticks.ContainsKey(form) ? ticks[form] : 0) + 1;
+                if (seen < 5)
+                    continue;
                 if (form.GetType().Name == "MessageBoxForm")
                 {
-                    Messages.Add((string)form.GetType().GetField("msgbox_text", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(form));
+                    if (seen == 5) Messages.Add((string)form.GetType().GetField("msgbox_text", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(form));
                     Press(form, "OK", "Yes");
                 }
-                else if (form.GetType().Name == "DialogForm" && files.Count > 0)
-                {
-                    form.Controls.OfType<ComboBox>().Last(c => c.GetType() == typeof(ComboBox)).Text = files.Dequeue();
+                else if (form.GetType().Name == "DialogForm")
                     Press(form, "Open", "Save");
-                }
             }
         }
 
+        // posted, so that a dialog the click opens is answered by the next ticks
         static void Press(Form form, params string[] texts)
         {
-            form.Controls.OfType<Button>().First(b => texts.Contains(b.Text)).PerformClick();
+            form.BeginInvoke(new Action(form.Controls.OfType<Button>().First(b => texts.Contains(b.Text)).PerformClick));
         }
 
         public void Dispose()
