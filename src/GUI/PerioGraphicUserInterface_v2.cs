@@ -673,6 +673,8 @@ namespace GUI
                 this.textBoxAng2.Visible = true;
                 this.checkBoxAng2.Visible = true;
                 ScanDaten.SlantPar = false;
+                ScanDaten.SymTrap = false;
+                ScanDaten.Ang2 = Double.Parse(textBoxAng2.Text, CultureInfo.InvariantCulture);
                 this.checkBoxCouplingAng.Visible = true;
                 this.labelAngle.Text = "Slope Angle Left:";
 

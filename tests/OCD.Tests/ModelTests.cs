@@ -114,6 +114,32 @@ namespace OCD.Tests
             }
         }
 
+        static string SavedRightAngle(GratingProfileForm model, string stack)
+        {
+            using (new UserAnswers())
+                Press(model, "buttonSaveStack");
+            return File.ReadAllLines(stack)[25].Split(' ')[2];
+        }
+
+        [Fact]
+        public void NonParallelAfterSymTrapTakesTheRightAngleItsBoxShows()
+        {
+            string stack = NewFile("stack.ust");
+            using (MainWindow window = new MainWindow())
+            {
+                window.Show();
+                GratingProfileForm model = window.Model;
+                Type(model, "textBoxAng", "80");
+                Type(model, "labelStack", stack);
+                ((RadioButton)model.Controls.Find("rB_symTrap", true)[0]).Checked = true;
+                Assert.Equal("100.000000", SavedRightAngle(model, stack));
+                ((RadioButton)model.Controls.Find("rB_nonpar", true)[0]).Checked = true;
+                Assert.Equal("30.000000", SavedRightAngle(model, stack));
+                Type(model, "textBoxAng2", "95");
+                Assert.Equal("95.000000", SavedRightAngle(model, stack));
+            }
+        }
+
         [Fact]
         public void SolverInputFollowsTheAngleAndTruncationBoxes()
         {
