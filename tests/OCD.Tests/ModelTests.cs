@@ -91,6 +91,43 @@ namespace OCD.Tests
         }
 
         [Fact]
+        public void SavedSetupLoadsBackIntoAFreshWindow()
+        {
+            string setup = NewFile("setup.dat"), again = NewFile("again.dat"), substrate = NewFile("substrate.nk");
+            using (MainWindow window = new MainWindow())
+            {
+                window.Show();
+                GratingProfileForm model = window.Model;
+                Type(model, "textBoxAOI", "65");
+                Type(model, "textBoxPeriode", "330");
+                Type(model, "textBoxCD", "140");
+                Type(model, "textBoxH3R", "35");
+                Type(model, "textBoxH3RMin", "25");
+                Type(model, "textBoxAng", "84");
+                Type(model, "textBoxRounding", "15");
+                ((CheckBox)model.Controls.Find("checkBoxMatSel3", true)[0]).Checked = false;
+                Type(model, "textBox_n3", "3.5");
+                Type(model, "textBox_k3", "0.1");
+                using (new UserAnswers(substrate))
+                    Press(model, "buttonMaterialSub");
+                using (new UserAnswers(setup))
+                    Press(model, "button_Save_Data");
+            }
+            using (MainWindow window = new MainWindow())
+            {
+                window.Show();
+                using (new UserAnswers(setup))
+                    Press(window.Model, "buttonLoad_Setup");
+                Assert.Equal(0.140, ScanDaten.Cd, 9);
+                Assert.Equal(new Complex(3.5, 0.1), ScanDaten.Nk3);
+                Assert.Equal(substrate, ScanDaten.FmatSub[0]);
+                using (new UserAnswers(again))
+                    Press(window.Model, "button_Save_Data");
+            }
+            Assert.Equal(File.ReadAllText(setup), File.ReadAllText(again));
+        }
+
+        [Fact]
         public void StackWithFiveLayersIsRefused()
         {
             string stack = NewFile("stack.ust");

@@ -7,15 +7,17 @@ using System.Windows.Forms;
 namespace OCD.Tests
 {
     // Confirms the modal dialogs the program opens, as a user would: Open or Save on a file dialog
-    // (with the file name it proposes), OK or Yes on a message box, whose text it keeps.
+    // (with the file name it proposes, or the one typed), OK or Yes on a message box, whose text it keeps.
     sealed class UserAnswers : IDisposable
     {
         readonly Timer timer = new Timer { Interval = 100 };
         readonly Dictionary<Form, int> ticks = new Dictionary<Form, int>();
         public readonly List<string> Messages = new List<string>();
+        readonly string typed;
 
-        public UserAnswers()
+        public UserAnswers(string typed = null)
         {
+            this.typed = typed;
             timer.Tick += Answer;
             timer.Start();
         }
@@ -39,8 +41,17 @@ namespace OCD.Tests
                     Press(form, "OK", "Yes");
                 }
                 else if (form.GetType().Name == "DialogForm")
+                {
+                    if (typed != null) FileNameBox(form).Text = typed;
                     Press(form, "Open", "Save");
+                }
             }
+        }
+
+        static Control FileNameBox(Form form)
+        {
+            object dialog = form.GetType().GetField("owner", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(form);
+            return (Control)typeof(FileDialog).GetField("fileNameComboBox", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(dialog);
         }
 
         // posted, so that a dialog the click opens is answered by the next ticks
