@@ -2,6 +2,7 @@ using System;
 using System.IO;
 using System.Linq;
 using System.Numerics;
+using System.Reflection;
 using System.Windows.Forms;
 using GUI;
 using Xunit;
@@ -88,6 +89,70 @@ namespace OCD.Tests
         }
 
         [Fact]
+        public void InitTestRunsTheSolverForTheFirstWavelengthAndEnablesTheSearch()
+        {
+            using (MainWindow window = Prepared("47.5", "48"))
+            {
+                string output = File.ReadAllLines(Path.Combine(dir, "unigit.ctr"))[2].Trim('\'').Replace('\\', '/');
+                File.Delete(output);
+                Press(window.Search, "btTest");
+                string[] result = File.ReadAllText(output).Split(new[] { ' ', '\t', '\n', '\r' }, StringSplitOptions.RemoveEmptyEntries);
+                Assert.True(GetFkt.RunSimulation(false, false));
+                Assert.Equal(ScanDaten.Wvl[0], double.Parse(result[0]), 9);
+                Assert.Equal(ScanDaten.D_check[0].Real, double.Parse(result[1]), 6);
+                Assert.Equal(ScanDaten.D_check[0].Imaginary, double.Parse(result[2]), 6);
+                Assert.True(window.Search.Controls.Find("btCheck", true)[0].Enabled);
+                Assert.True(window.Search.Controls.Find("btSearch", true)[0].Enabled);
+            }
+        }
+
+        [Fact]
+        public void CheckedSpectraSaveAsTableAndPicture()
+        {
+            string table = NewFile("table.dat"), picture = NewFile("picture.jpg");
+            using (MainWindow window = Prepared("47.5", "48"))
+            {
+                Press(window.Search, "btCheck");
+                using (new UserAnswers(table))
+                    Press(window.Search, "button_search_druck");
+                using (new UserAnswers(picture))
+                    Press(window.Search, "button_save_bild");
+                string[] lines = File.ReadAllLines(table);
+                Assert.Equal(6, lines.Length);
+                Assert.StartsWith("Wavelength/nm", lines[0]);
+                Assert.Equal((1000 * ScanDaten.Wvl[4]).ToString("F3") + "\t\t" + ScanDaten.Dmeas[4].Real.ToString("F6") + "\t" + ScanDaten.D_check[4].Real.ToString("F6")
+                    + "\t" + ScanDaten.Dmeas[4].Imaginary.ToString("F6") + "\t" + ScanDaten.D_check[4].Imaginary.ToString("F6"), lines[5]);
+                Assert.Equal(new byte[] { 0xFF, 0xD8 }, File.ReadAllBytes(picture).Take(2));
+            }
+        }
+
+        [Fact]
+        public void EscapeDuringASearchAsksAndYesStopsIt()
+        {
+            using (MainWindow window = Prepared("47.5", "48"))
+            {
+                window.Search.Controls.Find("comboBox_Method", true)[0].Text = "Levenberg-Marquardt";
+                Type(window.Search, "tB_Itera_LM", "10");
+                Control focused = window.Search.Controls.Find("btSearch", true)[0];
+                Timer escape = new Timer { Interval = 100 };
+                escape.Tick += (sender, e) =>
+                {
+                    escape.Stop();
+                    typeof(Control).GetMethod("WndProc", BindingFlags.NonPublic | BindingFlags.Instance)
+                        .Invoke(focused, new object[] { Message.Create(focused.Handle, 0x100, (IntPtr)Keys.Escape, IntPtr.Zero) });
+                };
+                escape.Start();
+                using (UserAnswers user = new UserAnswers())
+                {
+                    Press(window.Search, "btSearch");
+                    Assert.Equal(new[] { "Escape Key Pressed- Do you really want to stop" }, user.Messages);
+                }
+                Assert.True(((DataGridView)window.Search.Controls.Find("dataGridView1", true)[0]).Rows.Count < 10);
+                Assert.False(ScanDaten.Escape);
+            }
+        }
+
+        [Fact]
         public void LevenbergMarquardtSearchFitsTheFloatedValues()
         {
             using (MainWindow window = Prepared("47.5", "48"))
@@ -100,6 +165,9 @@ namespace OCD.Tests
                 Assert.True(Chisq(ScanDaten.D_searched) < start / 2);
                 Assert.True(Math.Abs(ScanDaten.Ang - 45) < 1.0);
                 Assert.True(Math.Abs(ScanDaten.H3R - 0.040) < 0.004);
+                string fitted = ScanDaten.Ang.ToString("F2");
+                window.Tabs.SelectedIndex = 0;
+                Assert.Equal(fitted, window.Model.Controls.Find("textBoxAng", true)[0].Text);
             }
         }
 
