@@ -108,7 +108,8 @@ namespace OCD.Tests
                 ((CheckBox)model.Controls.Find("checkBoxMatSel3", true)[0]).Checked = false;
                 Type(model, "textBox_n3", "3.5");
                 Type(model, "textBox_k3", "0.1");
-                using (new UserAnswers(substrate))
+                Propose(model, "openFileDialog1", substrate);
+                using (new UserAnswers())
                     Press(model, "buttonMaterialSub");
                 using (new UserAnswers(setup))
                     Press(model, "button_Save_Data");
@@ -116,7 +117,8 @@ namespace OCD.Tests
             using (MainWindow window = new MainWindow())
             {
                 window.Show();
-                using (new UserAnswers(setup))
+                Propose(window.Model, "openFileDialog1", setup);
+                using (new UserAnswers())
                     Press(window.Model, "buttonLoad_Setup");
                 Assert.Equal(0.140, ScanDaten.Cd, 9);
                 Assert.Equal(new Complex(3.5, 0.1), ScanDaten.Nk3);
