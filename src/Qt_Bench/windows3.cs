@@ -244,7 +244,7 @@ namespace GUI
             else if(ScanDaten.SymTrap)
                 ang0 = 180-ScanDaten.Ang;
             else
-                ang0 = ScanDaten.Ang2;
+                ang0 = (ScanDaten.CoupleAng ? ScanDaten.Ang : 0) + ScanDaten.Ang2;
             para_log save_para = new para_log(0.0, ScanDaten.Cd, cd0, ScanDaten.Ang, ang0, ScanDaten.H1, ScanDaten.H2, ScanDaten.TopRound, ScanDaten.H3, ScanDaten.Round, ScanDaten.H3R, ScanDaten.H4, ScanDaten.H4E, ScanDaten.Peri, 0.0);
 
             GetFkt.RunSimulation(checkBoxDos.Checked, CheckBoxParallel.Checked);
@@ -306,7 +306,7 @@ namespace GUI
                 Label_iter_LM.Text = "0";
                 Label_iter_PS.Text = "0";
                 label_part.Text = "0";
-                runPS(csignal, best_signal);
+                runPS(csignal, ref best_signal);
                 set_best(true);
                 button_search_druck.Enabled = true;
             }
@@ -328,7 +328,7 @@ namespace GUI
                 Label_iter_PS.Text = "0";
                 label_part.Text = "0";                
                 Label_iter_LM.Text = "0";
-                runPS(csignal, best_signal);
+                runPS(csignal, ref best_signal);
                 set_best(true);
                 dateiname = "slant.ust";
                 if (!GetFkt.Save_Stack_File(dateiname)) System.Environment.Exit(1);
@@ -414,7 +414,7 @@ namespace GUI
                 else if (ScanDaten.SymTrap)
                     ang0 = 180- ScanDaten.Ang;
                 else
-                    ang0 = ScanDaten.Ang2;
+                    ang0 = (ScanDaten.CoupleAng ? ScanDaten.Ang : 0) + ScanDaten.Ang2;
                 para_log new_log = new para_log((ii + 1), ScanDaten.Cd, cd0, ScanDaten.Ang, ang0, ScanDaten.H1, ScanDaten.H2, ScanDaten.TopRound, ScanDaten.H3, ScanDaten.Round, ScanDaten.H3R, ScanDaten.H4, ScanDaten.H4E, ScanDaten.Peri, chisq_lm);
                 list_para.Add(new_log);                
                 if (chisq_lm < chisq_best)
@@ -463,7 +463,7 @@ namespace GUI
             ScanDaten.D_searched = best_signal;
         }
 
-        private void runPS(System.Numerics.Complex[] csignal0, System.Numerics.Complex[] best_signal)
+        private void runPS(System.Numerics.Complex[] csignal0, ref System.Numerics.Complex[] best_signal)
         {
             txt_chi2_particle.Visible = true;
             Label_chi2p.Visible = true;
@@ -491,7 +491,7 @@ namespace GUI
             else if (ScanDaten.SymTrap)
                 ang0 = 180 - ScanDaten.Ang;
             else
-                ang0 = ScanDaten.Ang2;            
+                ang0 = (ScanDaten.CoupleAng ? ScanDaten.Ang : 0) + ScanDaten.Ang2;            
             para_log save_para = new para_log(0.0, ScanDaten.Cd, cd0, ScanDaten.Ang, ang0, ScanDaten.H1, ScanDaten.H2, ScanDaten.TopRound, ScanDaten.H3, ScanDaten.Round, ScanDaten.H3R, ScanDaten.H4, ScanDaten.H4E, ScanDaten.Peri, chisq_best);
             Random zufall = new Random();
             getBereich(nv, out search_bereich);
@@ -539,7 +539,7 @@ namespace GUI
                     else if (ScanDaten.SymTrap)
                         ang0 = 180 - ScanDaten.Ang;
                     else
-                        ang0 = ScanDaten.Ang2;
+                        ang0 = (ScanDaten.CoupleAng ? ScanDaten.Ang : 0) + ScanDaten.Ang2;
                     save_para = new para_log(0.0, ScanDaten.Cd, cd0, ScanDaten.Ang, ang0, ScanDaten.H1, ScanDaten.H2, ScanDaten.TopRound, ScanDaten.H3, ScanDaten.Round, ScanDaten.H3R, ScanDaten.H4, ScanDaten.H4E, ScanDaten.Peri, chisq_best);
                 }
                 Label_chi2.Text = chisq_best.ToString("F5");
@@ -627,7 +627,7 @@ namespace GUI
                         else if (ScanDaten.SymTrap)
                             ang0 = 180 - ScanDaten.Ang;
                         else
-                            ang0 = ScanDaten.Ang2;
+                            ang0 = (ScanDaten.CoupleAng ? ScanDaten.Ang : 0) + ScanDaten.Ang2;
                         save_para = new para_log((k + 1), ScanDaten.Cd, cd0, ScanDaten.Ang, ang0, ScanDaten.H1, ScanDaten.H2, ScanDaten.TopRound, ScanDaten.H3, ScanDaten.Round, ScanDaten.H3R, ScanDaten.H4, ScanDaten.H4E, ScanDaten.Peri, csignal[ii, 1]);
                     }
                     Label_chi2p.Text = csignal[ii, 1].ToString("F5");
@@ -658,8 +658,7 @@ namespace GUI
             }
             if (ScanDaten.CoupleCD)
             {
-                ScanDaten.Best_b2 += ScanDaten.Cd;                
-                ScanDaten.Best_ang2 += ScanDaten.Ang;
+                ScanDaten.Best_b2 += ((ScanDaten.ChkWidht) && (ScanDaten.Delta_CD > 0)) ? ScanDaten.Best_b : ScanDaten.Cd;
             }
         }        
 
@@ -933,7 +932,7 @@ namespace GUI
             if ((ScanDaten.ChkCD2) && (ScanDaten.Delta_CD2 > 0))
             {
                 if (ScanDaten.CoupleCD)
-                    params_old[ii] = ScanDaten.Cd + ScanDaten.Cd2;
+                    params_old[ii] = (ii > 0 ? params_old[0] : ScanDaten.Cd) + ScanDaten.Cd2;   // CD before this step
                 else
                     params_old[ii] = ScanDaten.Cd2;
                 if ((ScanDaten.Cd2 + pard[ii]) > ScanDaten.Max_CD2) ScanDaten.Cd2 = ScanDaten.Max_CD2;
@@ -954,8 +953,6 @@ namespace GUI
 
                 params_0[ii] = ScanDaten.Ang;
                 ii++;
-                if (ScanDaten.CoupleAng)
-                    ScanDaten.Ang2 = ScanDaten.Ang;
             }
             if ((!ScanDaten.SlantPar) && (ScanDaten.ChkAng2) && (ScanDaten.Delta_Ang2 > 0))
             {
@@ -1067,7 +1064,7 @@ namespace GUI
             }
             if ((ScanDaten.ChkCD2) && (ScanDaten.Delta_CD2 > 0))
             {
-                params_0[ii] = ScanDaten.Cd2;
+                params_0[ii] = (ScanDaten.CoupleCD ? ScanDaten.Cd : 0) + ScanDaten.Cd2;
                 ii++;
             }
             if ((ScanDaten.ChkAng) && (ScanDaten.Delta_Ang > 0))
@@ -1148,8 +1145,6 @@ namespace GUI
                 ScanDaten.Ang = params_old[ii];
                 params_0[ii] = params_old[ii];
                 ii++;
-                if (ScanDaten.CoupleAng)
-                    ScanDaten.Ang2 = ScanDaten.Ang;
             }
             if ((!ScanDaten.SlantPar) && (ScanDaten.ChkAng2) && (ScanDaten.Delta_Ang2 > 0))
             {
@@ -1412,7 +1407,7 @@ namespace GUI
             }
             if ((ScanDaten.ChkCD2) && (ScanDaten.Delta_CD2 > 0))
             {
-                if (ScanDaten.CoupleCD &! mode) ScanDaten.Cd2 = ScanDaten.Best_b2 - ScanDaten.Cd;
+                if (ScanDaten.CoupleCD) ScanDaten.Cd2 = ScanDaten.Best_b2 - ScanDaten.Cd;
                 else ScanDaten.Cd2 = ScanDaten.Best_b2;
             }
             if ((ScanDaten.ChkAng) && (ScanDaten.Delta_Ang > 0))
@@ -1421,8 +1416,7 @@ namespace GUI
             }            
             if ((ScanDaten.ChkAng2) && (ScanDaten.Delta_Ang2 > 0))
             {
-                if (ScanDaten.CoupleCD &! mode) ScanDaten.Ang2 = ScanDaten.Best_ang2 - ScanDaten.Ang;
-                else ScanDaten.Ang2 = ScanDaten.Best_ang2;
+                ScanDaten.Ang2 = ScanDaten.Best_ang2;
                 
             }
             if ((ScanDaten.ChkH1) && (ScanDaten.Delta_H1 > 0))
@@ -1582,7 +1576,7 @@ namespace GUI
             else if (ScanDaten.CoupleCD)
             {
                 double cd0 = double.Parse(CD.Text, System.Globalization.CultureInfo.InvariantCulture);
-                CD2.Text = (cd0 + ScanDaten.Cd2).ToString("F2");
+                CD2.Text = (cd0 + 1000.0 * ScanDaten.Cd2).ToString("F2");
             }
             if ((ScanDaten.ChkAng) && (ScanDaten.Delta_Ang > 0))
             {
@@ -1591,7 +1585,7 @@ namespace GUI
             }
             if ((ScanDaten.ChkAng2) && (ScanDaten.Delta_Ang2 > 0))
             {
-                if (mode && ScanDaten.CoupleAng)
+                if (ScanDaten.CoupleAng)
                 {
                     double cd0 = double.Parse(Ang.Text, System.Globalization.CultureInfo.InvariantCulture);
                     if (ScanDaten.SymTrap) 
@@ -1605,10 +1599,10 @@ namespace GUI
             }
             else
             {
-                if (ScanDaten.SymTrap)
+                if (ScanDaten.SymTrap || (!ScanDaten.SlantPar && ScanDaten.CoupleAng))
                 {
                     double cd0 = double.Parse(Ang.Text, System.Globalization.CultureInfo.InvariantCulture);
-                    Ang2.Text = (180.0-cd0).ToString("F2");
+                    Ang2.Text = (ScanDaten.SymTrap ? 180.0 - cd0 : cd0 + ScanDaten.Ang2).ToString("F2");
                 }
             }
             if ((ScanDaten.ChkH1) && (ScanDaten.Delta_H1 > 0))

@@ -1,4 +1,5 @@
 using System;
+using System.Collections.Generic;
 using System.IO;
 using System.Linq;
 using System.Numerics;
@@ -185,6 +186,70 @@ namespace OCD.Tests
                 Assert.True(Chisq(ScanDaten.D_searched) < start);
                 Assert.True(Math.Abs(ScanDaten.Ang - 45) < 4.5);
                 Assert.True(Math.Abs(ScanDaten.H3R - 0.040) < 0.018);
+            }
+        }
+
+        // Non-Parallel, CD2 coupled to CD ("to CD") and/or the right slope angle to the left one ("to SA"), the measurement's CD2 and right
+        // angle equal to CD and the left angle: after each search a simulation from ScanDaten gives the searched spectra, the labels
+        // show CD2 and the right angle, the Model tab the fitted delta of a coupled value and the fitted value of another.
+        [Fact]
+        public void CoupledSearchesLeaveTheirBestValuesInTheModel()
+        {
+            // the left angle floated under "to SA": each step hands the solver the right angle left + delta; CD2 not floated under "to CD"
+            CoupledSearch("Levenberg-Marquardt", true, true, new[] { "checkBoxAng" }, "textBoxCD2", "-10", "textBoxAng", "47.5");
+            // the right angle's delta floated under "to SA"
+            CoupledSearch("Levenberg-Marquardt", true, false, new[] { "checkBoxAng2" }, "textBoxAng2", "3");
+            // "to CD" with CD and the CD2 delta floated, the right angle floated on its own
+            CoupledSearch("Particle Swarm", false, true, new[] { "checkBoxCD", "checkBoxCD2", "checkBoxAng2" }, "textBoxCD", "158", "textBoxCD2", "-10", "textBoxAng2", "47");
+            // both coupled, the swarm's ranges hold only the measurement's values: the Levenberg-Marquardt part finds no better step
+            CoupledSearch("PS+LM", true, true, new[] { "checkBoxCD2", "checkBoxAng", "checkBoxAng2" }, "textBoxCD2", "-10", "textBoxCD2Min", "0", "textBoxCD2Max", "0",
+                "textBoxAngMin", "45", "textBoxAngMax", "45", "textBoxAng2", "3", "textBoxAng2Min", "0", "textBoxAng2Max", "0");
+        }
+
+        // typed: box names and texts, after the measurement's values and ranges around them
+        static void CoupledSearch(string method, bool coupleAngle, bool coupleCD, string[] floated, params string[] typed)
+        {
+            using (MainWindow window = Prepared("47.5", "40"))
+            {
+                window.Tabs.SelectedIndex = 0;
+                GratingProfileForm model = window.Model;
+                ((RadioButton)model.Controls.Find("rB_nonpar", true)[0]).Checked = true;
+                ((CheckBox)model.Controls.Find("checkBoxCouplingAng", true)[0]).Checked = coupleAngle;
+                ((CheckBox)model.Controls.Find("checkBoxCoupleCD2", true)[0]).Checked = coupleCD;
+                foreach (string box in new[] { "checkBoxAng", "checkBoxH3R" }.Concat(floated))
+                    ((CheckBox)model.Controls.Find(box, true)[0]).Checked = floated.Contains(box);
+                string[] boxes = new[] { "textBoxCD", "162.5", "textBoxCD2", coupleCD ? "0" : "162.5", "textBoxCD2Min", "-20", "textBoxCD2Max", "20",
+                    "textBoxAng", "45", "textBoxAngMin", "40", "textBoxAngMax", "50", "textBoxH3R", "40",
+                    "textBoxAng2", coupleAngle ? "0" : "45", "textBoxAng2Min", coupleAngle ? "-5" : "40", "textBoxAng2Max", coupleAngle ? "5" : "50" }.Concat(typed).ToArray();
+                for (int i = 0; i < boxes.Length; i += 2)
+                    Type(model, boxes[i], boxes[i + 1]);
+                double start = StartChisq();
+                window.Tabs.SelectedIndex = 1;
+                window.Search.Controls.Find("comboBox_Method", true)[0].Text = method;
+                Type(window.Search, "tB_Itera_LM", "4");
+                Type(window.Search, "tB_Par", "4");
+                Type(window.Search, "tB_Itera_PS", "2");
+                Press(window.Search, "btSearch");
+
+                if (method == "Levenberg-Marquardt") Assert.True(Chisq(ScanDaten.D_searched) < start);
+                Complex[] searched = ScanDaten.D_searched;
+                Assert.True(GetFkt.RunSimulation(false, true));
+                for (int i = 0; i < searched.Length; i++)
+                {
+                    Assert.Equal(searched[i].Real, ScanDaten.D_check[i].Real, 6);
+                    Assert.Equal(searched[i].Imaginary, ScanDaten.D_check[i].Imaginary, 6);
+                }
+                double cd = 1000 * ScanDaten.Cd, delta = 1000 * ScanDaten.Cd2, left = ScanDaten.Ang, right = ScanDaten.Ang2;
+                Assert.Equal(coupleCD ? cd + delta : delta, double.Parse(window.Search.Controls.Find("CD2", true)[0].Text), 0.011);
+                Assert.Equal(coupleAngle ? left + right : right, double.Parse(window.Search.Controls.Find("Ang2", true)[0].Text), 0.011);
+                if (coupleAngle && !floated.Contains("checkBoxAng2"))   // the log grid's right angles
+                    foreach (para_log row in (IEnumerable<para_log>)((DataGridView)window.Search.Controls.Find("dataGridView1", true)[0]).DataSource)
+                        Assert.Equal(row.Ang + right, row.Ang2, 6);
+                window.Tabs.SelectedIndex = 0;
+                Assert.Equal(delta, double.Parse(model.Controls.Find("textBoxCD2", true)[0].Text), 0.011);
+                Assert.Equal(right, double.Parse(model.Controls.Find("textBoxAng2", true)[0].Text), 0.011);
+                foreach (string box in floated)   // ScanDaten outlives the window
+                    ((CheckBox)model.Controls.Find(box, true)[0]).Checked = false;
             }
         }
 
