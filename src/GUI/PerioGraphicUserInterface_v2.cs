@@ -658,10 +658,10 @@ namespace GUI
                 this.labelAngle2.Visible = false;
                 this.textBoxAng2.Visible = false;
                 this.checkBoxAng2.Visible = false;
+                this.checkBoxAng2.Checked = false;
                 this.textBoxAng2Min.Visible = false;
                 this.textBoxAng2Max.Visible = false;
                 this.textBoxAng2Delta.Visible = false;
-                this.checkBoxAng2.Checked = false;
                 ScanDaten.SlantPar = true;
                 this.checkBoxCouplingAng.Visible = false;
                 this.labelAngle.Text = "Slope Angle:";
@@ -684,10 +684,10 @@ namespace GUI
                 this.labelAngle2.Visible = false;
                 this.textBoxAng2.Visible = false;
                 this.checkBoxAng2.Visible = false;
+                this.checkBoxAng2.Checked = false;
                 this.textBoxAng2Min.Visible = false;
                 this.textBoxAng2Max.Visible = false;
                 this.textBoxAng2Delta.Visible = false;
-                this.checkBoxAng2.Checked = false;
                 ScanDaten.SlantPar = false;
                 ScanDaten.SymTrap = true;
                 this.checkBoxCouplingAng.Visible = false;

@@ -1599,7 +1599,9 @@ namespace GUI
             }
             else
             {
-                if (ScanDaten.SymTrap || (!ScanDaten.SlantPar && ScanDaten.CoupleAng))
+                if (ScanDaten.SlantPar)
+                    Ang2.Text = Ang.Text;
+                else if (ScanDaten.SymTrap || (!ScanDaten.SlantPar && ScanDaten.CoupleAng))
                 {
                     double cd0 = double.Parse(Ang.Text, System.Globalization.CultureInfo.InvariantCulture);
                     Ang2.Text = (ScanDaten.SymTrap ? 180.0 - cd0 : cd0 + ScanDaten.Ang2).ToString("F2");

@@ -16,8 +16,8 @@ namespace OCD.Tests
         static readonly string dir = Path.GetDirectoryName(typeof(ScanDaten).Assembly.Location);
 
         // The model with n, k materials and a coarse solver setting; a measurement simulated at slope angle 45 and H3R 40 nm;
-        // slope angle and H3R float from start values off the true ones.
-        static MainWindow Prepared(string angle, string h3r)
+        // slope angle and H3R float from start values off the true ones; profile: see FloatTheRightAngleThen.
+        static MainWindow Prepared(string angle, string h3r, string profile = null)
         {
             MainWindow window = new MainWindow();
             window.Show();
@@ -47,6 +47,7 @@ namespace OCD.Tests
 
             Type(model, "textBoxAng", angle);
             Type(model, "textBoxH3R", h3r);
+            if (profile != null) FloatTheRightAngleThen(model, profile);
             window.Tabs.SelectedIndex = 1;
             return window;
         }
@@ -156,7 +157,7 @@ namespace OCD.Tests
         [Fact]
         public void LevenbergMarquardtSearchFitsTheFloatedValues()
         {
-            using (MainWindow window = Prepared("47.5", "48"))
+            using (MainWindow window = Prepared("47.5", "48", "radioParallel"))
             {
                 double start = StartChisq();
                 window.Search.Controls.Find("comboBox_Method", true)[0].Text = "Levenberg-Marquardt";
@@ -166,10 +167,27 @@ namespace OCD.Tests
                 Assert.True(Chisq(ScanDaten.D_searched) < start / 2);
                 Assert.True(Math.Abs(ScanDaten.Ang - 45) < 1.0);
                 Assert.True(Math.Abs(ScanDaten.H3R - 0.040) < 0.004);
+                Assert.Equal(window.Search.Controls.Find("Ang", true)[0].Text, window.Search.Controls.Find("Ang2", true)[0].Text);
                 string fitted = ScanDaten.Ang.ToString("F2");
                 window.Tabs.SelectedIndex = 0;
                 Assert.Equal(fitted, window.Model.Controls.Find("textBoxAng", true)[0].Text);
+
+                // Sym-Trap the same way: the right angle is 180 - the left one
+                FloatTheRightAngleThen(window.Model, "rB_symTrap");
+                window.Tabs.SelectedIndex = 1;
+                Type(window.Search, "tB_Itera_LM", "1");
+                Press(window.Search, "btSearch");
+                Assert.Equal(180 - double.Parse(window.Search.Controls.Find("Ang", true)[0].Text), double.Parse(window.Search.Controls.Find("Ang2", true)[0].Text), 6);
             }
+        }
+
+        // Non-Parallel, the right slope angle floated, then another profile, which hides its range and does not float it (the Model tab shown)
+        static void FloatTheRightAngleThen(GratingProfileForm model, string profile)
+        {
+            ((RadioButton)model.Controls.Find("rB_nonpar", true)[0]).Checked = true;
+            ((CheckBox)model.Controls.Find("checkBoxAng2", true)[0]).Checked = true;
+            ((RadioButton)model.Controls.Find(profile, true)[0]).Checked = true;
+            Assert.False(model.Controls.Find("textBoxAng2Min", true)[0].Visible);
         }
 
         [Fact]
