@@ -1601,7 +1601,7 @@ namespace GUI
             {
                 if (ScanDaten.SlantPar)
                     Ang2.Text = Ang.Text;
-                else if (ScanDaten.SymTrap || (!ScanDaten.SlantPar && ScanDaten.CoupleAng))
+                else if (ScanDaten.SymTrap || ScanDaten.CoupleAng)
                 {
                     double cd0 = double.Parse(Ang.Text, System.Globalization.CultureInfo.InvariantCulture);
                     Ang2.Text = (ScanDaten.SymTrap ? 180.0 - cd0 : cd0 + ScanDaten.Ang2).ToString("F2");
