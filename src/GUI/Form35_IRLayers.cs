@@ -25,7 +25,13 @@ namespace GUI
             else
                 return;
             labelStack.Text = Dateiname;
-            System.IO.StreamReader file6 = new System.IO.StreamReader(Dateiname);
+            using System.IO.StreamReader file6 = new System.IO.StreamReader(Dateiname);
+            if (File.ReadAllLines(Dateiname).Length < 26)
+            {
+                MessageBox.Show("Stack file too short: 26 lines needed", "Error",
+                   MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
+                return;
+            }
 
             Int32 n1val, npart, n1, n;
             double xaa = 0, xab = 0, xba, xbb, ang = 45.0;
@@ -45,11 +51,13 @@ namespace GUI
             }
             catch (FormatException)
             {
-                Console.WriteLine("Unable to convert pitch to a Double.", datavalue);
+                MessageBox.Show("Unable to convert pitch to a Double.", "Error", MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
+                return;
             }
             catch (OverflowException)
             {
-                Console.WriteLine("pitch is outside the range of a Double.", datavalue);
+                MessageBox.Show("pitch is outside the range of a Double.", "Error", MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
+                return;
             }
 
 
@@ -130,7 +138,7 @@ namespace GUI
                 datavalue = System.Text.RegularExpressions.Regex.Replace(datavalue, "[^.0-9]", "");
                 try
                 {
-                    substrateIndex = Convert.ToDouble(datavalue);
+                    substrateIndex = Convert.ToDouble(datavalue, CultureInfo.InvariantCulture);
                 }
                 catch (FormatException)
                 {
@@ -149,7 +157,7 @@ namespace GUI
                 datavalue = System.Text.RegularExpressions.Regex.Replace(datavalue, "[^.0-9]", "");
                 try
                 {
-                    substrateExtinction = Convert.ToDouble(datavalue);
+                    substrateExtinction = Convert.ToDouble(datavalue, CultureInfo.InvariantCulture);
                 }
                 catch (FormatException)
                 {
@@ -176,7 +184,7 @@ namespace GUI
 
                 int ia = line.IndexOf("'");
                 int enda = line.LastIndexOf("'");
-                datavalue = line.Substring(ia + 1, enda - 1);
+                datavalue = enda > ia ? line.Substring(ia + 1, enda - ia - 1) : line;
                 labelFnameSub.Text = datavalue;
                 ScanDaten.FmatSub[0] = datavalue;
                 checkBoxMatSub.Checked = true;
@@ -252,7 +260,7 @@ namespace GUI
                 datavalue = System.Text.RegularExpressions.Regex.Replace(datavalue, "[^.0-9]", "");
                 try
                 {
-                    RefractiveIndex4 = Convert.ToDouble(datavalue);
+                    RefractiveIndex4 = Convert.ToDouble(datavalue, CultureInfo.InvariantCulture);
                 }
                 catch (FormatException)
                 {
@@ -271,7 +279,7 @@ namespace GUI
                 datavalue = System.Text.RegularExpressions.Regex.Replace(datavalue, "[^.0-9]", "");
                 try
                 {
-                    Extinction4 = Convert.ToDouble(datavalue);
+                    Extinction4 = Convert.ToDouble(datavalue, CultureInfo.InvariantCulture);
                 }
                 catch (FormatException)
                 {
@@ -297,7 +305,7 @@ namespace GUI
 
                 int ia = line.IndexOf("'");
                 int enda = line.LastIndexOf("'");
-                datavalue = line.Substring(ia + 1, enda - 1);
+                datavalue = enda > ia ? line.Substring(ia + 1, enda - ia - 1) : line;
                 labelMatFname4.Text = datavalue;
                 checkBoxMatSel4.Checked = true;
 
@@ -318,11 +326,13 @@ namespace GUI
             }
             catch (FormatException)
             {
-                Console.WriteLine("Unable to convert h4 to a Double.", datavalue);
+                MessageBox.Show("Unable to convert h4 to a Double.", "Error", MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
+                return;
             }
             catch (OverflowException)
             {
-                Console.WriteLine("h4 is outside the range of a Double.", datavalue);
+                MessageBox.Show("h4 is outside the range of a Double.", "Error", MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
+                return;
             }
             ScanDaten.H4 = Double.Parse(datavalue, CultureInfo.InvariantCulture);
 
@@ -399,11 +409,13 @@ namespace GUI
             }
             catch (FormatException)
             {
-                Console.WriteLine("Unable to convert h4 to a Double.", datavalue);
+                MessageBox.Show("Unable to convert h3r to a Double.", "Error", MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
+                return;
             }
             catch (OverflowException)
             {
-                Console.WriteLine("h4 is outside the range of a Double.", datavalue);
+                MessageBox.Show("h3r is outside the range of a Double.", "Error", MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
+                return;
             }
             ScanDaten.H3R = Double.Parse(datavalue, CultureInfo.InvariantCulture);
             textBoxH3R.Text = (1000.0F * (ScanDaten.H3R)).ToString();
@@ -496,7 +508,7 @@ namespace GUI
                 datavalue = System.Text.RegularExpressions.Regex.Replace(datavalue, "[^.0-9]", "");
                 try
                 {
-                    refractiveIndex3 = Convert.ToDouble(datavalue);
+                    refractiveIndex3 = Convert.ToDouble(datavalue, CultureInfo.InvariantCulture);
                 }
                 catch (FormatException)
                 {
@@ -515,7 +527,7 @@ namespace GUI
                 datavalue = System.Text.RegularExpressions.Regex.Replace(datavalue, "[^.0-9]", "");
                 try
                 {
-                    extinction3 = Convert.ToDouble(datavalue);
+                    extinction3 = Convert.ToDouble(datavalue, CultureInfo.InvariantCulture);
                 }
                 catch (FormatException)
                 {
@@ -533,7 +545,6 @@ namespace GUI
                 ScanDaten.Nk3 = new Complex(refractiveIndex3, extinction3);
 
                 checkBoxMatSel3.Checked = false;
-                ScanDaten.Fmat3[0] = datavalue;
             }
             else
             {//Line 21
@@ -542,7 +553,7 @@ namespace GUI
                 //Material filename
                 int ia = line.IndexOf("'");
                 int enda = line.LastIndexOf("'");
-                datavalue = line.Substring(ia + 1, enda - 1);
+                datavalue = enda > ia ? line.Substring(ia + 1, enda - ia - 1) : line;
                 labelMatFname3.Text = datavalue;
                 checkBoxMatSel3.Checked = true;
                 ScanDaten.Fmat3[0] = datavalue;
@@ -563,11 +574,13 @@ namespace GUI
             }
             catch (FormatException)
             {
-                Console.WriteLine("Unable to convert CD21 to a Double.", datavalue);
+                MessageBox.Show("Unable to convert CD21 to a Double.", "Error", MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
+                return;
             }
             catch (OverflowException)
             {
-                Console.WriteLine("CD21 is outside the range of a Double.", datavalue);
+                MessageBox.Show("CD21 is outside the range of a Double.", "Error", MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
+                return;
             }
             xba = Double.Parse(datavalue, CultureInfo.InvariantCulture);
 
@@ -603,7 +616,7 @@ namespace GUI
                 datavalue = System.Text.RegularExpressions.Regex.Replace(datavalue, "[^.0-9]", "");
                 try
                 {
-                    refractiveIndex3a = Convert.ToDouble(datavalue);
+                    refractiveIndex3a = Convert.ToDouble(datavalue, CultureInfo.InvariantCulture);
                 }
                 catch (FormatException)
                 {
@@ -622,7 +635,7 @@ namespace GUI
                 datavalue = System.Text.RegularExpressions.Regex.Replace(datavalue, "[^.0-9]", "");
                 try
                 {
-                    extinction3a = Convert.ToDouble(datavalue);
+                    extinction3a = Convert.ToDouble(datavalue, CultureInfo.InvariantCulture);
                 }
                 catch (FormatException)
                 {
@@ -647,7 +660,7 @@ namespace GUI
                 //Material filename
                 int ia = line.IndexOf("'");
                 int enda = line.LastIndexOf("'");
-                datavalue = line.Substring(ia + 1, enda - 1);
+                datavalue = enda > ia ? line.Substring(ia + 1, enda - ia - 1) : line;
                 labelMatFname3a.Text = datavalue;
                 checkBoxMatSel3a.Checked = true;
                 ScanDaten.Fmat3a[0] = datavalue;
@@ -668,11 +681,13 @@ namespace GUI
             }
             catch (FormatException)
             {
-                Console.WriteLine("Unable to convert CD22 to a Double.", datavalue);
+                MessageBox.Show("Unable to convert CD22 to a Double.", "Error", MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
+                return;
             }
             catch (OverflowException)
             {
-                Console.WriteLine("CD22 is outside the range of a Double.", datavalue);
+                MessageBox.Show("CD22 is outside the range of a Double.", "Error", MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
+                return;
             }
             xbb = Double.Parse(datavalue, CultureInfo.InvariantCulture);
 
@@ -691,11 +706,13 @@ namespace GUI
             }
             catch (FormatException)
             {
-                Console.WriteLine("Unable to convert H3 to a Double.", datavalue);
+                MessageBox.Show("Unable to convert H3 to a Double.", "Error", MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
+                return;
             }
             catch (OverflowException)
             {
-                Console.WriteLine("H3 is outside the range of a Double.", datavalue);
+                MessageBox.Show("H3 is outside the range of a Double.", "Error", MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
+                return;
             }
             ScanDaten.H3 = Double.Parse(datavalue, CultureInfo.InvariantCulture);
 
@@ -711,11 +728,13 @@ namespace GUI
             }
             catch (FormatException)
             {
-                Console.WriteLine("Unable to convert Slope Angle to a Double.", datavalue);
+                MessageBox.Show("Unable to convert Slope Angle to a Double.", "Error", MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
+                return;
             }
             catch (OverflowException)
             {
-                Console.WriteLine("Slope Angle is outside the range of a Double.", datavalue);
+                MessageBox.Show("Slope Angle is outside the range of a Double.", "Error", MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
+                return;
             }
             ScanDaten.Ang = Double.Parse(datavalue, CultureInfo.InvariantCulture);
 
@@ -725,6 +744,13 @@ namespace GUI
 
             if (n1 > 3)
             {
+                if (File.ReadAllLines(Dateiname).Length < 35)
+                {
+                    MessageBox.Show("Stack file too short: 35 lines needed for 4 layers", "Error",
+                       MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
+                    return;
+                }
+
                 //Line 27
                 line = file6.ReadLine().Trim();
 
@@ -815,7 +841,7 @@ namespace GUI
                     datavalue = System.Text.RegularExpressions.Regex.Replace(datavalue, "[^.0-9]", "");
                     try
                     {
-                        refractiveIndex2 = Convert.ToDouble(datavalue);
+                        refractiveIndex2 = Convert.ToDouble(datavalue, CultureInfo.InvariantCulture);
                     }
                     catch (FormatException)
                     {
@@ -834,7 +860,7 @@ namespace GUI
                     datavalue = System.Text.RegularExpressions.Regex.Replace(datavalue, "[^.0-9]", "");
                     try
                     {
-                        extinction2 = Convert.ToDouble(datavalue);
+                        extinction2 = Convert.ToDouble(datavalue, CultureInfo.InvariantCulture);
                     }
                     catch (FormatException)
                     {
@@ -859,7 +885,7 @@ namespace GUI
                     //Material filename
                     int ia = line.IndexOf("'");
                     int enda = line.LastIndexOf("'");
-                    datavalue = line.Substring(ia + 1, enda - 1);
+                    datavalue = enda > ia ? line.Substring(ia + 1, enda - ia - 1) : line;
                     labelMatFname2.Text = datavalue;
                     checkBoxMatSel2.Checked = true;
                     ScanDaten.Fmat2[0] = datavalue;
@@ -876,15 +902,17 @@ namespace GUI
                 datavalue = System.Text.RegularExpressions.Regex.Replace(datavalue, "[^.0-9]", "");
                 try
                 {
-                    xaa = Convert.ToDouble(datavalue);
+                    xaa = Convert.ToDouble(datavalue, CultureInfo.InvariantCulture);
                 }
                 catch (FormatException)
                 {
-                    Console.WriteLine("Unable to convert CD11 to a Double.", datavalue);
+                    MessageBox.Show("Unable to convert CD11 to a Double.", "Error", MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
+                    return;
                 }
                 catch (OverflowException)
                 {
-                    Console.WriteLine("CD11 is outside the range of a Double.", datavalue);
+                    MessageBox.Show("CD11 is outside the range of a Double.", "Error", MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
+                    return;
                 }
 
                 //Line 32
@@ -920,7 +948,7 @@ namespace GUI
                     datavalue = System.Text.RegularExpressions.Regex.Replace(datavalue, "[^.0-9]", "");
                     try
                     {
-                        refractiveIndex2a = Convert.ToDouble(datavalue);
+                        refractiveIndex2a = Convert.ToDouble(datavalue, CultureInfo.InvariantCulture);
                     }
                     catch (FormatException)
                     {
@@ -939,7 +967,7 @@ namespace GUI
                     datavalue = System.Text.RegularExpressions.Regex.Replace(datavalue, "[^.0-9]", "");
                     try
                     {
-                        extinction2a = Convert.ToDouble(datavalue);
+                        extinction2a = Convert.ToDouble(datavalue, CultureInfo.InvariantCulture);
                     }
                     catch (FormatException)
                     {
@@ -963,7 +991,7 @@ namespace GUI
                     //Material filename
                     int ia = line.IndexOf("'");
                     int enda = line.LastIndexOf("'");
-                    datavalue = line.Substring(ia + 1, enda - 1);
+                    datavalue = enda > ia ? line.Substring(ia + 1, enda - ia - 1) : line;
                     labelMatFname2a.Text = datavalue;
                     checkBoxMatSel2a.Checked = true;
                     ScanDaten.Fmat2a[0] = datavalue;
@@ -980,15 +1008,17 @@ namespace GUI
                 datavalue = System.Text.RegularExpressions.Regex.Replace(datavalue, "[^.0-9]", "");
                 try
                 {
-                    xab = Convert.ToDouble(datavalue);
+                    xab = Convert.ToDouble(datavalue, CultureInfo.InvariantCulture);
                 }
                 catch (FormatException)
                 {
-                    Console.WriteLine("Unable to convert CD12 to a Double.", datavalue);
+                    MessageBox.Show("Unable to convert CD12 to a Double.", "Error", MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
+                    return;
                 }
                 catch (OverflowException)
                 {
-                    Console.WriteLine("CD12 is outside the range of a Double.", datavalue);
+                    MessageBox.Show("CD12 is outside the range of a Double.", "Error", MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
+                    return;
                 }
 
                 textBoxCD2.Text = (1.0E+3 * (xaa + mypitch - xab)).ToString();
@@ -1006,11 +1036,13 @@ namespace GUI
                 }
                 catch (FormatException)
                 {
-                    Console.WriteLine("Unable to convert H2 to a Double.", datavalue);
+                    MessageBox.Show("Unable to convert H2 to a Double.", "Error", MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
+                    return;
                 }
                 catch (OverflowException)
                 {
-                    Console.WriteLine("H2 is outside the range of a Double.", datavalue);
+                    MessageBox.Show("H2 is outside the range of a Double.", "Error", MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
+                    return;
                 }
                 ScanDaten.H2 = Double.Parse(datavalue, CultureInfo.InvariantCulture);
 
@@ -1022,7 +1054,7 @@ namespace GUI
                 datavalue = System.Text.RegularExpressions.Regex.Replace(datavalue, "[^.0-9]", "");
                 try
                 {
-                    ang = Convert.ToDouble(datavalue);
+                    ang = Convert.ToDouble(datavalue, CultureInfo.InvariantCulture);
                 }
                 catch (FormatException)
                 {
@@ -1104,7 +1136,7 @@ namespace GUI
                     datavalue = System.Text.RegularExpressions.Regex.Replace(datavalue, "[^.0-9]", "");
                     try
                     {
-                        refractiveIndex1 = Convert.ToDouble(datavalue);
+                        refractiveIndex1 = Convert.ToDouble(datavalue, CultureInfo.InvariantCulture);
                     }
                     catch (FormatException)
                     {
@@ -1123,7 +1155,7 @@ namespace GUI
                     datavalue = System.Text.RegularExpressions.Regex.Replace(datavalue, "[^.0-9]", "");
                     try
                     {
-                        extinction1 = Convert.ToDouble(datavalue);
+                        extinction1 = Convert.ToDouble(datavalue, CultureInfo.InvariantCulture);
                     }
                     catch (FormatException)
                     {
@@ -1148,7 +1180,7 @@ namespace GUI
                     //Material filename
                     int ia = line.IndexOf("'");
                     int enda = line.LastIndexOf("'");
-                    datavalue = line.Substring(ia + 1, enda - 1);
+                    datavalue = enda > ia ? line.Substring(ia + 1, enda - ia - 1) : line;
                     labelMatFname1.Text = datavalue;
                     checkBoxMatSel1.Checked = true;
                     ScanDaten.Fmat1[0] = datavalue;
@@ -1169,11 +1201,13 @@ namespace GUI
                 }
                 catch (FormatException)
                 {
-                    Console.WriteLine("Unable to convert H1 to a Double.", datavalue);
+                    MessageBox.Show("Unable to convert H1 to a Double.", "Error", MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
+                    return;
                 }
                 catch (OverflowException)
                 {
-                    Console.WriteLine("H1 is outside the range of a Double.", datavalue);
+                    MessageBox.Show("H1 is outside the range of a Double.", "Error", MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
+                    return;
                 }
                 ScanDaten.H1 = Double.Parse(datavalue, CultureInfo.InvariantCulture);
 

@@ -37,13 +37,19 @@ namespace GUI
             sw.WriteLine(fromFile ? "'" + file + "'" : Num(nk.Real) + ", " + Num(nk.Imaginary));
         }
 
+        // the right-hand slope angle of the profile: Ang2 is a delta to Ang when the angles are coupled
+        public static double AngRight()
+        {
+            return ScanDaten.SlantPar ? ScanDaten.Ang
+                : ScanDaten.SymTrap ? 180 - ScanDaten.Ang
+                : ScanDaten.CoupleAng ? ScanDaten.Ang + ScanDaten.Ang2 : ScanDaten.Ang2;
+        }
+
         // The stack file that buttonLoad_Stack_Click reads, with the solver's values on the lines the reader passes over.
         public static bool Save_Stack_File(string path)
         {
             double cd2 = ScanDaten.CoupleCD ? ScanDaten.Cd + ScanDaten.Cd2 : ScanDaten.Cd2;
-            double angRight = ScanDaten.SlantPar ? ScanDaten.Ang
-                : ScanDaten.SymTrap ? 180 - ScanDaten.Ang
-                : ScanDaten.CoupleAng ? ScanDaten.Ang + ScanDaten.Ang2 : ScanDaten.Ang2;
+            double angRight = AngRight();
             int layers = 3 + (ScanDaten.H2 > 0 ? 1 : 0) + (ScanDaten.H1 > 0 ? 1 : 0);
             try
             {

@@ -11,15 +11,21 @@ namespace GUI
 {
     public partial class GratingProfileForm : UserControl
     {
+        // the number in a box; false while what the user types is not one yet (empty, a lone minus sign ...)
+        static bool TryNumber(TextBox box, out double value)
+        {
+            return double.TryParse(box.Text, NumberStyles.Float | NumberStyles.AllowThousands, CultureInfo.InvariantCulture, out value);
+        }
+
         private void textBoxPDelta_TextChanged(object sender, EventArgs e)
         {
-            delta_p = Double.Parse(textBoxPDelta.Text, CultureInfo.InvariantCulture);
+            if (!TryNumber(textBoxPDelta, out delta_p)) return;
             ScanDaten.Delta_P = 0.001 * delta_p;
         }
 
         private void textBoxCD2Delta_TextChanged(object sender, EventArgs e)
         {
-            delta_CD2 = Double.Parse(textBoxCD2Delta.Text, CultureInfo.InvariantCulture);
+            if (!TryNumber(textBoxCD2Delta, out delta_CD2)) return;
             ScanDaten.Delta_CD2 = 0.001 * delta_CD2;
         }
 
@@ -43,26 +49,26 @@ namespace GUI
 
         private void textBoxRounding_R_TextChanged(object sender, EventArgs e)
         {
-            Angle2 = Double.Parse(textBoxAng2.Text, CultureInfo.InvariantCulture);
+            if (!TryNumber(textBoxAng2, out Angle2)) return;
             ScanDaten.Ang2 = Angle2;
             
             show_profile();
         } 
         private void textBoxCD2Min_TextChanged(object sender, EventArgs e)
         {
-            min_CD2 = Double.Parse(textBoxCD2Min.Text, CultureInfo.InvariantCulture);
+            if (!TryNumber(textBoxCD2Min, out min_CD2)) return;
             ScanDaten.Min_CD2 = 0.001 * min_CD2;
         }
 
         private void textBoxCD2Max_TextChanged(object sender, EventArgs e)
         {
-            max_CD2 = Double.Parse(textBoxCD2Max.Text, CultureInfo.InvariantCulture);
+            if (!TryNumber(textBoxCD2Max, out max_CD2)) return;
             ScanDaten.Max_CD2 = 0.001 * max_CD2;
         }
 
         private void textBoxTopRound_TextChanged(object sender, EventArgs e)
         {
-            TopRound = Double.Parse(textBoxTopRound.Text, CultureInfo.InvariantCulture);
+            if (!TryNumber(textBoxTopRound, out TopRound)) return;
             ScanDaten.TopRound = 0.001 * TopRound;
 
             show_profile();

@@ -26,14 +26,16 @@ namespace GUI
         private void textBoxAOI_TextChanged(object sender, EventArgs e)
         {
 
-            ScanDaten.AOI = double.Parse(textBoxAOI.Text, CultureInfo.InvariantCulture);
+            if (!TryNumber(textBoxAOI, out angleOfIncidence)) return;
+            ScanDaten.AOI = angleOfIncidence;
             GetFkt.Save_Input();
         }
         
         private void textBoxPHI_TextChanged(object sender, EventArgs e)
         {
 
-            ScanDaten.PHI = double.Parse(textBoxPHI.Text, CultureInfo.InvariantCulture);
+            if (!TryNumber(textBoxPHI, out phase)) return;
+            ScanDaten.PHI = phase;
             GetFkt.Save_Input();
         }
 
@@ -41,7 +43,7 @@ namespace GUI
         private void textBoxRounding_TextChanged(object sender, EventArgs e)
         {
 
-            Round = double.Parse(textBoxRounding.Text, CultureInfo.InvariantCulture);
+            if (!TryNumber(textBoxRounding, out Round)) return;
             ScanDaten.Round = 0.001 * Round;
             show_profile();
         }
@@ -62,7 +64,7 @@ namespace GUI
             string UniGitStock = new FileInfo(Assembly.GetExecutingAssembly().Location).DirectoryName;
             try { Directory.SetCurrentDirectory(UniGitStock); }
             catch (DirectoryNotFoundException)
-            { System.Windows.Forms.MessageBox.Show("The specified directory does not exist. {0}", "Error", MessageBoxButtons.OK, MessageBoxIcon.Hand); }
+            { System.Windows.Forms.MessageBox.Show(string.Format("The specified directory does not exist. {0}", UniGitStock), "Error", MessageBoxButtons.OK, MessageBoxIcon.Hand); }
 
 
             this.generate_unigit_ctr();
@@ -72,14 +74,14 @@ namespace GUI
 
         private void textBox_ns_TextChanged(object sender, EventArgs e)
         {
-            substrateIndex = double.Parse(textBox_ns.Text, CultureInfo.InvariantCulture);
-            substrateExtinction = double.Parse(textBox_ks.Text, CultureInfo.InvariantCulture);
+            if (!TryNumber(textBox_ns, out substrateIndex)) return;
+            if (!TryNumber(textBox_ks, out substrateExtinction)) return;
             ScanDaten.Nks = new System.Numerics.Complex(substrateIndex, substrateExtinction);
         }
 
         private void textBoxH3R_TextChanged(object sender, EventArgs e)
         {
-            layerHeight3r = double.Parse(textBoxH3R.Text, CultureInfo.InvariantCulture);
+            if (!TryNumber(textBoxH3R, out layerHeight3r)) return;
             ScanDaten.H3R = 0.001 * layerHeight3r;
             show_profile();
             if (layerHeight3r == 0)
@@ -116,8 +118,8 @@ namespace GUI
 
         private void textBox_ks_TextChanged(object sender, EventArgs e)
         {
-            substrateIndex = double.Parse(textBox_ns.Text, CultureInfo.InvariantCulture);
-            substrateExtinction = double.Parse(textBox_ks.Text, CultureInfo.InvariantCulture);
+            if (!TryNumber(textBox_ns, out substrateIndex)) return;
+            if (!TryNumber(textBox_ks, out substrateExtinction)) return;
             ScanDaten.Nks = new System.Numerics.Complex(substrateIndex, substrateExtinction);
         }
 
@@ -145,8 +147,8 @@ namespace GUI
 
         private void textBox_n1_TextChanged(object sender, EventArgs e)
         {
-            refractiveIndex1 = double.Parse(textBox_n1.Text, CultureInfo.InvariantCulture);
-            extinction1 = double.Parse(textBox_k1.Text, CultureInfo.InvariantCulture);
+            if (!TryNumber(textBox_n1, out refractiveIndex1)) return;
+            if (!TryNumber(textBox_k1, out extinction1)) return;
             ScanDaten.Nk1 = new System.Numerics.Complex(refractiveIndex1, extinction1);
         }
 
@@ -178,7 +180,7 @@ namespace GUI
 
         private void textBoxH1Delta_TextChanged(object sender, EventArgs e)
         {
-            delta_h1 = double.Parse(textBoxH1Delta.Text, CultureInfo.InvariantCulture);
+            if (!TryNumber(textBoxH1Delta, out delta_h1)) return;
             ScanDaten.Delta_H1 = 0.001 * delta_h1;
 
         }
@@ -383,7 +385,7 @@ namespace GUI
 
         private void textBoxH1_TextChanged(object sender, EventArgs e)
         {
-            layerHeight1 = double.Parse(textBoxH1.Text, CultureInfo.InvariantCulture);
+            if (!TryNumber(textBoxH1, out layerHeight1)) return;
             ScanDaten.H1 = 0.001 * layerHeight1;
             show_profile();
 
@@ -392,7 +394,7 @@ namespace GUI
 
         private void textBoxH2_TextChanged(object sender, EventArgs e)
         {
-            layerHeight2 = double.Parse(textBoxH2.Text, CultureInfo.InvariantCulture);
+            if (!TryNumber(textBoxH2, out layerHeight2)) return;
             ScanDaten.H2 = 0.001 * layerHeight2;
 
             if (layerHeight2 == 0)
@@ -414,7 +416,7 @@ namespace GUI
 
         private void textBoxH3_TextChanged(object sender, EventArgs e)
         {
-            layerHeight3 = double.Parse(textBoxH3.Text, CultureInfo.InvariantCulture);
+            if (!TryNumber(textBoxH3, out layerHeight3)) return;
             ScanDaten.H3 = 0.001 * layerHeight3;
             show_profile();
         }
@@ -422,7 +424,7 @@ namespace GUI
 
         private void textBoxH4_TextChanged(object sender, EventArgs e)
         {
-            layerHeight4 = double.Parse(textBoxH4.Text, CultureInfo.InvariantCulture);
+            if (!TryNumber(textBoxH4, out layerHeight4)) return;
             ScanDaten.H4 = 0.001 * layerHeight4;
             show_profile();
         }
@@ -430,7 +432,7 @@ namespace GUI
 
         private void textBoxPeriode_TextChanged(object sender, EventArgs e)
         {
-            perd = double.Parse(textBoxPeriode.Text, CultureInfo.InvariantCulture);
+            if (!TryNumber(textBoxPeriode, out perd)) return;
             ScanDaten.Peri = 0.001 * perd;
             show_profile();
         }
@@ -438,7 +440,7 @@ namespace GUI
 
         private void textBoxCD_TextChanged(object sender, EventArgs e)
         {
-            CriticalDimension = double.Parse(textBoxCD.Text, CultureInfo.InvariantCulture);
+            if (!TryNumber(textBoxCD, out CriticalDimension)) return;
             ScanDaten.Cd = 0.001 * CriticalDimension;
             show_profile();
             if (ScanDaten.Cd > ScanDaten.Peri) System.Windows.Forms.MessageBox.Show("CD > grating periode", "Error", MessageBoxButtons.OK, MessageBoxIcon.Warning);
@@ -446,7 +448,7 @@ namespace GUI
 
         private void textBoxAng_TextChanged(object sender, EventArgs e)
         {
-            SlantAngle = double.Parse(textBoxAng.Text, CultureInfo.InvariantCulture);
+            if (!TryNumber(textBoxAng, out SlantAngle)) return;
             ScanDaten.Ang = SlantAngle;
             if (rB_symTrap.Checked) ScanDaten.Ang2 = 180-SlantAngle;
             show_profile();
@@ -573,26 +575,26 @@ namespace GUI
         }
         public void UpdateText()
         {
-            if (ScanDaten.ChkH1) this.textBoxH1.Text = (1000 * ScanDaten.Best_h1).ToString("F2");
-            if (ScanDaten.ChkH2) this.textBoxH2.Text = (1000 * ScanDaten.Best_h2).ToString("F2");
-            if (ScanDaten.ChkTopRound) this.textBoxTopRound.Text = (1000 * ScanDaten.Best_tcr).ToString("F2");
-            if (ScanDaten.ChkH3) this.textBoxH3.Text = (1000 * ScanDaten.Best_h3).ToString("F2");
-            if (ScanDaten.ChkRound) this.textBoxRounding.Text = (1000 * ScanDaten.Best_cr).ToString("F2");
-            if (ScanDaten.ChkH3R) this.textBoxH3R.Text = (1000 * ScanDaten.Best_h3r).ToString("F2");
-            if (ScanDaten.ChkH4) this.textBoxH4.Text = (1000 * ScanDaten.Best_h4).ToString("F2");
-            if (ScanDaten.ChkH4E) this.textBoxH4E.Text = (1000 * ScanDaten.Best_h4e).ToString("F2");
-            if (ScanDaten.ChkWidht) this.textBoxCD.Text = (1000 * ScanDaten.Best_b).ToString("F2");
+            if (ScanDaten.ChkH1) this.textBoxH1.Text = (1000 * ScanDaten.Best_h1).ToString("F2", CultureInfo.InvariantCulture);
+            if (ScanDaten.ChkH2) this.textBoxH2.Text = (1000 * ScanDaten.Best_h2).ToString("F2", CultureInfo.InvariantCulture);
+            if (ScanDaten.ChkTopRound) this.textBoxTopRound.Text = (1000 * ScanDaten.Best_tcr).ToString("F2", CultureInfo.InvariantCulture);
+            if (ScanDaten.ChkH3) this.textBoxH3.Text = (1000 * ScanDaten.Best_h3).ToString("F2", CultureInfo.InvariantCulture);
+            if (ScanDaten.ChkRound) this.textBoxRounding.Text = (1000 * ScanDaten.Best_cr).ToString("F2", CultureInfo.InvariantCulture);
+            if (ScanDaten.ChkH3R) this.textBoxH3R.Text = (1000 * ScanDaten.Best_h3r).ToString("F2", CultureInfo.InvariantCulture);
+            if (ScanDaten.ChkH4) this.textBoxH4.Text = (1000 * ScanDaten.Best_h4).ToString("F2", CultureInfo.InvariantCulture);
+            if (ScanDaten.ChkH4E) this.textBoxH4E.Text = (1000 * ScanDaten.Best_h4e).ToString("F2", CultureInfo.InvariantCulture);
+            if (ScanDaten.ChkWidht) this.textBoxCD.Text = (1000 * ScanDaten.Best_b).ToString("F2", CultureInfo.InvariantCulture);
             if (ScanDaten.ChkCD2) 
                 if (ScanDaten.CoupleCD)
             {
-                double CD_1 = double.Parse(this.textBoxCD.Text, CultureInfo.InvariantCulture);
-                this.textBoxCD2.Text = (1000 * ScanDaten.Best_b2-CD_1).ToString("F2");
+                double CD_1 = 1000 * ScanDaten.Cd;
+                this.textBoxCD2.Text = (1000 * ScanDaten.Best_b2-CD_1).ToString("F2", CultureInfo.InvariantCulture);
             }
-                else this.textBoxCD2.Text = (1000 * ScanDaten.Best_b2).ToString("F2");
-            if (ScanDaten.ChkAng) this.textBoxAng.Text = (ScanDaten.Best_ang).ToString("F2");
-            if (ScanDaten.ChkAng2) this.textBoxAng2.Text = (ScanDaten.Best_ang2).ToString("F2");
+                else this.textBoxCD2.Text = (1000 * ScanDaten.Best_b2).ToString("F2", CultureInfo.InvariantCulture);
+            if (ScanDaten.ChkAng) this.textBoxAng.Text = (ScanDaten.Best_ang).ToString("F2", CultureInfo.InvariantCulture);
+            if (ScanDaten.ChkAng2) this.textBoxAng2.Text = (ScanDaten.Best_ang2).ToString("F2", CultureInfo.InvariantCulture);
             
-            if (ScanDaten.ChkPer) this.textBoxPeriode.Text = (1000 * ScanDaten.Best_p).ToString("F2");
+            if (ScanDaten.ChkPer) this.textBoxPeriode.Text = (1000 * ScanDaten.Best_p).ToString("F2", CultureInfo.InvariantCulture);
             
         }
 
@@ -600,7 +602,7 @@ namespace GUI
 
         public void UpdateTextBoxes()
         {
-             this.textBoxPHI.Text = ScanDaten.PHI.ToString("F2");
+             this.textBoxPHI.Text = ScanDaten.PHI.ToString("F2", CultureInfo.InvariantCulture);
         }
 
 
@@ -613,40 +615,40 @@ namespace GUI
 
         private void TextBox_Range_leave(object sender, EventArgs e)
         {
-    
-            ScanDaten.Min_H1 = 0.001 * Double.Parse(textBoxH1Min.Text);
-            ScanDaten.Max_H1 = 0.001 * Double.Parse(textBoxH1Max.Text);
-            ScanDaten.Delta_H1 = 0.001 * Double.Parse(textBoxH1Delta.Text);
+            double v;
+            if (TryNumber(textBoxH1Min, out v)) ScanDaten.Min_H1 = 0.001 * v;
+            if (TryNumber(textBoxH1Max, out v)) ScanDaten.Max_H1 = 0.001 * v;
+            if (TryNumber(textBoxH1Delta, out v)) ScanDaten.Delta_H1 = 0.001 * v;
 
-            ScanDaten.Min_H2 = 0.001 * Double.Parse(textBoxH2Min.Text);
-            ScanDaten.Max_H2 = 0.001 * Double.Parse(textBoxH2Max.Text);
-            ScanDaten.Delta_H2 = 0.001 * Double.Parse(textBoxH2Delta.Text);
+            if (TryNumber(textBoxH2Min, out v)) ScanDaten.Min_H2 = 0.001 * v;
+            if (TryNumber(textBoxH2Max, out v)) ScanDaten.Max_H2 = 0.001 * v;
+            if (TryNumber(textBoxH2Delta, out v)) ScanDaten.Delta_H2 = 0.001 * v;
 
-            ScanDaten.Min_H3 = 0.001 * Double.Parse(textBoxH3Min.Text);
-            ScanDaten.Max_H3 = 0.001 * Double.Parse(textBoxH3Max.Text);
-            ScanDaten.Delta_H3 = 0.001 * Double.Parse(textBoxH3Delta.Text);
+            if (TryNumber(textBoxH3Min, out v)) ScanDaten.Min_H3 = 0.001 * v;
+            if (TryNumber(textBoxH3Max, out v)) ScanDaten.Max_H3 = 0.001 * v;
+            if (TryNumber(textBoxH3Delta, out v)) ScanDaten.Delta_H3 = 0.001 * v;
 
-            ScanDaten.Min_H4 = 0.001 * Double.Parse(textBoxH4Min.Text);
-            ScanDaten.Max_H4 = 0.001 * Double.Parse(textBoxH4Max.Text);
-            ScanDaten.Delta_H4 = 0.001 * Double.Parse(textBoxH4Delta.Text);
+            if (TryNumber(textBoxH4Min, out v)) ScanDaten.Min_H4 = 0.001 * v;
+            if (TryNumber(textBoxH4Max, out v)) ScanDaten.Max_H4 = 0.001 * v;
+            if (TryNumber(textBoxH4Delta, out v)) ScanDaten.Delta_H4 = 0.001 * v;
 
 
 
-            ScanDaten.Min_CD = 0.001 * Double.Parse(textBoxCDMin.Text);
-            ScanDaten.Max_CD = 0.001 * Double.Parse(textBoxCDMax.Text);
-            ScanDaten.Delta_CD = 0.001 * Double.Parse(textBoxCDDelta.Text);
+            if (TryNumber(textBoxCDMin, out v)) ScanDaten.Min_CD = 0.001 * v;
+            if (TryNumber(textBoxCDMax, out v)) ScanDaten.Max_CD = 0.001 * v;
+            if (TryNumber(textBoxCDDelta, out v)) ScanDaten.Delta_CD = 0.001 * v;
 
-            ScanDaten.Min_CD2 = 0.001 * Double.Parse(textBoxCD2Min.Text);
-            ScanDaten.Max_CD2 = 0.001 * Double.Parse(textBoxCD2Max.Text);
-            ScanDaten.Delta_CD2 = 0.001 * Double.Parse(textBoxCD2Delta.Text);
+            if (TryNumber(textBoxCD2Min, out v)) ScanDaten.Min_CD2 = 0.001 * v;
+            if (TryNumber(textBoxCD2Max, out v)) ScanDaten.Max_CD2 = 0.001 * v;
+            if (TryNumber(textBoxCD2Delta, out v)) ScanDaten.Delta_CD2 = 0.001 * v;
 
-            ScanDaten.Min_Ang = Double.Parse(textBoxAngMin.Text);
-            ScanDaten.Max_Ang = Double.Parse(textBoxAngMax.Text);
-            ScanDaten.Delta_Ang = Double.Parse(textBoxAngDelta.Text);
+            if (TryNumber(textBoxAngMin, out v)) ScanDaten.Min_Ang = v;
+            if (TryNumber(textBoxAngMax, out v)) ScanDaten.Max_Ang = v;
+            if (TryNumber(textBoxAngDelta, out v)) ScanDaten.Delta_Ang = v;
 
-            ScanDaten.Min_P = Double.Parse(textBoxPMin.Text);
-            ScanDaten.Max_P = Double.Parse(textBoxPMax.Text);
-            ScanDaten.Delta_P = Double.Parse(textBoxPDelta.Text);
+            if (TryNumber(textBoxPMin, out v)) ScanDaten.Min_P = 0.001 * v;
+            if (TryNumber(textBoxPMax, out v)) ScanDaten.Max_P = 0.001 * v;
+            if (TryNumber(textBoxPDelta, out v)) ScanDaten.Delta_P = 0.001 * v;
         }
 
 
@@ -674,7 +676,7 @@ namespace GUI
                 this.checkBoxAng2.Visible = true;
                 ScanDaten.SlantPar = false;
                 ScanDaten.SymTrap = false;
-                ScanDaten.Ang2 = Double.Parse(textBoxAng2.Text, CultureInfo.InvariantCulture);
+                if (TryNumber(textBoxAng2, out Angle2)) ScanDaten.Ang2 = Angle2;
                 this.checkBoxCouplingAng.Visible = true;
                 this.labelAngle.Text = "Slope Angle Left:";
 
@@ -747,7 +749,8 @@ namespace GUI
         private void textBoxOrder_TextChanged(object sender, EventArgs e)
         {
             if (textBoxOrder.Text == "" || textBoxOrder.Text == "-") return;
-            ScanDaten.Trunc = int.Parse(textBoxOrder.Text, CultureInfo.InvariantCulture);
+            if (!int.TryParse(textBoxOrder.Text, NumberStyles.Integer, CultureInfo.InvariantCulture, out order)) return;
+            ScanDaten.Trunc = order;
             GetFkt.Save_Input();
         }
 

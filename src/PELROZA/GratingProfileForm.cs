@@ -14,8 +14,8 @@ namespace GUI
     {
         private void textBox_k4_TextChanged(object sender, EventArgs e)
         {
-            RefractiveIndex4 = double.Parse(textBox_n4.Text, CultureInfo.InvariantCulture);
-            Extinction4 = double.Parse(textBox_k4.Text, CultureInfo.InvariantCulture);
+            if (!TryNumber(textBox_n4, out RefractiveIndex4)) return;
+            if (!TryNumber(textBox_k4, out Extinction4)) return;
             ScanDaten.Nk4 = new Complex(RefractiveIndex4, Extinction4);
         }
 
@@ -64,139 +64,139 @@ namespace GUI
 
         private void textBoxRoundMin_TextChanged(object sender, EventArgs e)
         {
-            MinRound = double.Parse(textBoxRoundMin.Text, CultureInfo.InvariantCulture);
+            if (!TryNumber(textBoxRoundMin, out MinRound)) return;
             ScanDaten.Min_Round = 0.001 * MinRound;
         }
 
         private void textBoxRoundMax_TextChanged(object sender, EventArgs e)
         {
-            MaxRound = double.Parse(textBoxRoundMax.Text, CultureInfo.InvariantCulture);
+            if (!TryNumber(textBoxRoundMax, out MaxRound)) return;
             ScanDaten.Max_Round = 0.001 * MaxRound;
         }
 
         private void textBoxRoundDelta_TextChanged(object sender, EventArgs e)
         {
-            DeltaRound = double.Parse(textBoxRoundDelta.Text, CultureInfo.InvariantCulture);
+            if (!TryNumber(textBoxRoundDelta, out DeltaRound)) return;
             ScanDaten.Delta_Round = 0.001 * DeltaRound;
         }
 
         private void textBoxH2Min_TextChanged(object sender, EventArgs e)
         {
-            min_h2 = double.Parse(textBoxH2Min.Text, CultureInfo.InvariantCulture);
+            if (!TryNumber(textBoxH2Min, out min_h2)) return;
             ScanDaten.Min_H2 = 0.001 * min_h2;
         }
 
         private void textBoxH2Max_TextChanged(object sender, EventArgs e)
         {
-            max_h2 = double.Parse(textBoxH2Max.Text, CultureInfo.InvariantCulture);
+            if (!TryNumber(textBoxH2Max, out max_h2)) return;
             ScanDaten.Max_H2 = 0.001 * max_h2;
         }
 
         private void textBoxH1Min_TextChanged(object sender, EventArgs e)
         {
-            min_h1 = double.Parse(textBoxH1Min.Text, CultureInfo.InvariantCulture);
+            if (!TryNumber(textBoxH1Min, out min_h1)) return;
             ScanDaten.Min_H1 = 0.001 * min_h1;
         }
 
         private void textBoxH1Max_TextChanged(object sender, EventArgs e)
         {
-            max_h1 = double.Parse(textBoxH1Max.Text, CultureInfo.InvariantCulture);
+            if (!TryNumber(textBoxH1Max, out max_h1)) return;
             ScanDaten.Max_H1 = 0.001 * max_h1;
         }
 
         private void textBoxH3Min_TextChanged(object sender, EventArgs e)
         {
-            min_h3 = double.Parse(textBoxH3Min.Text, CultureInfo.InvariantCulture);
+            if (!TryNumber(textBoxH3Min, out min_h3)) return;
             ScanDaten.Min_H3 = 0.001 * min_h3;
         }
 
         private void textBoxH3Max_TextChanged(object sender, EventArgs e)
         {
-            max_h3 = double.Parse(textBoxH3Max.Text, CultureInfo.InvariantCulture);
+            if (!TryNumber(textBoxH3Max, out max_h3)) return;
             ScanDaten.Max_H3 = 0.001 * max_h3;
         }
 
         private void textBoxH3RMin_TextChanged(object sender, EventArgs e)
         {
-            min_h3r = double.Parse(textBoxH3RMin.Text, CultureInfo.InvariantCulture);
+            if (!TryNumber(textBoxH3RMin, out min_h3r)) return;
             ScanDaten.Min_H3R = 0.001 * min_h3r;
         }
 
         private void textBoxH3RMax_TextChanged(object sender, EventArgs e)
         {
-            max_h3r = double.Parse(textBoxH3RMax.Text, CultureInfo.InvariantCulture);
+            if (!TryNumber(textBoxH3RMax, out max_h3r)) return;
             ScanDaten.Max_H3R = 0.001 * max_h3r;
         }
 
         private void textBoxH4Min_TextChanged(object sender, EventArgs e)
         {
-            min_h4 = double.Parse(textBoxH4Min.Text, CultureInfo.InvariantCulture);
+            if (!TryNumber(textBoxH4Min, out min_h4)) return;
             ScanDaten.Min_H4 = 0.001 * min_h4;
         }
 
         private void textBoxH4Max_TextChanged(object sender, EventArgs e)
         {
-            max_h4 = double.Parse(textBoxH4Max.Text, CultureInfo.InvariantCulture);
+            if (!TryNumber(textBoxH4Max, out max_h4)) return;
             ScanDaten.Max_H4 = 0.001 * max_h4;
         }
 
         private void textBoxCDMin_TextChanged(object sender, EventArgs e)
         {
-            min_CD = double.Parse(textBoxCDMin.Text, CultureInfo.InvariantCulture);
+            if (!TryNumber(textBoxCDMin, out min_CD)) return;
             ScanDaten.Min_CD = 0.001 * min_CD;
         }
 
         private void textBoxCDMax_TextChanged(object sender, EventArgs e)
         {
-            max_CD = double.Parse(textBoxCDMax.Text, CultureInfo.InvariantCulture);
+            if (!TryNumber(textBoxCDMax, out max_CD)) return;
             ScanDaten.Max_CD = 0.001 * max_CD;
         }
 
         private void textBoxAngMin_TextChanged(object sender, EventArgs e)
         {
-            MinAng = double.Parse(textBoxAngMin.Text, CultureInfo.InvariantCulture);
+            if (!TryNumber(textBoxAngMin, out MinAng)) return;
             ScanDaten.Min_Ang = MinAng;
         }
 
         private void textBoxAngMax_TextChanged(object sender, EventArgs e)
         {
-            MaxAng = double.Parse(textBoxAngMax.Text, CultureInfo.InvariantCulture);
+            if (!TryNumber(textBoxAngMax, out MaxAng)) return;
             ScanDaten.Max_Ang = MaxAng;
         }
 
         private void textBoxAngDelta_TextChanged(object sender, EventArgs e)
         {
-            DeltaAng = double.Parse(textBoxAngDelta.Text, CultureInfo.InvariantCulture);
+            if (!TryNumber(textBoxAngDelta, out DeltaAng)) return;
             ScanDaten.Delta_Ang = DeltaAng;
         }
 
         private void textBoxH3RDelta_TextChanged(object sender, EventArgs e)
         {
-            delta_h3r = double.Parse(textBoxH3RDelta.Text, CultureInfo.InvariantCulture);
+            if (!TryNumber(textBoxH3RDelta, out delta_h3r)) return;
             ScanDaten.Delta_H3R = 0.001 * delta_h3r;
         }
 
         private void textBoxH2Delta_TextChanged(object sender, EventArgs e)
         {
-            delta_h2 = double.Parse(textBoxH2Delta.Text, CultureInfo.InvariantCulture);
+            if (!TryNumber(textBoxH2Delta, out delta_h2)) return;
             ScanDaten.Delta_H2 = 0.001 * delta_h2;
         }
 
         private void textBoxH3Delta_TextChanged(object sender, EventArgs e)
         {
-            delta_h3 = double.Parse(textBoxH3Delta.Text, CultureInfo.InvariantCulture);
+            if (!TryNumber(textBoxH3Delta, out delta_h3)) return;
             ScanDaten.Delta_H3 = 0.001 * delta_h3;
         }
 
         private void textBoxH4Delta_TextChanged(object sender, EventArgs e)
         {
-            delta_h4 = double.Parse(textBoxH4Delta.Text, CultureInfo.InvariantCulture);
+            if (!TryNumber(textBoxH4Delta, out delta_h4)) return;
             ScanDaten.Delta_H4 = 0.001 * delta_h4;
         }
 
         private void textBoxCDDelta_TextChanged(object sender, EventArgs e)
         {
-            delta_CD = double.Parse(textBoxCDDelta.Text, CultureInfo.InvariantCulture);
+            if (!TryNumber(textBoxCDDelta, out delta_CD)) return;
             ScanDaten.Delta_CD = 0.001 * delta_CD;
         }
 
@@ -220,7 +220,7 @@ namespace GUI
 
         private void textBoxCD2_TextChanged(object sender, EventArgs e)
         {
-            cavityDepth2 = double.Parse(textBoxCD2.Text, CultureInfo.InvariantCulture);
+            if (!TryNumber(textBoxCD2, out cavityDepth2)) return;
             ScanDaten.Cd2 = 0.001 * cavityDepth2;
             show_profile();
             if (ScanDaten.Cd2 > ScanDaten.Peri) MessageBox.Show("CD2 > grating periode", "Error", MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
@@ -228,19 +228,19 @@ namespace GUI
 
         private void textBoxTopRoundMin_TextChanged(object sender, EventArgs e)
         {
-            MinTopRound = double.Parse(textBoxTopRoundMin.Text, CultureInfo.InvariantCulture);
+            if (!TryNumber(textBoxTopRoundMin, out MinTopRound)) return;
             ScanDaten.Min_TopRound = 0.001 * MinTopRound;
         }
 
         private void textBoxTopRoundMax_TextChanged(object sender, EventArgs e)
         {
-            MaxTopRound = double.Parse(textBoxTopRoundMax.Text, CultureInfo.InvariantCulture);
+            if (!TryNumber(textBoxTopRoundMax, out MaxTopRound)) return;
             ScanDaten.Max_TopRound = 0.001 * MaxTopRound;
         }
 
         private void textBoxTopRoundDelta_TextChanged(object sender, EventArgs e)
         {
-            DeltaTopRound = double.Parse(textBoxTopRoundDelta.Text, CultureInfo.InvariantCulture);
+            if (!TryNumber(textBoxTopRoundDelta, out DeltaTopRound)) return;
             ScanDaten.Delta_TopRound = 0.001 * DeltaTopRound;
         }
 
@@ -264,13 +264,13 @@ namespace GUI
 
         private void textBoxH4EMax_TextChanged(object sender, EventArgs e)
         {
-            max_h4e = double.Parse(textBoxH4EMax.Text, CultureInfo.InvariantCulture);
+            if (!TryNumber(textBoxH4EMax, out max_h4e)) return;
             ScanDaten.Max_H4E = 0.001 * max_h4e;
         }
 
         private void textBoxH4EDelta_TextChanged(object sender, EventArgs e)
         {
-            delta_h4e = double.Parse(textBoxH4EDelta.Text, CultureInfo.InvariantCulture);
+            if (!TryNumber(textBoxH4EDelta, out delta_h4e)) return;
             ScanDaten.Delta_H4E = 0.001 * delta_h4e;
         }
 
@@ -294,37 +294,37 @@ namespace GUI
 
         private void textBoxPMin_TextChanged(object sender, EventArgs e)
         {
-            min_p = double.Parse(textBoxPMin.Text, CultureInfo.InvariantCulture);
+            if (!TryNumber(textBoxPMin, out min_p)) return;
             ScanDaten.Min_P = 0.001 * min_p;
         }
 
         private void textBoxPMax_TextChanged(object sender, EventArgs e)
         {
-            max_p = double.Parse(textBoxPMax.Text, CultureInfo.InvariantCulture);
+            if (!TryNumber(textBoxPMax, out max_p)) return;
             ScanDaten.Max_P = 0.001 * max_p;
         }
 
         private void textBoxAng2Max_TextChanged(object sender, EventArgs e)
         {
-            MaxAng2 = double.Parse(textBoxAng2Max.Text, CultureInfo.InvariantCulture);
+            if (!TryNumber(textBoxAng2Max, out MaxAng2)) return;
             ScanDaten.Max_Ang2 = MaxAng2;
         }
 
         private void textBoxAng2Min_TextChanged(object sender, EventArgs e)
         {
-            MinAng2 = double.Parse(textBoxAng2Min.Text, CultureInfo.InvariantCulture);
+            if (!TryNumber(textBoxAng2Min, out MinAng2)) return;
             ScanDaten.Min_Ang2 = MinAng2;
         }
 
         private void textBoxAng2Delta_TextChanged(object sender, EventArgs e)
         {
-            DeltaAng2 = double.Parse(textBoxAng2Delta.Text, CultureInfo.InvariantCulture);
+            if (!TryNumber(textBoxAng2Delta, out DeltaAng2)) return;
             ScanDaten.Delta_Ang2 = DeltaAng2;
         }
 
         private void textBox_slc_slant_TextChanged(object sender, EventArgs e)
         {
-            slc_slant = int.Parse(textBox_slc_slant.Text, CultureInfo.InvariantCulture);
+            if (!int.TryParse(textBox_slc_slant.Text, NumberStyles.Integer, CultureInfo.InvariantCulture, out slc_slant)) return;
             ScanDaten.Slices_slant = slc_slant;
         }
 
@@ -345,7 +345,7 @@ namespace GUI
                 labelTxtCD2.Text = "CD2:";
                 checkBoxCD2.Checked = true;
                 double delH = ScanDaten.H3 - ScanDaten.H3R - ScanDaten.Round;
-                double cd2 = ScanDaten.Cd - 0.5 * delH * (1 / Math.Tan(ScanDaten.Ang2 * Math.PI / 180) - 1 / Math.Tan(ScanDaten.Ang * Math.PI / 180));
+                double cd2 = ScanDaten.Cd - 0.5 * delH * (1 / Math.Tan(GetFkt.AngRight() * Math.PI / 180) - 1 / Math.Tan(ScanDaten.Ang * Math.PI / 180));
                 textBoxCD2.Text = (1000 * cd2).ToString("F3");
                 textBoxCD2Min.Text = textBoxCDMin.Text;
                 textBoxCD2Max.Text = textBoxCDMax.Text;
@@ -385,27 +385,27 @@ namespace GUI
 
         private void textBox_slc_tcr_TextChanged(object sender, EventArgs e)
         {
-            sliceTcr = int.Parse(textBox_slc_tcr.Text, CultureInfo.InvariantCulture);
+            if (!int.TryParse(textBox_slc_tcr.Text, NumberStyles.Integer, CultureInfo.InvariantCulture, out sliceTcr)) return;
             ScanDaten.Slices_tcr = sliceTcr;
             show_profile();
         }
 
         private void textBox_slc_cr_TextChanged(object sender, EventArgs e)
         {
-            sliceCr = int.Parse(textBox_slc_cr.Text, CultureInfo.InvariantCulture);
+            if (!int.TryParse(textBox_slc_cr.Text, NumberStyles.Integer, CultureInfo.InvariantCulture, out sliceCr)) return;
             ScanDaten.Slices_cr = sliceCr;
             show_profile();
         }
 
         private void textBox3_TextChanged(object sender, EventArgs e)
         {
-            min_h4e = double.Parse(textBoxH4EMin.Text, CultureInfo.InvariantCulture);
+            if (!TryNumber(textBoxH4EMin, out min_h4e)) return;
             ScanDaten.Min_H4E = 0.001 * min_h4e;
         }
 
         private void textBoxH4E_TextChanged(object sender, EventArgs e)
         {
-            layerHeight4e = double.Parse(textBoxH4E.Text, CultureInfo.InvariantCulture);
+            if (!TryNumber(textBoxH4E, out layerHeight4e)) return;
             ScanDaten.H4E = 0.001 * layerHeight4e;
             show_profile();
         }
@@ -426,13 +426,13 @@ namespace GUI
             }
             catch (DirectoryNotFoundException)
             {
-                MessageBox.Show("The specified directory does not exist. {0}", "Error", MessageBoxButtons.OK, MessageBoxIcon.Error);
+                MessageBox.Show(string.Format("The specified directory does not exist. {0}", dir_work), "Error", MessageBoxButtons.OK, MessageBoxIcon.Error);
             }
 
             // Full path of saving file
             if (SaveFileDialog1.FileName != "")
             {
-                StreamWriter sw = new StreamWriter(SaveFileDialog1.FileName);
+                using StreamWriter sw = new StreamWriter(SaveFileDialog1.FileName);
                 Thread.CurrentThread.CurrentCulture = new CultureInfo("en-US");
 
                 //aoi & phi

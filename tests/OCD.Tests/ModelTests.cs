@@ -153,6 +153,78 @@ namespace OCD.Tests
             }
         }
 
+        [Fact]
+        public void StackFileWithANumberItCannotReadIsRefusedWithAMessage()
+        {
+            string stack = NewFile("stack.ust");
+            using (MainWindow window = new MainWindow())
+            {
+                window.Show();
+                Type(window.Model, "labelStack", stack);
+                using (new UserAnswers())
+                    Press(window.Model, "buttonSaveStack");
+                string[] lines = File.ReadAllLines(stack);
+                lines[1] = "pitch";
+                File.WriteAllLines(stack, lines);
+                Propose(window.Model, "openFileDialog1", stack);
+                using (UserAnswers user = new UserAnswers())
+                {
+                    Press(window.Model, "buttonLoad_Stack");
+                    Assert.Equal(new[] { "Unable to convert pitch to a Double." }, user.Messages);
+                }
+            }
+        }
+
+        // what a user has half typed (an emptied box, a lone minus sign or point) changes nothing; the next number counts
+        [Fact]
+        public void PartialNumbersInTheBoxesLeaveTheModelAsItWas()
+        {
+            using (MainWindow window = new MainWindow())
+            {
+                window.Show();
+                GratingProfileForm model = window.Model;
+                Type(model, "textBoxPMin", "300");
+                double cd = ScanDaten.Cd, minCD2 = ScanDaten.Min_CD2, aoi = ScanDaten.AOI;
+                Complex nk4 = ScanDaten.Nk4, nk2 = ScanDaten.Nk2, nks = ScanDaten.Nks;
+                int trunc = ScanDaten.Trunc, slices = ScanDaten.Slices_cr;
+                foreach (string box in new[] { "textBoxCD2Min", "textBoxCD", "textBoxAOI", "textBox_ks", "textBox_k4", "textBox_n2", "textBox_slc_cr", "textBoxOrder", "textBoxH1Min" })
+                    foreach (string partial in new[] { "", "-", ".", "-." })
+                        Type(model, box, partial);
+                // leaving a range box takes every range box again, the pitch's in micrometres too
+                typeof(Control).GetMethod("OnLeave", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(model.Controls.Find("textBoxH1Min", true)[0], new object[] { System.EventArgs.Empty });
+                Assert.Equal(new object[] { cd, minCD2, aoi, nk4, nk2, nks, trunc, slices, 0.001 * 300 },
+                    new object[] { ScanDaten.Cd, ScanDaten.Min_CD2, ScanDaten.AOI, ScanDaten.Nk4, ScanDaten.Nk2, ScanDaten.Nks, ScanDaten.Trunc, ScanDaten.Slices_cr, ScanDaten.Min_P });
+                Type(model, "textBoxCD", ".");
+                Type(model, "textBoxCD", ".15");
+                Assert.Equal(0.000150, ScanDaten.Cd, 9);
+            }
+        }
+
+        // a fresh window's substrate n, k are its own boxes'; uncoupling CD2 under coupled slope angles gives the CD2 the profile has
+        [Fact]
+        public void StackFileTakesTheSubstrateAndCD2TheModelShows()
+        {
+            string stack = NewFile("stack.ust");
+            using (MainWindow window = new MainWindow())
+            {
+                window.Show();
+                GratingProfileForm model = window.Model;
+                Type(model, "labelStack", stack);
+                ((CheckBox)model.Controls.Find("checkBoxMatSub", true)[0]).Checked = false;
+                ((RadioButton)model.Controls.Find("rB_nonpar", true)[0]).Checked = true;
+                ((CheckBox)model.Controls.Find("checkBoxCouplingAng", true)[0]).Checked = true;
+                CheckBox coupleCD = (CheckBox)model.Controls.Find("checkBoxCoupleCD2", true)[0];
+                coupleCD.Checked = true;
+                coupleCD.Checked = false;
+                using (new UserAnswers())
+                    Press(model, "buttonSaveStack");
+                string[] lines = File.ReadAllLines(stack);
+                Assert.Equal("0.500000, 5.000000", lines[7]);
+                Assert.Equal("162.500", model.Controls.Find("textBoxCD2", true)[0].Text);
+                Assert.Equal("0.081250", lines[30]);
+            }
+        }
+
         static string SavedRightAngle(GratingProfileForm model, string stack)
         {
             using (new UserAnswers())

@@ -19,8 +19,9 @@ namespace GUI
             decide = 0;
             double hges = ScanDaten.H1 + ScanDaten.H2 + ScanDaten.H3 + ScanDaten.H4;
             perd = Convert.ToDouble(ScanDaten.Peri);
+            myImage?.Dispose();
             myImage = new Bitmap(pictureBox1.Width, pictureBox1.Height);
-            Graphics graphics = Graphics.FromImage(myImage);
+            using Graphics graphics = Graphics.FromImage(myImage);
             pictureBox1.Image = myImage;
             
             graphics.TranslateTransform(
@@ -435,7 +436,7 @@ namespace GUI
             }
             catch (DirectoryNotFoundException)
             {
-                    System.Windows.Forms.MessageBox.Show("The specified directory does not exist. {0}",
+                    System.Windows.Forms.MessageBox.Show(string.Format("The specified directory does not exist. {0}", directoryName),
                     "Error",
                     MessageBoxButtons.OK,
                     MessageBoxIcon.Error);

@@ -223,7 +223,7 @@ namespace GUI
             cavityDepth2 = double.Parse(textBoxCD2.Text, CultureInfo.InvariantCulture);
             perd = double.Parse(textBoxPeriode.Text, CultureInfo.InvariantCulture);
             order = Int32.Parse(textBoxOrder.Text, CultureInfo.InvariantCulture);
-            substrateComplexIndex = new Complex(double.Parse(textBox_n1.Text, CultureInfo.InvariantCulture), double.Parse(textBox_k1.Text, CultureInfo.InvariantCulture));
+            substrateComplexIndex = new Complex(double.Parse(textBox_ns.Text, CultureInfo.InvariantCulture), double.Parse(textBox_ks.Text, CultureInfo.InvariantCulture));
             delta_CD = double.Parse(textBoxCDDelta.Text, CultureInfo.InvariantCulture);
             delta_CD2 = double.Parse(textBoxCD2Delta.Text, CultureInfo.InvariantCulture);
             delta_h1 = double.Parse(textBoxH1Delta.Text, CultureInfo.InvariantCulture);
@@ -377,71 +377,71 @@ namespace GUI
         private void textBox_k1_TextChanged(object sender, System.EventArgs e)
         {
 
-            refractiveIndex1 = double.Parse(textBox_n1.Text, CultureInfo.InvariantCulture);
-            extinction1 = double.Parse(textBox_k1.Text, CultureInfo.InvariantCulture);
+            if (!TryNumber(textBox_n1, out refractiveIndex1)) return;
+            if (!TryNumber(textBox_k1, out extinction1)) return;
             ScanDaten.Nk1 = new Complex(refractiveIndex1, extinction1);
         }
 
         private void textBox_n2_TextChanged(object sender, System.EventArgs e)
         {
-            refractiveIndex2 = double.Parse(textBox_n2.Text, CultureInfo.InvariantCulture);
-            extinction2 = double.Parse(textBox_k2.Text, CultureInfo.InvariantCulture);
+            if (!TryNumber(textBox_n2, out refractiveIndex2)) return;
+            if (!TryNumber(textBox_k2, out extinction2)) return;
             ScanDaten.Nk2 = new Complex(refractiveIndex2, extinction2);
         }
 
         private void textBox_k2_TextChanged(object sender, System.EventArgs e)
         {
-            refractiveIndex2 = double.Parse(textBox_n2.Text, CultureInfo.InvariantCulture);
-            extinction2 = double.Parse(textBox_k2.Text, CultureInfo.InvariantCulture);
+            if (!TryNumber(textBox_n2, out refractiveIndex2)) return;
+            if (!TryNumber(textBox_k2, out extinction2)) return;
             ScanDaten.Nk2 = new Complex(refractiveIndex2, extinction2);
         }
 
         private void textBox_n2a_TextChanged(object sender, System.EventArgs e)
         {
-            refractiveIndex2a = double.Parse(textBox_n2a.Text, CultureInfo.InvariantCulture);
-            extinction2a = double.Parse(textBox_k2a.Text, CultureInfo.InvariantCulture);
+            if (!TryNumber(textBox_n2a, out refractiveIndex2a)) return;
+            if (!TryNumber(textBox_k2a, out extinction2a)) return;
             ScanDaten.Nk2a = new Complex(refractiveIndex2a, extinction2a);
         }
 
         private void textBox_k2a_TextChanged(object sender, System.EventArgs e)
         {
-            refractiveIndex2a = double.Parse(textBox_n2a.Text, CultureInfo.InvariantCulture);
-            extinction2a = double.Parse(textBox_k2a.Text, CultureInfo.InvariantCulture);
+            if (!TryNumber(textBox_n2a, out refractiveIndex2a)) return;
+            if (!TryNumber(textBox_k2a, out extinction2a)) return;
             ScanDaten.Nk2a = new Complex(refractiveIndex2a, extinction2a);
         }
 
         private void textBox_n3a_TextChanged(object sender, System.EventArgs e)
         {
-            refractiveIndex3a = double.Parse(textBox_n3a.Text, CultureInfo.InvariantCulture);
-            extinction3a = double.Parse(textBox_k3a.Text, CultureInfo.InvariantCulture);
+            if (!TryNumber(textBox_n3a, out refractiveIndex3a)) return;
+            if (!TryNumber(textBox_k3a, out extinction3a)) return;
             ScanDaten.Nk3a = new Complex(refractiveIndex3a, extinction3a);
         }
 
         private void textBox_k3a_TextChanged(object sender, System.EventArgs e)
         {
-            refractiveIndex3a = double.Parse(textBox_n3a.Text, CultureInfo.InvariantCulture);
-            extinction3a = double.Parse(textBox_k3a.Text, CultureInfo.InvariantCulture);
+            if (!TryNumber(textBox_n3a, out refractiveIndex3a)) return;
+            if (!TryNumber(textBox_k3a, out extinction3a)) return;
             ScanDaten.Nk3a = new Complex(refractiveIndex3a, extinction3a);
         }
 
         private void textBox_n3_TextChanged(object sender, System.EventArgs e)
         {
-            refractiveIndex3 = double.Parse(textBox_n3.Text, CultureInfo.InvariantCulture);
-            extinction3 = double.Parse(textBox_k3.Text, CultureInfo.InvariantCulture);
+            if (!TryNumber(textBox_n3, out refractiveIndex3)) return;
+            if (!TryNumber(textBox_k3, out extinction3)) return;
             ScanDaten.Nk3 = new Complex(refractiveIndex3, extinction3);
         }
 
         private void textBox_k3_TextChanged(object sender, System.EventArgs e)
         {
-            refractiveIndex3 = double.Parse(textBox_n3.Text, CultureInfo.InvariantCulture);
-            extinction3 = double.Parse(textBox_k3.Text, CultureInfo.InvariantCulture);
+            if (!TryNumber(textBox_n3, out refractiveIndex3)) return;
+            if (!TryNumber(textBox_k3, out extinction3)) return;
             ScanDaten.Nk3 = new Complex(refractiveIndex3, extinction3);
         }
 
         private void textBox_n4_TextChanged(object sender, System.EventArgs e)
         {
-            RefractiveIndex4 = double.Parse(textBox_n4.Text, CultureInfo.InvariantCulture);
-            Extinction4 = double.Parse(textBox_k4.Text, CultureInfo.InvariantCulture);
+            if (!TryNumber(textBox_n4, out RefractiveIndex4)) return;
+            if (!TryNumber(textBox_k4, out Extinction4)) return;
             ScanDaten.Nk4 = new Complex(RefractiveIndex4, Extinction4);
         }
     }

@@ -19,7 +19,12 @@ namespace GUI
             }
             else return;
             labelStack.Text = path;
-            StreamReader reader = new StreamReader(path);
+            using StreamReader reader = new StreamReader(path);
+            if (File.ReadAllLines(path).Length < 23)
+            {
+                MessageBox.Show("Setup file too short: 23 lines needed", "Error", MessageBoxButtons.OK, MessageBoxIcon.Warning);
+                return;
+            }
             s = reader.ReadLine().Trim();
             string[] lines = Regex.Split(s, "\t");
             string value = lines[0].Trim();
@@ -30,11 +35,13 @@ namespace GUI
             }
             catch (FormatException)
             {
-                Console.WriteLine("Unable to convert AOI to a Double.", value);
+                MessageBox.Show("Unable to convert AOI to a Double.", "Error", MessageBoxButtons.OK, MessageBoxIcon.Warning);
+                return;
             }
             catch (OverflowException)
             {
-                Console.WriteLine("AOI is outside the range of a Double.", value);
+                MessageBox.Show("AOI is outside the range of a Double.", "Error", MessageBoxButtons.OK, MessageBoxIcon.Warning);
+                return;
             }
             ScanDaten.AOI = Double.Parse(value, CultureInfo.InvariantCulture);
             textBoxAOI.Text = (ScanDaten.AOI).ToString("F2");
@@ -49,11 +56,13 @@ namespace GUI
             }
             catch (FormatException)
             {
-                Console.WriteLine("Unable to convert PHI to a Double.", value);
+                MessageBox.Show("Unable to convert PHI to a Double.", "Error", MessageBoxButtons.OK, MessageBoxIcon.Warning);
+                return;
             }
             catch (OverflowException)
             {
-                Console.WriteLine("PHI is outside the range of a Double.", value);
+                MessageBox.Show("PHI is outside the range of a Double.", "Error", MessageBoxButtons.OK, MessageBoxIcon.Warning);
+                return;
             }
             ScanDaten.PHI = Double.Parse(value, CultureInfo.InvariantCulture);
             textBoxPHI.Text = (ScanDaten.PHI).ToString("F2");
@@ -68,11 +77,13 @@ namespace GUI
             }
             catch (FormatException)
             {
-                Console.WriteLine("Unable to convert trunc to an Int.", value);
+                MessageBox.Show("Unable to convert trunc to an Int.", "Error", MessageBoxButtons.OK, MessageBoxIcon.Warning);
+                return;
             }
             catch (OverflowException)
             {
-                Console.WriteLine("trunc is outside the range of an Int.", value);
+                MessageBox.Show("trunc is outside the range of an Int.", "Error", MessageBoxButtons.OK, MessageBoxIcon.Warning);
+                return;
             }
             ScanDaten.Trunc = int.Parse(value, CultureInfo.InvariantCulture);  // Get the integer.
             textBoxOrder.Text = (ScanDaten.Trunc).ToString("F0");
@@ -86,11 +97,13 @@ namespace GUI
             }
             catch (FormatException)
             {
-                Console.WriteLine("Unable to convert Pitch to a Double.", value);
+                MessageBox.Show("Unable to convert Pitch to a Double.", "Error", MessageBoxButtons.OK, MessageBoxIcon.Warning);
+                return;
             }
             catch (OverflowException)
             {
-                Console.WriteLine("Pitch is outside the range of a Double.", value);
+                MessageBox.Show("Pitch is outside the range of a Double.", "Error", MessageBoxButtons.OK, MessageBoxIcon.Warning);
+                return;
             }
             ScanDaten.Peri = 1.0e-3 * Double.Parse(value, CultureInfo.InvariantCulture);
             if (ScanDaten.Peri == 0)
@@ -106,11 +119,13 @@ namespace GUI
                 }
                 catch (FormatException)
                 {
-                    Console.WriteLine("Unable to convert Min Pitch to a Double.", value);
+                    MessageBox.Show("Unable to convert Min Pitch to a Double.", "Error", MessageBoxButtons.OK, MessageBoxIcon.Warning);
+                    return;
                 }
                 catch (OverflowException)
                 {
-                    Console.WriteLine("Min Pitch is outside the range of a Double.", value);
+                    MessageBox.Show("Min Pitch is outside the range of a Double.", "Error", MessageBoxButtons.OK, MessageBoxIcon.Warning);
+                    return;
                 }
                 ScanDaten.Min_P = 1.0e-3 * Double.Parse(value, CultureInfo.InvariantCulture);
 
@@ -121,11 +136,13 @@ namespace GUI
                 }
                 catch (FormatException)
                 {
-                    Console.WriteLine("Unable to convert Max Pitch to a Double.", value);
+                    MessageBox.Show("Unable to convert Max Pitch to a Double.", "Error", MessageBoxButtons.OK, MessageBoxIcon.Warning);
+                    return;
                 }
                 catch (OverflowException)
                 {
-                    Console.WriteLine("Max Pitch is outside the range of a Double.", value);
+                    MessageBox.Show("Max Pitch is outside the range of a Double.", "Error", MessageBoxButtons.OK, MessageBoxIcon.Warning);
+                    return;
                 }
                 ScanDaten.Max_P = 1.0e-3 * Double.Parse(value, CultureInfo.InvariantCulture);
 
@@ -136,11 +153,13 @@ namespace GUI
                 }
                 catch (FormatException)
                 {
-                    Console.WriteLine("Unable to convert Delta Pitch to a Double.", value);
+                    MessageBox.Show("Unable to convert Delta Pitch to a Double.", "Error", MessageBoxButtons.OK, MessageBoxIcon.Warning);
+                    return;
                 }
                 catch (OverflowException)
                 {
-                    Console.WriteLine("Delta Pitch is outside the range of a Double.", value);
+                    MessageBox.Show("Delta Pitch is outside the range of a Double.", "Error", MessageBoxButtons.OK, MessageBoxIcon.Warning);
+                    return;
                 }
                 ScanDaten.Delta_P = 1.0e-3 * Double.Parse(value, CultureInfo.InvariantCulture);
 
@@ -158,11 +177,13 @@ namespace GUI
                 }
                 catch (FormatException)
                 {
-                    Console.WriteLine("Unable to convert CD to a Double.", value);
+                    MessageBox.Show("Unable to convert CD to a Double.", "Error", MessageBoxButtons.OK, MessageBoxIcon.Warning);
+                    return;
                 }
                 catch (OverflowException)
                 {
-                    Console.WriteLine("CD is outside the range of a Double.", value);
+                    MessageBox.Show("CD is outside the range of a Double.", "Error", MessageBoxButtons.OK, MessageBoxIcon.Warning);
+                    return;
                 }
                 ScanDaten.Cd = 1.0e-3 * Double.Parse(value, CultureInfo.InvariantCulture);
 
@@ -173,11 +194,13 @@ namespace GUI
                 }
                 catch (FormatException)
                 {
-                    Console.WriteLine("Unable to convert Min CD to a Double.", value);
+                    MessageBox.Show("Unable to convert Min CD to a Double.", "Error", MessageBoxButtons.OK, MessageBoxIcon.Warning);
+                    return;
                 }
                 catch (OverflowException)
                 {
-                    Console.WriteLine("Min CD is outside the range of a Double.", value);
+                    MessageBox.Show("Min CD is outside the range of a Double.", "Error", MessageBoxButtons.OK, MessageBoxIcon.Warning);
+                    return;
                 }
                 ScanDaten.Min_CD = 1.0e-3 * Double.Parse(value, CultureInfo.InvariantCulture);
 
@@ -188,11 +211,13 @@ namespace GUI
                 }
                 catch (FormatException)
                 {
-                    Console.WriteLine("Unable to convert Max CD to a Double.", value);
+                    MessageBox.Show("Unable to convert Max CD to a Double.", "Error", MessageBoxButtons.OK, MessageBoxIcon.Warning);
+                    return;
                 }
                 catch (OverflowException)
                 {
-                    Console.WriteLine("Max CD is outside the range of a Double.", value);
+                    MessageBox.Show("Max CD is outside the range of a Double.", "Error", MessageBoxButtons.OK, MessageBoxIcon.Warning);
+                    return;
                 }
                 ScanDaten.Max_CD = 1.0e-3 * Double.Parse(value, CultureInfo.InvariantCulture);
 
@@ -203,11 +228,13 @@ namespace GUI
                 }
                 catch (FormatException)
                 {
-                    Console.WriteLine("Unable to convert Delta CD to a Double.", value);
+                    MessageBox.Show("Unable to convert Delta CD to a Double.", "Error", MessageBoxButtons.OK, MessageBoxIcon.Warning);
+                    return;
                 }
                 catch (OverflowException)
                 {
-                    Console.WriteLine("Delta CD is outside the range of a Double.", value);
+                    MessageBox.Show("Delta CD is outside the range of a Double.", "Error", MessageBoxButtons.OK, MessageBoxIcon.Warning);
+                    return;
                 }
                 ScanDaten.Delta_CD = 1.0e-3 * Double.Parse(value, CultureInfo.InvariantCulture);
 
@@ -225,11 +252,13 @@ namespace GUI
                 }
                 catch (FormatException)
                 {
-                    Console.WriteLine("Unable to convert CD2 to a Double.", value);
+                    MessageBox.Show("Unable to convert CD2 to a Double.", "Error", MessageBoxButtons.OK, MessageBoxIcon.Warning);
+                    return;
                 }
                 catch (OverflowException)
                 {
-                    Console.WriteLine("CD2 is outside the range of a Double.", value);
+                    MessageBox.Show("CD2 is outside the range of a Double.", "Error", MessageBoxButtons.OK, MessageBoxIcon.Warning);
+                    return;
                 }
                 ScanDaten.Cd2 = 1.0e-3 * Double.Parse(value, CultureInfo.InvariantCulture);
 
@@ -240,11 +269,13 @@ namespace GUI
                 }
                 catch (FormatException)
                 {
-                    Console.WriteLine("Unable to convert Min CD2 to a Double.", value);
+                    MessageBox.Show("Unable to convert Min CD2 to a Double.", "Error", MessageBoxButtons.OK, MessageBoxIcon.Warning);
+                    return;
                 }
                 catch (OverflowException)
                 {
-                    Console.WriteLine("Min CD2 is outside the range of a Double.", value);
+                    MessageBox.Show("Min CD2 is outside the range of a Double.", "Error", MessageBoxButtons.OK, MessageBoxIcon.Warning);
+                    return;
                 }
                 ScanDaten.Min_CD2 = 1.0e-3 * Double.Parse(value, CultureInfo.InvariantCulture);
 
@@ -255,11 +286,13 @@ namespace GUI
                 }
                 catch (FormatException)
                 {
-                    Console.WriteLine("Unable to convert Max CD2 to a Double.", value);
+                    MessageBox.Show("Unable to convert Max CD2 to a Double.", "Error", MessageBoxButtons.OK, MessageBoxIcon.Warning);
+                    return;
                 }
                 catch (OverflowException)
                 {
-                    Console.WriteLine("Max CD2 is outside the range of a Double.", value);
+                    MessageBox.Show("Max CD2 is outside the range of a Double.", "Error", MessageBoxButtons.OK, MessageBoxIcon.Warning);
+                    return;
                 }
                 ScanDaten.Max_CD2 = 1.0e-3 * Double.Parse(value, CultureInfo.InvariantCulture);
 
@@ -270,11 +303,13 @@ namespace GUI
                 }
                 catch (FormatException)
                 {
-                    Console.WriteLine("Unable to convert Delta CD2 to a Double.", value);
+                    MessageBox.Show("Unable to convert Delta CD2 to a Double.", "Error", MessageBoxButtons.OK, MessageBoxIcon.Warning);
+                    return;
                 }
                 catch (OverflowException)
                 {
-                    Console.WriteLine("Delta CD2 is outside the range of a Double.", value);
+                    MessageBox.Show("Delta CD2 is outside the range of a Double.", "Error", MessageBoxButtons.OK, MessageBoxIcon.Warning);
+                    return;
                 }
                 ScanDaten.Delta_CD2 = 1.0e-3 * Double.Parse(value, CultureInfo.InvariantCulture);
 
@@ -292,11 +327,13 @@ namespace GUI
                 }
                 catch (FormatException)
                 {
-                    Console.WriteLine("Unable to convert H1 to a Double.", value);
+                    MessageBox.Show("Unable to convert H1 to a Double.", "Error", MessageBoxButtons.OK, MessageBoxIcon.Warning);
+                    return;
                 }
                 catch (OverflowException)
                 {
-                    Console.WriteLine("H1 is outside the range of a Double.", value);
+                    MessageBox.Show("H1 is outside the range of a Double.", "Error", MessageBoxButtons.OK, MessageBoxIcon.Warning);
+                    return;
                 }
                 ScanDaten.H1 = 1.0e-3 * Double.Parse(value, CultureInfo.InvariantCulture);
 
@@ -307,11 +344,13 @@ namespace GUI
                 }
                 catch (FormatException)
                 {
-                    Console.WriteLine("Unable to convert Min H1 to a Double.", value);
+                    MessageBox.Show("Unable to convert Min H1 to a Double.", "Error", MessageBoxButtons.OK, MessageBoxIcon.Warning);
+                    return;
                 }
                 catch (OverflowException)
                 {
-                    Console.WriteLine("Min H1 is outside the range of a Double.", value);
+                    MessageBox.Show("Min H1 is outside the range of a Double.", "Error", MessageBoxButtons.OK, MessageBoxIcon.Warning);
+                    return;
                 }
                 ScanDaten.Min_H1 = 1.0e-3 * Double.Parse(value, CultureInfo.InvariantCulture);
 
@@ -322,11 +361,13 @@ namespace GUI
                 }
                 catch (FormatException)
                 {
-                    Console.WriteLine("Unable to convert Max H1 to a Double.", value);
+                    MessageBox.Show("Unable to convert Max H1 to a Double.", "Error", MessageBoxButtons.OK, MessageBoxIcon.Warning);
+                    return;
                 }
                 catch (OverflowException)
                 {
-                    Console.WriteLine("Max H1 is outside the range of a Double.", value);
+                    MessageBox.Show("Max H1 is outside the range of a Double.", "Error", MessageBoxButtons.OK, MessageBoxIcon.Warning);
+                    return;
                 }
                 ScanDaten.Max_H1 = 1.0e-3 * Double.Parse(value, CultureInfo.InvariantCulture);
 
@@ -337,11 +378,13 @@ namespace GUI
                 }
                 catch (FormatException)
                 {
-                    Console.WriteLine("Unable to convert Delta H1 to a Double.", value);
+                    MessageBox.Show("Unable to convert Delta H1 to a Double.", "Error", MessageBoxButtons.OK, MessageBoxIcon.Warning);
+                    return;
                 }
                 catch (OverflowException)
                 {
-                    Console.WriteLine("Delta H1 is outside the range of a Double.", value);
+                    MessageBox.Show("Delta H1 is outside the range of a Double.", "Error", MessageBoxButtons.OK, MessageBoxIcon.Warning);
+                    return;
                 }
                 ScanDaten.Delta_H1 = 1.0e-3 * Double.Parse(value, CultureInfo.InvariantCulture);
 
@@ -359,11 +402,13 @@ namespace GUI
                 }
                 catch (FormatException)
                 {
-                    Console.WriteLine("Unable to convert H2 to a Double.", value);
+                    MessageBox.Show("Unable to convert H2 to a Double.", "Error", MessageBoxButtons.OK, MessageBoxIcon.Warning);
+                    return;
                 }
                 catch (OverflowException)
                 {
-                    Console.WriteLine("H2 is outside the range of a Double.", value);
+                    MessageBox.Show("H2 is outside the range of a Double.", "Error", MessageBoxButtons.OK, MessageBoxIcon.Warning);
+                    return;
                 }
                 ScanDaten.H2 = 1.0e-3 * Double.Parse(value, CultureInfo.InvariantCulture);
 
@@ -374,11 +419,13 @@ namespace GUI
                 }
                 catch (FormatException)
                 {
-                    Console.WriteLine("Unable to convert Min H2 to a Double.", value);
+                    MessageBox.Show("Unable to convert Min H2 to a Double.", "Error", MessageBoxButtons.OK, MessageBoxIcon.Warning);
+                    return;
                 }
                 catch (OverflowException)
                 {
-                    Console.WriteLine("Min H2 is outside the range of a Double.", value);
+                    MessageBox.Show("Min H2 is outside the range of a Double.", "Error", MessageBoxButtons.OK, MessageBoxIcon.Warning);
+                    return;
                 }
                 ScanDaten.Min_H2 = 1.0e-3 * Double.Parse(value, CultureInfo.InvariantCulture);
 
@@ -389,11 +436,13 @@ namespace GUI
                 }
                 catch (FormatException)
                 {
-                    Console.WriteLine("Unable to convert Max H2 to a Double.", value);
+                    MessageBox.Show("Unable to convert Max H2 to a Double.", "Error", MessageBoxButtons.OK, MessageBoxIcon.Warning);
+                    return;
                 }
                 catch (OverflowException)
                 {
-                    Console.WriteLine("Max H2 is outside the range of a Double.", value);
+                    MessageBox.Show("Max H2 is outside the range of a Double.", "Error", MessageBoxButtons.OK, MessageBoxIcon.Warning);
+                    return;
                 }
                 ScanDaten.Max_H2 = 1.0e-3 * Double.Parse(value, CultureInfo.InvariantCulture);
 
@@ -404,11 +453,13 @@ namespace GUI
                 }
                 catch (FormatException)
                 {
-                    Console.WriteLine("Unable to convert Delta H2 to a Double.", value);
+                    MessageBox.Show("Unable to convert Delta H2 to a Double.", "Error", MessageBoxButtons.OK, MessageBoxIcon.Warning);
+                    return;
                 }
                 catch (OverflowException)
                 {
-                    Console.WriteLine("Delta H2 is outside the range of a Double.", value);
+                    MessageBox.Show("Delta H2 is outside the range of a Double.", "Error", MessageBoxButtons.OK, MessageBoxIcon.Warning);
+                    return;
                 }
                 ScanDaten.Delta_H2 = 1.0e-3 * Double.Parse(value, CultureInfo.InvariantCulture);
 
@@ -426,11 +477,13 @@ namespace GUI
                 }
                 catch (FormatException)
                 {
-                    Console.WriteLine("Unable to convert H3 to a Double.", value);
+                    MessageBox.Show("Unable to convert H3 to a Double.", "Error", MessageBoxButtons.OK, MessageBoxIcon.Warning);
+                    return;
                 }
                 catch (OverflowException)
                 {
-                    Console.WriteLine("H3 is outside the range of a Double.", value);
+                    MessageBox.Show("H3 is outside the range of a Double.", "Error", MessageBoxButtons.OK, MessageBoxIcon.Warning);
+                    return;
                 }
                 ScanDaten.H3 = 1.0e-3 * Double.Parse(value, CultureInfo.InvariantCulture);
 
@@ -441,11 +494,13 @@ namespace GUI
                 }
                 catch (FormatException)
                 {
-                    Console.WriteLine("Unable to convert Min H3 to a Double.", value);
+                    MessageBox.Show("Unable to convert Min H3 to a Double.", "Error", MessageBoxButtons.OK, MessageBoxIcon.Warning);
+                    return;
                 }
                 catch (OverflowException)
                 {
-                    Console.WriteLine("Min H3 is outside the range of a Double.", value);
+                    MessageBox.Show("Min H3 is outside the range of a Double.", "Error", MessageBoxButtons.OK, MessageBoxIcon.Warning);
+                    return;
                 }
                 ScanDaten.Min_H3 = 1.0e-3 * Double.Parse(value, CultureInfo.InvariantCulture);
 
@@ -456,11 +511,13 @@ namespace GUI
                 }
                 catch (FormatException)
                 {
-                    Console.WriteLine("Unable to convert Max H3 to a Double.", value);
+                    MessageBox.Show("Unable to convert Max H3 to a Double.", "Error", MessageBoxButtons.OK, MessageBoxIcon.Warning);
+                    return;
                 }
                 catch (OverflowException)
                 {
-                    Console.WriteLine("Max H3 is outside the range of a Double.", value);
+                    MessageBox.Show("Max H3 is outside the range of a Double.", "Error", MessageBoxButtons.OK, MessageBoxIcon.Warning);
+                    return;
                 }
                 ScanDaten.Max_H3 = 1.0e-3 * Double.Parse(value, CultureInfo.InvariantCulture);
 
@@ -471,11 +528,13 @@ namespace GUI
                 }
                 catch (FormatException)
                 {
-                    Console.WriteLine("Unable to convert Delta H3 to a Double.", value);
+                    MessageBox.Show("Unable to convert Delta H3 to a Double.", "Error", MessageBoxButtons.OK, MessageBoxIcon.Warning);
+                    return;
                 }
                 catch (OverflowException)
                 {
-                    Console.WriteLine("Delta H3 is outside the range of a Double.", value);
+                    MessageBox.Show("Delta H3 is outside the range of a Double.", "Error", MessageBoxButtons.OK, MessageBoxIcon.Warning);
+                    return;
                 }
                 ScanDaten.Delta_H3 = 1.0e-3 * Double.Parse(value, CultureInfo.InvariantCulture);
 
@@ -493,11 +552,13 @@ namespace GUI
                 }
                 catch (FormatException)
                 {
-                    Console.WriteLine("Unable to convert H3R to a Double.", value);
+                    MessageBox.Show("Unable to convert H3R to a Double.", "Error", MessageBoxButtons.OK, MessageBoxIcon.Warning);
+                    return;
                 }
                 catch (OverflowException)
                 {
-                    Console.WriteLine("H3R is outside the range of a Double.", value);
+                    MessageBox.Show("H3R is outside the range of a Double.", "Error", MessageBoxButtons.OK, MessageBoxIcon.Warning);
+                    return;
                 }
                 ScanDaten.H3R = 1.0e-3 * Double.Parse(value, CultureInfo.InvariantCulture);
 
@@ -508,11 +569,13 @@ namespace GUI
                 }
                 catch (FormatException)
                 {
-                    Console.WriteLine("Unable to convert Min H3R to a Double.", value);
+                    MessageBox.Show("Unable to convert Min H3R to a Double.", "Error", MessageBoxButtons.OK, MessageBoxIcon.Warning);
+                    return;
                 }
                 catch (OverflowException)
                 {
-                    Console.WriteLine("Min H3R is outside the range of a Double.", value);
+                    MessageBox.Show("Min H3R is outside the range of a Double.", "Error", MessageBoxButtons.OK, MessageBoxIcon.Warning);
+                    return;
                 }
                 ScanDaten.Min_H3R = 1.0e-3 * Double.Parse(value, CultureInfo.InvariantCulture);
 
@@ -523,11 +586,13 @@ namespace GUI
                 }
                 catch (FormatException)
                 {
-                    Console.WriteLine("Unable to convert Max H3R to a Double.", value);
+                    MessageBox.Show("Unable to convert Max H3R to a Double.", "Error", MessageBoxButtons.OK, MessageBoxIcon.Warning);
+                    return;
                 }
                 catch (OverflowException)
                 {
-                    Console.WriteLine("Max H3R is outside the range of a Double.", value);
+                    MessageBox.Show("Max H3R is outside the range of a Double.", "Error", MessageBoxButtons.OK, MessageBoxIcon.Warning);
+                    return;
                 }
                 ScanDaten.Max_H3R = 1.0e-3 * Double.Parse(value, CultureInfo.InvariantCulture);
 
@@ -538,11 +603,13 @@ namespace GUI
                 }
                 catch (FormatException)
                 {
-                    Console.WriteLine("Unable to convert Delta H3R to a Double.", value);
+                    MessageBox.Show("Unable to convert Delta H3R to a Double.", "Error", MessageBoxButtons.OK, MessageBoxIcon.Warning);
+                    return;
                 }
                 catch (OverflowException)
                 {
-                    Console.WriteLine("Delta H3R is outside the range of a Double.", value);
+                    MessageBox.Show("Delta H3R is outside the range of a Double.", "Error", MessageBoxButtons.OK, MessageBoxIcon.Warning);
+                    return;
                 }
                 ScanDaten.Delta_H3R = 1.0e-3 * Double.Parse(value, CultureInfo.InvariantCulture);
 
@@ -560,11 +627,13 @@ namespace GUI
                 }
                 catch (FormatException)
                 {
-                    Console.WriteLine("Unable to convert H4 to a Double.", value);
+                    MessageBox.Show("Unable to convert H4 to a Double.", "Error", MessageBoxButtons.OK, MessageBoxIcon.Warning);
+                    return;
                 }
                 catch (OverflowException)
                 {
-                    Console.WriteLine("H4 is outside the range of a Double.", value);
+                    MessageBox.Show("H4 is outside the range of a Double.", "Error", MessageBoxButtons.OK, MessageBoxIcon.Warning);
+                    return;
                 }
                 ScanDaten.H4 = 1.0e-3 * Double.Parse(value, CultureInfo.InvariantCulture);
 
@@ -575,11 +644,13 @@ namespace GUI
                 }
                 catch (FormatException)
                 {
-                    Console.WriteLine("Unable to convert Min H4 to a Double.", value);
+                    MessageBox.Show("Unable to convert Min H4 to a Double.", "Error", MessageBoxButtons.OK, MessageBoxIcon.Warning);
+                    return;
                 }
                 catch (OverflowException)
                 {
-                    Console.WriteLine("Min H4 is outside the range of a Double.", value);
+                    MessageBox.Show("Min H4 is outside the range of a Double.", "Error", MessageBoxButtons.OK, MessageBoxIcon.Warning);
+                    return;
                 }
                 ScanDaten.Min_H4 = 1.0e-3 * Double.Parse(value, CultureInfo.InvariantCulture);
 
@@ -590,11 +661,13 @@ namespace GUI
                 }
                 catch (FormatException)
                 {
-                    Console.WriteLine("Unable to convert Max H4 to a Double.", value);
+                    MessageBox.Show("Unable to convert Max H4 to a Double.", "Error", MessageBoxButtons.OK, MessageBoxIcon.Warning);
+                    return;
                 }
                 catch (OverflowException)
                 {
-                    Console.WriteLine("Max H4 is outside the range of a Double.", value);
+                    MessageBox.Show("Max H4 is outside the range of a Double.", "Error", MessageBoxButtons.OK, MessageBoxIcon.Warning);
+                    return;
                 }
                 ScanDaten.Max_H4 = 1.0e-3 * Double.Parse(value, CultureInfo.InvariantCulture);
 
@@ -605,11 +678,13 @@ namespace GUI
                 }
                 catch (FormatException)
                 {
-                    Console.WriteLine("Unable to convert Delta H4 to a Double.", value);
+                    MessageBox.Show("Unable to convert Delta H4 to a Double.", "Error", MessageBoxButtons.OK, MessageBoxIcon.Warning);
+                    return;
                 }
                 catch (OverflowException)
                 {
-                    Console.WriteLine("Delta H4 is outside the range of a Double.", value);
+                    MessageBox.Show("Delta H4 is outside the range of a Double.", "Error", MessageBoxButtons.OK, MessageBoxIcon.Warning);
+                    return;
                 }
                 ScanDaten.Delta_H4 = 1.0e-3 * Double.Parse(value, CultureInfo.InvariantCulture);
 
@@ -627,11 +702,13 @@ namespace GUI
                 }
                 catch (FormatException)
                 {
-                    Console.WriteLine("Unable to convert H4Etch to a Double.", value);
+                    MessageBox.Show("Unable to convert H4Etch to a Double.", "Error", MessageBoxButtons.OK, MessageBoxIcon.Warning);
+                    return;
                 }
                 catch (OverflowException)
                 {
-                    Console.WriteLine("H4Etch is outside the range of a Double.", value);
+                    MessageBox.Show("H4Etch is outside the range of a Double.", "Error", MessageBoxButtons.OK, MessageBoxIcon.Warning);
+                    return;
                 }
                 if (ScanDaten.H3R == 0)
                 {
@@ -652,11 +729,13 @@ namespace GUI
                 }
                 catch (FormatException)
                 {
-                    Console.WriteLine("Unable to convert Min H4Etch to a Double.", value);
+                    MessageBox.Show("Unable to convert Min H4Etch to a Double.", "Error", MessageBoxButtons.OK, MessageBoxIcon.Warning);
+                    return;
                 }
                 catch (OverflowException)
                 {
-                    Console.WriteLine("Min H4Etch is outside the range of a Double.", value);
+                    MessageBox.Show("Min H4Etch is outside the range of a Double.", "Error", MessageBoxButtons.OK, MessageBoxIcon.Warning);
+                    return;
                 }
                 ScanDaten.Min_H4E = 1.0e-3 * Double.Parse(value, CultureInfo.InvariantCulture);
 
@@ -667,11 +746,13 @@ namespace GUI
                 }
                 catch (FormatException)
                 {
-                    Console.WriteLine("Unable to convert Max H4Etch to a Double.", value);
+                    MessageBox.Show("Unable to convert Max H4Etch to a Double.", "Error", MessageBoxButtons.OK, MessageBoxIcon.Warning);
+                    return;
                 }
                 catch (OverflowException)
                 {
-                    Console.WriteLine("Max H4Etch is outside the range of a Double.", value);
+                    MessageBox.Show("Max H4Etch is outside the range of a Double.", "Error", MessageBoxButtons.OK, MessageBoxIcon.Warning);
+                    return;
                 }
                 ScanDaten.Max_H4E = 1.0e-3 * Double.Parse(value, CultureInfo.InvariantCulture);
 
@@ -682,11 +763,13 @@ namespace GUI
                 }
                 catch (FormatException)
                 {
-                    Console.WriteLine("Unable to convert Delta H4Etch to a Double.", value);
+                    MessageBox.Show("Unable to convert Delta H4Etch to a Double.", "Error", MessageBoxButtons.OK, MessageBoxIcon.Warning);
+                    return;
                 }
                 catch (OverflowException)
                 {
-                    Console.WriteLine("Delta H4Etch is outside the range of a Double.", value);
+                    MessageBox.Show("Delta H4Etch is outside the range of a Double.", "Error", MessageBoxButtons.OK, MessageBoxIcon.Warning);
+                    return;
                 }
                 ScanDaten.Delta_H4E = 1.0e-3 * Double.Parse(value, CultureInfo.InvariantCulture);
 
@@ -704,11 +787,13 @@ namespace GUI
                 }
                 catch (FormatException)
                 {
-                    Console.WriteLine("Unable to convert Slope Ang to a Double.", value);
+                    MessageBox.Show("Unable to convert Slope Ang to a Double.", "Error", MessageBoxButtons.OK, MessageBoxIcon.Warning);
+                    return;
                 }
                 catch (OverflowException)
                 {
-                    Console.WriteLine("Slope Ang is outside the range of a Double.", value);
+                    MessageBox.Show("Slope Ang is outside the range of a Double.", "Error", MessageBoxButtons.OK, MessageBoxIcon.Warning);
+                    return;
                 }
                 ScanDaten.Ang = Double.Parse(value, CultureInfo.InvariantCulture);
 
@@ -719,11 +804,13 @@ namespace GUI
                 }
                 catch (FormatException)
                 {
-                    Console.WriteLine("Unable to convert Min Slope Ang to a Double.", value);
+                    MessageBox.Show("Unable to convert Min Slope Ang to a Double.", "Error", MessageBoxButtons.OK, MessageBoxIcon.Warning);
+                    return;
                 }
                 catch (OverflowException)
                 {
-                    Console.WriteLine("Min Slope Ang is outside the range of a Double.", value);
+                    MessageBox.Show("Min Slope Ang is outside the range of a Double.", "Error", MessageBoxButtons.OK, MessageBoxIcon.Warning);
+                    return;
                 }
                 ScanDaten.Min_Ang = Double.Parse(value, CultureInfo.InvariantCulture);
 
@@ -734,11 +821,13 @@ namespace GUI
                 }
                 catch (FormatException)
                 {
-                    Console.WriteLine("Unable to convert Max Slope Ang to a Double.", value);
+                    MessageBox.Show("Unable to convert Max Slope Ang to a Double.", "Error", MessageBoxButtons.OK, MessageBoxIcon.Warning);
+                    return;
                 }
                 catch (OverflowException)
                 {
-                    Console.WriteLine("Max Slope Ang is outside the range of a Double.", value);
+                    MessageBox.Show("Max Slope Ang is outside the range of a Double.", "Error", MessageBoxButtons.OK, MessageBoxIcon.Warning);
+                    return;
                 }
                 ScanDaten.Max_Ang = Double.Parse(value, CultureInfo.InvariantCulture);
 
@@ -749,11 +838,13 @@ namespace GUI
                 }
                 catch (FormatException)
                 {
-                    Console.WriteLine("Unable to convert Delta Slope Ang to a Double.", value);
+                    MessageBox.Show("Unable to convert Delta Slope Ang to a Double.", "Error", MessageBoxButtons.OK, MessageBoxIcon.Warning);
+                    return;
                 }
                 catch (OverflowException)
                 {
-                    Console.WriteLine("Delta Slope Ang is outside the range of a Double.", value);
+                    MessageBox.Show("Delta Slope Ang is outside the range of a Double.", "Error", MessageBoxButtons.OK, MessageBoxIcon.Warning);
+                    return;
                 }
                 ScanDaten.Delta_Ang = Double.Parse(value, CultureInfo.InvariantCulture);
 
@@ -771,11 +862,13 @@ namespace GUI
                 }
                 catch (FormatException)
                 {
-                    Console.WriteLine("Unable to convert Slope Ang2 to a Double.", value);
+                    MessageBox.Show("Unable to convert Slope Ang2 to a Double.", "Error", MessageBoxButtons.OK, MessageBoxIcon.Warning);
+                    return;
                 }
                 catch (OverflowException)
                 {
-                    Console.WriteLine("Slope Ang2 is outside the range of a Double.", value);
+                    MessageBox.Show("Slope Ang2 is outside the range of a Double.", "Error", MessageBoxButtons.OK, MessageBoxIcon.Warning);
+                    return;
                 }
                 ScanDaten.Ang2 = Double.Parse(value, CultureInfo.InvariantCulture);
 
@@ -786,11 +879,13 @@ namespace GUI
                 }
                 catch (FormatException)
                 {
-                    Console.WriteLine("Unable to convert Min Slope Ang2 to a Double.", value);
+                    MessageBox.Show("Unable to convert Min Slope Ang2 to a Double.", "Error", MessageBoxButtons.OK, MessageBoxIcon.Warning);
+                    return;
                 }
                 catch (OverflowException)
                 {
-                    Console.WriteLine("Min Slope Ang2 is outside the range of a Double.", value);
+                    MessageBox.Show("Min Slope Ang2 is outside the range of a Double.", "Error", MessageBoxButtons.OK, MessageBoxIcon.Warning);
+                    return;
                 }
                 ScanDaten.Min_Ang2 = Double.Parse(value, CultureInfo.InvariantCulture);
 
@@ -801,11 +896,13 @@ namespace GUI
                 }
                 catch (FormatException)
                 {
-                    Console.WriteLine("Unable to convert Max Slope Ang2 to a Double.", value);
+                    MessageBox.Show("Unable to convert Max Slope Ang2 to a Double.", "Error", MessageBoxButtons.OK, MessageBoxIcon.Warning);
+                    return;
                 }
                 catch (OverflowException)
                 {
-                    Console.WriteLine("Max Slope Ang2 is outside the range of a Double.", value);
+                    MessageBox.Show("Max Slope Ang2 is outside the range of a Double.", "Error", MessageBoxButtons.OK, MessageBoxIcon.Warning);
+                    return;
                 }
                 ScanDaten.Max_Ang2 = Double.Parse(value, CultureInfo.InvariantCulture);
 
@@ -816,11 +913,13 @@ namespace GUI
                 }
                 catch (FormatException)
                 {
-                    Console.WriteLine("Unable to convert Delta Slope Ang2 to a Double.", value);
+                    MessageBox.Show("Unable to convert Delta Slope Ang2 to a Double.", "Error", MessageBoxButtons.OK, MessageBoxIcon.Warning);
+                    return;
                 }
                 catch (OverflowException)
                 {
-                    Console.WriteLine("Delta Slope Ang2 is outside the range of a Double.", value);
+                    MessageBox.Show("Delta Slope Ang2 is outside the range of a Double.", "Error", MessageBoxButtons.OK, MessageBoxIcon.Warning);
+                    return;
                 }
                 ScanDaten.Delta_Ang2 = Double.Parse(value, CultureInfo.InvariantCulture);
 
@@ -838,11 +937,13 @@ namespace GUI
                 }
                 catch (FormatException)
                 {
-                    Console.WriteLine("Unable to convert Corner Radius to a Double.", value);
+                    MessageBox.Show("Unable to convert Corner Radius to a Double.", "Error", MessageBoxButtons.OK, MessageBoxIcon.Warning);
+                    return;
                 }
                 catch (OverflowException)
                 {
-                    Console.WriteLine("Corner Radius is outside the range of a Double.", value);
+                    MessageBox.Show("Corner Radius is outside the range of a Double.", "Error", MessageBoxButtons.OK, MessageBoxIcon.Warning);
+                    return;
                 }
                 ScanDaten.Round = 1.0e-3 * Double.Parse(value, CultureInfo.InvariantCulture);
 
@@ -853,11 +954,13 @@ namespace GUI
                 }
                 catch (FormatException)
                 {
-                    Console.WriteLine("Unable to convert Min Corner Radius to a Double.", value);
+                    MessageBox.Show("Unable to convert Min Corner Radius to a Double.", "Error", MessageBoxButtons.OK, MessageBoxIcon.Warning);
+                    return;
                 }
                 catch (OverflowException)
                 {
-                    Console.WriteLine("Min Corner Radius is outside the range of a Double.", value);
+                    MessageBox.Show("Min Corner Radius is outside the range of a Double.", "Error", MessageBoxButtons.OK, MessageBoxIcon.Warning);
+                    return;
                 }
                 ScanDaten.Min_Round = 1.0e-3 * Double.Parse(value, CultureInfo.InvariantCulture);
 
@@ -868,11 +971,13 @@ namespace GUI
                 }
                 catch (FormatException)
                 {
-                    Console.WriteLine("Unable to convert Max Corner Radius to a Double.", value);
+                    MessageBox.Show("Unable to convert Max Corner Radius to a Double.", "Error", MessageBoxButtons.OK, MessageBoxIcon.Warning);
+                    return;
                 }
                 catch (OverflowException)
                 {
-                    Console.WriteLine("Max Corner Radius is outside the range of a Double.", value);
+                    MessageBox.Show("Max Corner Radius is outside the range of a Double.", "Error", MessageBoxButtons.OK, MessageBoxIcon.Warning);
+                    return;
                 }
                 ScanDaten.Max_Round = 1.0e-3 * Double.Parse(value, CultureInfo.InvariantCulture);
 
@@ -883,11 +988,13 @@ namespace GUI
                 }
                 catch (FormatException)
                 {
-                    Console.WriteLine("Unable to convert Delta Corner Radius to a Double.", value);
+                    MessageBox.Show("Unable to convert Delta Corner Radius to a Double.", "Error", MessageBoxButtons.OK, MessageBoxIcon.Warning);
+                    return;
                 }
                 catch (OverflowException)
                 {
-                    Console.WriteLine("Delta Corner Radius is outside the range of a Double.", value);
+                    MessageBox.Show("Delta Corner Radius is outside the range of a Double.", "Error", MessageBoxButtons.OK, MessageBoxIcon.Warning);
+                    return;
                 }
                 ScanDaten.Delta_Round = 1.0e-3 * Double.Parse(value, CultureInfo.InvariantCulture);
 
@@ -905,11 +1012,13 @@ namespace GUI
                 }
                 catch (FormatException)
                 {
-                    Console.WriteLine("Unable to convert Corner Radius Top to a Double.", value);
+                    MessageBox.Show("Unable to convert Corner Radius Top to a Double.", "Error", MessageBoxButtons.OK, MessageBoxIcon.Warning);
+                    return;
                 }
                 catch (OverflowException)
                 {
-                    Console.WriteLine("Corner Radius Top is outside the range of a Double.", value);
+                    MessageBox.Show("Corner Radius Top is outside the range of a Double.", "Error", MessageBoxButtons.OK, MessageBoxIcon.Warning);
+                    return;
                 }
                 ScanDaten.TopRound = 1.0e-3 * Double.Parse(value, CultureInfo.InvariantCulture);
 
@@ -920,11 +1029,13 @@ namespace GUI
                 }
                 catch (FormatException)
                 {
-                    Console.WriteLine("Unable to convert Min Corner Radius Top to a Double.", value);
+                    MessageBox.Show("Unable to convert Min Corner Radius Top to a Double.", "Error", MessageBoxButtons.OK, MessageBoxIcon.Warning);
+                    return;
                 }
                 catch (OverflowException)
                 {
-                    Console.WriteLine("Min Corner Radius Top is outside the range of a Double.", value);
+                    MessageBox.Show("Min Corner Radius Top is outside the range of a Double.", "Error", MessageBoxButtons.OK, MessageBoxIcon.Warning);
+                    return;
                 }
                 ScanDaten.Min_TopRound = 1.0e-3 * Double.Parse(value, CultureInfo.InvariantCulture);
 
@@ -935,11 +1046,13 @@ namespace GUI
                 }
                 catch (FormatException)
                 {
-                    Console.WriteLine("Unable to convert Max Corner Radius Top to a Double.", value);
+                    MessageBox.Show("Unable to convert Max Corner Radius Top to a Double.", "Error", MessageBoxButtons.OK, MessageBoxIcon.Warning);
+                    return;
                 }
                 catch (OverflowException)
                 {
-                    Console.WriteLine("Max Corner Radius Top is outside the range of a Double.", value);
+                    MessageBox.Show("Max Corner Radius Top is outside the range of a Double.", "Error", MessageBoxButtons.OK, MessageBoxIcon.Warning);
+                    return;
                 }
                 ScanDaten.Max_TopRound = 1.0e-3 * Double.Parse(value, CultureInfo.InvariantCulture);
 
@@ -950,11 +1063,13 @@ namespace GUI
                 }
                 catch (FormatException)
                 {
-                    Console.WriteLine("Unable to convert Delta Corner Radius Top to a Double.", value);
+                    MessageBox.Show("Unable to convert Delta Corner Radius Top to a Double.", "Error", MessageBoxButtons.OK, MessageBoxIcon.Warning);
+                    return;
                 }
                 catch (OverflowException)
                 {
-                    Console.WriteLine("Delta Corner Radius Top is outside the range of a Double.", value);
+                    MessageBox.Show("Delta Corner Radius Top is outside the range of a Double.", "Error", MessageBoxButtons.OK, MessageBoxIcon.Warning);
+                    return;
                 }
                 ScanDaten.Delta_TopRound = 1.0e-3 * Double.Parse(value, CultureInfo.InvariantCulture);
 
@@ -987,11 +1102,13 @@ namespace GUI
                 }
                 catch (FormatException)
                 {
-                    Console.WriteLine("Unable to convert Mat Sub ID to an Int.", value);
+                    MessageBox.Show("Unable to convert Mat Sub ID to an Int.", "Error", MessageBoxButtons.OK, MessageBoxIcon.Warning);
+                    return;
                 }
                 catch (OverflowException)
                 {
-                    Console.WriteLine("Mat Sub ID is outside the range of an Int.", value);
+                    MessageBox.Show("Mat Sub ID is outside the range of an Int.", "Error", MessageBoxButtons.OK, MessageBoxIcon.Warning);
+                    return;
                 }
                 id = Int32.Parse(value, CultureInfo.InvariantCulture);
                 if (id == 0)
@@ -1000,7 +1117,7 @@ namespace GUI
                     value = Regex.Replace(value, "[^.0-9]", "");
                     try
                     {
-                        substrateIndex = Convert.ToDouble(value);
+                        substrateIndex = Convert.ToDouble(value, CultureInfo.InvariantCulture);
                     }
                     catch (FormatException)
                     {
@@ -1018,7 +1135,7 @@ namespace GUI
                     value = Regex.Replace(value, "[^.0-9]", "");
                     try
                     {
-                        substrateExtinction = Convert.ToDouble(value);
+                        substrateExtinction = Convert.ToDouble(value, CultureInfo.InvariantCulture);
                     }
                     catch (FormatException)
                     {
@@ -1051,11 +1168,13 @@ namespace GUI
                 }
                 catch (FormatException)
                 {
-                    Console.WriteLine("Unable to convert Mat1 ID to an Int.", value);
+                    MessageBox.Show("Unable to convert Mat1 ID to an Int.", "Error", MessageBoxButtons.OK, MessageBoxIcon.Warning);
+                    return;
                 }
                 catch (OverflowException)
                 {
-                    Console.WriteLine("Mat1 ID is outside the range of an Int.", value);
+                    MessageBox.Show("Mat1 ID is outside the range of an Int.", "Error", MessageBoxButtons.OK, MessageBoxIcon.Warning);
+                    return;
                 }
                 id = Int32.Parse(value, CultureInfo.InvariantCulture);
                 if (id == 0)
@@ -1064,7 +1183,7 @@ namespace GUI
                     value = Regex.Replace(value, "[^.0-9]", "");
                     try
                     {
-                        substrateIndex = Convert.ToDouble(value);
+                        substrateIndex = Convert.ToDouble(value, CultureInfo.InvariantCulture);
                     }
                     catch (FormatException)
                     {
@@ -1082,7 +1201,7 @@ namespace GUI
                     value = Regex.Replace(value, "[^.0-9]", "");
                     try
                     {
-                        substrateExtinction = Convert.ToDouble(value);
+                        substrateExtinction = Convert.ToDouble(value, CultureInfo.InvariantCulture);
                     }
                     catch (FormatException)
                     {
@@ -1115,11 +1234,13 @@ namespace GUI
                 }
                 catch (FormatException)
                 {
-                    Console.WriteLine("Unable to convert Mat2 ID to an Int.", value);
+                    MessageBox.Show("Unable to convert Mat2 ID to an Int.", "Error", MessageBoxButtons.OK, MessageBoxIcon.Warning);
+                    return;
                 }
                 catch (OverflowException)
                 {
-                    Console.WriteLine("Mat2 ID is outside the range of an Int.", value);
+                    MessageBox.Show("Mat2 ID is outside the range of an Int.", "Error", MessageBoxButtons.OK, MessageBoxIcon.Warning);
+                    return;
                 }
                 id = Int32.Parse(value, CultureInfo.InvariantCulture);
                 if (id == 0)
@@ -1128,7 +1249,7 @@ namespace GUI
                     value = Regex.Replace(value, "[^.0-9]", "");
                     try
                     {
-                        substrateIndex = Convert.ToDouble(value);
+                        substrateIndex = Convert.ToDouble(value, CultureInfo.InvariantCulture);
                     }
                     catch (FormatException)
                     {
@@ -1146,7 +1267,7 @@ namespace GUI
                     value = Regex.Replace(value, "[^.0-9]", "");
                     try
                     {
-                        substrateExtinction = Convert.ToDouble(value);
+                        substrateExtinction = Convert.ToDouble(value, CultureInfo.InvariantCulture);
                     }
                     catch (FormatException)
                     {
@@ -1179,11 +1300,13 @@ namespace GUI
                 }
                 catch (FormatException)
                 {
-                    Console.WriteLine("Unable to convert Mat2a to an Int.", value);
+                    MessageBox.Show("Unable to convert Mat2a to an Int.", "Error", MessageBoxButtons.OK, MessageBoxIcon.Warning);
+                    return;
                 }
                 catch (OverflowException)
                 {
-                    Console.WriteLine("Mat2a is outside the range of an Int.", value);
+                    MessageBox.Show("Mat2a is outside the range of an Int.", "Error", MessageBoxButtons.OK, MessageBoxIcon.Warning);
+                    return;
                 }
                 id = Int32.Parse(value, CultureInfo.InvariantCulture);
                 if (id == 0)
@@ -1192,7 +1315,7 @@ namespace GUI
                     value = Regex.Replace(value, "[^.0-9]", "");
                     try
                     {
-                        substrateIndex = Convert.ToDouble(value);
+                        substrateIndex = Convert.ToDouble(value, CultureInfo.InvariantCulture);
                     }
                     catch (FormatException)
                     {
@@ -1210,7 +1333,7 @@ namespace GUI
                     value = Regex.Replace(value, "[^.0-9]", "");
                     try
                     {
-                        substrateExtinction = Convert.ToDouble(value);
+                        substrateExtinction = Convert.ToDouble(value, CultureInfo.InvariantCulture);
                     }
                     catch (FormatException)
                     {
@@ -1243,11 +1366,13 @@ namespace GUI
                 }
                 catch (FormatException)
                 {
-                    Console.WriteLine("Unable to convert Mat3 ID to an Int.", value);
+                    MessageBox.Show("Unable to convert Mat3 ID to an Int.", "Error", MessageBoxButtons.OK, MessageBoxIcon.Warning);
+                    return;
                 }
                 catch (OverflowException)
                 {
-                    Console.WriteLine("Mat3 ID is outside the range of an Int.", value);
+                    MessageBox.Show("Mat3 ID is outside the range of an Int.", "Error", MessageBoxButtons.OK, MessageBoxIcon.Warning);
+                    return;
                 }
                 id = Int32.Parse(value, CultureInfo.InvariantCulture);
                 if (id == 0)
@@ -1256,7 +1381,7 @@ namespace GUI
                     value = Regex.Replace(value, "[^.0-9]", "");
                     try
                     {
-                        substrateIndex = Convert.ToDouble(value);
+                        substrateIndex = Convert.ToDouble(value, CultureInfo.InvariantCulture);
                     }
                     catch (FormatException)
                     {
@@ -1274,7 +1399,7 @@ namespace GUI
                     value = Regex.Replace(value, "[^.0-9]", "");
                     try
                     {
-                        substrateExtinction = Convert.ToDouble(value);
+                        substrateExtinction = Convert.ToDouble(value, CultureInfo.InvariantCulture);
                     }
                     catch (FormatException)
                     {
@@ -1307,11 +1432,13 @@ namespace GUI
                 }
                 catch (FormatException)
                 {
-                    Console.WriteLine("Unable to convert Mat3a ID  to an Int.", value);
+                    MessageBox.Show("Unable to convert Mat3a ID  to an Int.", "Error", MessageBoxButtons.OK, MessageBoxIcon.Warning);
+                    return;
                 }
                 catch (OverflowException)
                 {
-                    Console.WriteLine("Mat3a ID is outside the range of an Int.", value);
+                    MessageBox.Show("Mat3a ID is outside the range of an Int.", "Error", MessageBoxButtons.OK, MessageBoxIcon.Warning);
+                    return;
                 }
                 id = Int32.Parse(value, CultureInfo.InvariantCulture);
                 if (id == 0)
@@ -1320,7 +1447,7 @@ namespace GUI
                     value = Regex.Replace(value, "[^.0-9]", "");
                     try
                     {
-                        substrateIndex = Convert.ToDouble(value);
+                        substrateIndex = Convert.ToDouble(value, CultureInfo.InvariantCulture);
                     }
                     catch (FormatException)
                     {
@@ -1338,7 +1465,7 @@ namespace GUI
                     value = Regex.Replace(value, "[^.0-9]", "");
                     try
                     {
-                        substrateExtinction = Convert.ToDouble(value);
+                        substrateExtinction = Convert.ToDouble(value, CultureInfo.InvariantCulture);
                     }
                     catch (FormatException)
                     {
@@ -1371,11 +1498,13 @@ namespace GUI
                 }
                 catch (FormatException)
                 {
-                    Console.WriteLine("Unable to convert Mat4 ID to an Int.", value);
+                    MessageBox.Show("Unable to convert Mat4 ID to an Int.", "Error", MessageBoxButtons.OK, MessageBoxIcon.Warning);
+                    return;
                 }
                 catch (OverflowException)
                 {
-                    Console.WriteLine("Mat4 ID is outside the range of an Int.", value);
+                    MessageBox.Show("Mat4 ID is outside the range of an Int.", "Error", MessageBoxButtons.OK, MessageBoxIcon.Warning);
+                    return;
                 }
                 id = Int32.Parse(value, CultureInfo.InvariantCulture);
                 if (id == 0)
@@ -1384,7 +1513,7 @@ namespace GUI
                     value = Regex.Replace(value, "[^.0-9]", "");
                     try
                     {
-                        substrateIndex = Convert.ToDouble(value);
+                        substrateIndex = Convert.ToDouble(value, CultureInfo.InvariantCulture);
                     }
                     catch (FormatException)
                     {
@@ -1402,7 +1531,7 @@ namespace GUI
                     value = Regex.Replace(value, "[^.0-9]", "");
                     try
                     {
-                        substrateExtinction = Convert.ToDouble(value);
+                        substrateExtinction = Convert.ToDouble(value, CultureInfo.InvariantCulture);
                     }
                     catch (FormatException)
                     {
