@@ -123,9 +123,11 @@ namespace GUI
                     runs[i] = Process.Start(info);
                     if (!parallel && !ReadResult(runs[i], out result[i])) return false;
                 }
+                bool ok = true;   // every run is waited for, also after one that failed
                 if (parallel)
                     for (int i = 0; i < n; i++)
-                        if (!ReadResult(runs[i], out result[i])) return false;
+                        ok = ReadResult(runs[i], out result[i]) && ok;
+                if (!ok) return false;
             }
             catch (Exception ex) when (ex is System.ComponentModel.Win32Exception || ex is IOException || ex is UnauthorizedAccessException)
             {

@@ -160,6 +160,7 @@ namespace GUI
             if (!GetFkt.RunSimulation(checkBoxDos.Checked,CheckBoxParallel.Checked))
             { }; 
             sm = ScanDaten.Dmeas.Length;            
+            myImage?.Dispose();
             myImage = new Bitmap(pictureBox1.Width, pictureBox1.Height);
             g = Graphics.FromImage(myImage);
             g.Clear(Color.White);
@@ -168,8 +169,23 @@ namespace GUI
              GetFkt.OnPaint(g, ScanDaten.Ymax, 2, ScanDaten.Wvl, ScanDaten.Dmeas, ScanDaten.D_check);
             else
               GetFkt.OnPaint(g, ScanDaten.Ymax2, 2, ScanDaten.Wvl, ScanDaten.Dmeas2, ScanDaten.D_check);
+            g.Dispose();
             button_search_druck.Enabled = true; last_act = false;
             btCheck.Enabled = true ;
+        }
+
+        // the number in a search box, or the one kept while its text is no number (empty, a lone minus sign, a decimal point in a count ...)
+        static double Number(TextBox box, double kept)
+        {
+            double value;
+            return double.TryParse(box.Text, System.Globalization.NumberStyles.Float | System.Globalization.NumberStyles.AllowThousands,
+                System.Globalization.CultureInfo.InvariantCulture, out value) ? value : kept;
+        }
+
+        static int Count(TextBox box, int kept)
+        {
+            int value;
+            return int.TryParse(box.Text, out value) ? value : kept;
         }
 
         private void SearchDaten_changed(object sender, System.EventArgs e)
@@ -178,12 +194,12 @@ namespace GUI
                (tB_Lamb.Text == "") || (tB_Lamb.Text == "-") || (tB_pos1.Text == "") || (tB_pos1.Text == "-") || (tB_pos2.Text == "") || (tB_pos2.Text == "-"))
                 return;
 
-            itera_ps = int.Parse(tB_Itera_PS.Text);
-            itera_lm = int.Parse(tB_Itera_LM.Text);
-            parti = int.Parse(tB_Par.Text);
-            lamb = double.Parse(tB_Lamb.Text, System.Globalization.CultureInfo.InvariantCulture);
-            pso1 = double.Parse(tB_pos1.Text, System.Globalization.CultureInfo.InvariantCulture);
-            pso2 = double.Parse(tB_pos2.Text, System.Globalization.CultureInfo.InvariantCulture);
+            itera_ps = Count(tB_Itera_PS, itera_ps);
+            itera_lm = Count(tB_Itera_LM, itera_lm);
+            parti = Count(tB_Par, parti);
+            lamb = Number(tB_Lamb, lamb);
+            pso1 = Number(tB_pos1, pso1);
+            pso2 = Number(tB_pos2, pso2);
             if ((pso1 + pso2 < 4.0))
             {
                 MessageBox.Show("Sum of PSO1 + PSO2 must be >=4", "Error", MessageBoxButtons.OK, MessageBoxIcon.Error);
@@ -201,8 +217,14 @@ namespace GUI
                 MessageBox.Show("Restart only possible after model reload", "Error", MessageBoxButtons.OK, MessageBoxIcon.Error);                
                 return;
             }
-            lamfak = double.Parse(tB_fak.Text, System.Globalization.CultureInfo.InvariantCulture);
-            itera_lm = int.Parse(tB_Itera_LM.Text);            
+            if (comboBox_Method.Text != "Levenberg-Marquardt" && pso1 + pso2 < 4.0)
+            {
+                MessageBox.Show("Sum of PSO1 + PSO2 must be >=4", "Error", MessageBoxButtons.OK, MessageBoxIcon.Error);
+                btSearch.Enabled = true;
+                return;
+            }
+            lamfak = Number(tB_fak, lamfak);
+            itera_lm = Count(tB_Itera_LM, itera_lm);
             notstop = true;
 
             list_para = new BindingList<para_log>();
@@ -213,19 +235,19 @@ namespace GUI
             ScanDaten.ChkSearch = true;            
             nv = 0;
             sm = ScanDaten.Dmeas.Length;
-            if (ScanDaten.ChkWidht) nv++;
-            if (ScanDaten.ChkCD2) nv++;
-            if (ScanDaten.ChkAng) nv++;
-            if ((!ScanDaten.SlantPar) && ScanDaten.ChkAng2) nv++;
-            if (ScanDaten.ChkH1) nv++;
-            if (ScanDaten.ChkH2) nv++;
-            if (ScanDaten.ChkTopRound) nv++;
-            if (ScanDaten.ChkH3) nv++;
-            if (ScanDaten.ChkRound) nv++;
-            if (ScanDaten.ChkH3R) nv++;
-            if (ScanDaten.ChkH4) nv++;
-            if (ScanDaten.ChkH4E) nv++;
-            if (ScanDaten.ChkPer) nv++;
+            if ((ScanDaten.ChkWidht) && (ScanDaten.Delta_CD > 0)) nv++;
+            if ((ScanDaten.ChkCD2) && (ScanDaten.Delta_CD2 > 0)) nv++;
+            if ((ScanDaten.ChkAng) && (ScanDaten.Delta_Ang > 0)) nv++;
+            if ((!ScanDaten.SlantPar) && (ScanDaten.ChkAng2) && (ScanDaten.Delta_Ang2 > 0)) nv++;
+            if ((ScanDaten.ChkH1) && (ScanDaten.Delta_H1 > 0)) nv++;
+            if ((ScanDaten.ChkH2) && (ScanDaten.Delta_H2 > 0)) nv++;
+            if ((ScanDaten.ChkTopRound) && (ScanDaten.Delta_TopRound > 0)) nv++;
+            if ((ScanDaten.ChkH3) && (ScanDaten.Delta_H3 > 0)) nv++;
+            if ((ScanDaten.ChkRound) && (ScanDaten.Delta_Round > 0)) nv++;
+            if ((ScanDaten.ChkH3R) && (ScanDaten.Delta_H3R > 0)) nv++;
+            if ((ScanDaten.ChkH4) && (ScanDaten.Delta_H4 > 0)) nv++;
+            if ((ScanDaten.ChkH4E) && (ScanDaten.Delta_H4E > 0)) nv++;
+            if ((ScanDaten.ChkPer) && (ScanDaten.Delta_P > 0)) nv++;
 
             Complex[] csignal, best_signal;
             csignal = new Complex[sm];
@@ -264,6 +286,7 @@ namespace GUI
             Label_chi2.Text = chisq_old.ToString("F5");
             Label_chi2c.Text = chisq_old.ToString("F5");
             this.Refresh();
+            myImage?.Dispose();
             myImage = new Bitmap(pictureBox1.Width, pictureBox1.Height);
             Graphics g;
             g = Graphics.FromImage(myImage);
@@ -273,6 +296,7 @@ namespace GUI
                 GetFkt.OnPaint(g, ScanDaten.Ymax, 2, ScanDaten.Wvl, ScanDaten.Dmeas, ScanDaten.D_check);
             else
                 GetFkt.OnPaint(g, ScanDaten.Ymax2, 2, ScanDaten.Wvl, ScanDaten.Dmeas2, ScanDaten.D_check);
+            g.Dispose();
             string path = new System.IO.FileInfo(System.Reflection.Assembly.GetExecutingAssembly().Location).DirectoryName;
             string filename = path + "\\ZentetorScat.log";
             if (comboBox_Method.Text == "Levenberg-Marquardt")
@@ -347,7 +371,7 @@ namespace GUI
             }
             last_act = true;
             DateTime daten2=DateTime.Now;
-            int i = (daten2.Hour - daten1.Hour)*3600 + (daten2.Minute - daten1.Minute) * 60 + daten2.Second - daten1.Second;
+            int i = (int)(daten2 - daten1).TotalSeconds;
             labelTxtTime.Visible = true;
             labelTime.Visible = true;
             labelTime.Text = i.ToString("F0");
@@ -436,7 +460,9 @@ namespace GUI
                     lamb = lamb * lamfak;
                     tB_Lamb.Text = lamb.ToString(System.Globalization.CultureInfo.InvariantCulture);
                     resetPar(params_old, params_0);
+                    csignal = best_signal;
                 }
+                myImage?.Dispose();
                 myImage = new Bitmap(pictureBox1.Width, pictureBox1.Height);
                 Graphics g;
                 g = Graphics.FromImage(myImage);                
@@ -449,6 +475,7 @@ namespace GUI
                   else
                      GetFkt.OnPaint(g, ScanDaten.Ymax2, 2, ScanDaten.Wvl, ScanDaten.Dmeas2, best_signal);
                 });
+                g.Dispose();
             dataGridView1.CurrentCell = dataGridView1.Rows[ii].Cells[0];
                 this.Refresh();
                 if (ii < itera_lm - 1)
@@ -556,11 +583,12 @@ namespace GUI
                 gpara_best[i] = para_best[bestpart, i];                               
             }
             chisq_best = csignal[bestpart, 0];
-            para_pos = para_best;
+            para_pos = (double[,])para_best.Clone();
             Text_upDatePar(true, gpara_best);
             save_best(gpara_best);
             list_para.Add(save_para);
 
+            myImage?.Dispose();
             myImage = new Bitmap(pictureBox1.Width, pictureBox1.Height);
             Graphics g;
             g = Graphics.FromImage(myImage);            
@@ -570,6 +598,7 @@ namespace GUI
                 GetFkt.OnPaint(g, ScanDaten.Ymax, 2, ScanDaten.Wvl, ScanDaten.Dmeas, best_signal);
             else
                 GetFkt.OnPaint(g, ScanDaten.Ymax2, 2, ScanDaten.Wvl, ScanDaten.Dmeas2, best_signal);
+            g.Dispose();
             this.Refresh();
             NewSpeed(nv, parti, para_pos, para_best, gpara_best, speed0);
             UpdateParaPSO(nv, parti, para_pos, search_bereich, speed0);
@@ -641,6 +670,7 @@ namespace GUI
                 save_best(gpara_best);
                 list_para.Add(save_para);
 
+                myImage?.Dispose();
                 myImage = new Bitmap(pictureBox1.Width, pictureBox1.Height);                
                 g = Graphics.FromImage(myImage);
                 g.Clear(Color.White);
@@ -649,6 +679,7 @@ namespace GUI
                     GetFkt.OnPaint(g, ScanDaten.Ymax, 2, ScanDaten.Wvl, ScanDaten.Dmeas, best_signal);
                 else
                     GetFkt.OnPaint(g, ScanDaten.Ymax2, 2, ScanDaten.Wvl, ScanDaten.Dmeas2, best_signal);
+                g.Dispose();
                 dataGridView1.CurrentCell = dataGridView1.Rows[((k+1)*1)].Cells[0];                
                 this.Refresh();
                 
@@ -872,7 +903,7 @@ namespace GUI
             Matrix<double> lam_mat = Matrix<double>.Build.Random(nv, nv);
             Matrix<double> invjtJ = Matrix<double>.Build.Random(nv, nv);
             Matrix<double> JTDIP = Matrix<double>.Build.Random(nv, nv);
-            lamb = double.Parse(tB_Lamb.Text, System.Globalization.CultureInfo.InvariantCulture);
+            lamb = Number(tB_Lamb, lamb);
             for (int i = 0; i < nv; i++)
             {
                 for (int j = 0; j < nv; j++)
@@ -1319,79 +1350,79 @@ namespace GUI
         {
             bereich = new double[nv, 2];
             int j = 0;
-            if (ScanDaten.ChkWidht)
+            if ((ScanDaten.ChkWidht) && (ScanDaten.Delta_CD > 0))
             {
                 bereich[j, 0] = ScanDaten.Min_CD;
                 bereich[j, 1] = ScanDaten.Max_CD;
                 j++;
             }
-            if (ScanDaten.ChkCD2)
+            if ((ScanDaten.ChkCD2) && (ScanDaten.Delta_CD2 > 0))
             {
                 bereich[j, 0] = ScanDaten.Min_CD2;
                 bereich[j, 1] = ScanDaten.Max_CD2;
                 j++;
             }
-            if (ScanDaten.ChkAng)
+            if ((ScanDaten.ChkAng) && (ScanDaten.Delta_Ang > 0))
             {
                 bereich[j, 0] = ScanDaten.Min_Ang;
                 bereich[j, 1] = ScanDaten.Max_Ang;
                 j++;
             }
-            if (ScanDaten.ChkAng2)
+            if ((!ScanDaten.SlantPar) && (ScanDaten.ChkAng2) && (ScanDaten.Delta_Ang2 > 0))
             {
                 bereich[j, 0] = ScanDaten.Min_Ang2;
                 bereich[j, 1] = ScanDaten.Max_Ang2;
                 j++;
             }
-            if (ScanDaten.ChkH1)
+            if ((ScanDaten.ChkH1) && (ScanDaten.Delta_H1 > 0))
             {
                 bereich[j, 0] = ScanDaten.Min_H1;
                 bereich[j, 1] = ScanDaten.Max_H1;
                 j++;
             }
-            if (ScanDaten.ChkH2)
+            if ((ScanDaten.ChkH2) && (ScanDaten.Delta_H2 > 0))
             {
                 bereich[j, 0] = ScanDaten.Min_H2;
                 bereich[j, 1] = ScanDaten.Max_H2;
                 j++;
             }
-            if (ScanDaten.ChkTopRound)
+            if ((ScanDaten.ChkTopRound) && (ScanDaten.Delta_TopRound > 0))
             {
                 bereich[j, 0] = ScanDaten.Min_TopRound;
                 bereich[j, 1] = ScanDaten.Max_TopRound;
                 j++;
             }
-            if (ScanDaten.ChkH3)
+            if ((ScanDaten.ChkH3) && (ScanDaten.Delta_H3 > 0))
             {
                 bereich[j, 0] = ScanDaten.Min_H3;
                 bereich[j, 1] = ScanDaten.Max_H3;
                 j++;
             }
-            if (ScanDaten.ChkRound)
+            if ((ScanDaten.ChkRound) && (ScanDaten.Delta_Round > 0))
             {
                 bereich[j, 0] = ScanDaten.Min_Round;
                 bereich[j, 1] = ScanDaten.Max_Round;
                 j++;
             }
-            if (ScanDaten.ChkH3R)
+            if ((ScanDaten.ChkH3R) && (ScanDaten.Delta_H3R > 0))
             {
                 bereich[j, 0] = ScanDaten.Min_H3R;
                 bereich[j, 1] = ScanDaten.Max_H3R;
                 j++;
             }
-            if (ScanDaten.ChkH4)
+            if ((ScanDaten.ChkH4) && (ScanDaten.Delta_H4 > 0))
             {
                 bereich[j, 0] = ScanDaten.Min_H4;
                 bereich[j, 1] = ScanDaten.Max_H4;
                 j++;
             }
-            if (ScanDaten.ChkH4E)
+            if ((ScanDaten.ChkH4E) && (ScanDaten.Delta_H4E > 0))
             {
                 bereich[j, 0] = ScanDaten.Min_H4E;
                 bereich[j, 1] = ScanDaten.Max_H4E;
                 j++;
             }
-            if (ScanDaten.ChkPer)
+            if ((ScanDaten.ChkPer) && (ScanDaten.Delta_P > 0))
             {
                 bereich[j, 0] = ScanDaten.Min_P;
                 bereich[j, 1] = ScanDaten.Max_P;
@@ -1414,7 +1445,7 @@ namespace GUI
             {
                 ScanDaten.Ang = ScanDaten.Best_ang;
             }            
-            if ((ScanDaten.ChkAng2) && (ScanDaten.Delta_Ang2 > 0))
+            if ((!ScanDaten.SlantPar) && (ScanDaten.ChkAng2) && (ScanDaten.Delta_Ang2 > 0))
             {
                 ScanDaten.Ang2 = ScanDaten.Best_ang2;
                 
@@ -1475,7 +1506,7 @@ namespace GUI
                 ScanDaten.Best_ang = para[ii];
                 ii++;
             }
-            if ((ScanDaten.ChkAng2) && (ScanDaten.Delta_Ang2 > 0))
+            if ((!ScanDaten.SlantPar) && (ScanDaten.ChkAng2) && (ScanDaten.Delta_Ang2 > 0))
             {
                 ScanDaten.Best_ang2 = para[ii];
                 ii++;
@@ -1566,7 +1597,7 @@ namespace GUI
             {
                 if (mode && ScanDaten.CoupleCD)
                 {
-                    double cd0 = double.Parse(CD.Text, System.Globalization.CultureInfo.InvariantCulture);
+                    double cd0 = double.Parse(CD.Text, System.Globalization.CultureInfo.CurrentCulture);
                     CD2.Text = (1000.0 * params_0[ii] + cd0).ToString("F2");
                 }
                 else
@@ -1575,7 +1606,7 @@ namespace GUI
             }
             else if (ScanDaten.CoupleCD)
             {
-                double cd0 = double.Parse(CD.Text, System.Globalization.CultureInfo.InvariantCulture);
+                double cd0 = double.Parse(CD.Text, System.Globalization.CultureInfo.CurrentCulture);
                 CD2.Text = (cd0 + 1000.0 * ScanDaten.Cd2).ToString("F2");
             }
             if ((ScanDaten.ChkAng) && (ScanDaten.Delta_Ang > 0))
@@ -1583,11 +1614,11 @@ namespace GUI
                 Ang.Text = params_0[ii].ToString("F2");
                 ii++;
             }
-            if ((ScanDaten.ChkAng2) && (ScanDaten.Delta_Ang2 > 0))
+            if ((!ScanDaten.SlantPar) && (ScanDaten.ChkAng2) && (ScanDaten.Delta_Ang2 > 0))
             {
                 if (ScanDaten.CoupleAng)
                 {
-                    double cd0 = double.Parse(Ang.Text, System.Globalization.CultureInfo.InvariantCulture);
+                    double cd0 = double.Parse(Ang.Text, System.Globalization.CultureInfo.CurrentCulture);
                     if (ScanDaten.SymTrap) 
                         Ang2.Text = (180.0 - cd0).ToString("F2");
                     else
@@ -1603,7 +1634,7 @@ namespace GUI
                     Ang2.Text = Ang.Text;
                 else if (ScanDaten.SymTrap || ScanDaten.CoupleAng)
                 {
-                    double cd0 = double.Parse(Ang.Text, System.Globalization.CultureInfo.InvariantCulture);
+                    double cd0 = double.Parse(Ang.Text, System.Globalization.CultureInfo.CurrentCulture);
                     Ang2.Text = (ScanDaten.SymTrap ? 180.0 - cd0 : cd0 + ScanDaten.Ang2).ToString("F2");
                 }
             }
@@ -1737,7 +1768,7 @@ namespace GUI
             try {System.IO.Directory.SetCurrentDirectory(sPath);}
             catch (System.IO.DirectoryNotFoundException)
             {
-            MessageBox.Show("The specified directory does not exist. {0}", "Error", MessageBoxButtons.OK, MessageBoxIcon.Error);
+            MessageBox.Show(string.Format("The specified directory does not exist. {0}", sPath), "Error", MessageBoxButtons.OK, MessageBoxIcon.Error);
             } 
             if (saveFileDialog1.FileName != "")
             {
@@ -1787,7 +1818,7 @@ namespace GUI
             if (ScanDaten.ChkWidht) CD.ForeColor = Color.Red; else CD.ForeColor = Color.Black;
             if (ScanDaten.ChkCD2) CD2.ForeColor = Color.Red; else CD2.ForeColor = Color.Black;
             if (ScanDaten.ChkAng) Ang.ForeColor = Color.Red; else Ang.ForeColor = Color.Black;
-            if ((!ScanDaten.SlantPar) && (ScanDaten.ChkAng)) Ang2.ForeColor = Color.Red; else Ang2.ForeColor = Color.Black;
+            if ((!ScanDaten.SlantPar) && (ScanDaten.ChkAng2)) Ang2.ForeColor = Color.Red; else Ang2.ForeColor = Color.Black;
             if (ScanDaten.ChkH1) H1.ForeColor = Color.Red; else H1.ForeColor = Color.Black;
             if (ScanDaten.ChkH2) H2.ForeColor = Color.Red; else H2.ForeColor = Color.Black;
             if (ScanDaten.ChkTopRound) TCR.ForeColor = Color.Red; else TCR.ForeColor = Color.Black;
@@ -1818,6 +1849,7 @@ namespace GUI
             CD.Text = (1000 * ScanDaten.Cd).ToString("F2");
             if (ScanDaten.CoupleCD) CD2.Text = (1000 * (ScanDaten.Cd + ScanDaten.Cd2)).ToString("F2");
             else CD2.Text = (1000 * (ScanDaten.Cd2)).ToString("F2");
+            myImage?.Dispose();
             myImage = new Bitmap(pictureBox1.Width, pictureBox1.Height);
             Graphics g;
             g = Graphics.FromImage(myImage);            
@@ -1829,6 +1861,7 @@ namespace GUI
                 GetFkt.OnPaint(g, ScanDaten.Ymax, use, ScanDaten.Wvl, ScanDaten.Dmeas, ScanDaten.D_searched);
             else
                 GetFkt.OnPaint(g, ScanDaten.Ymax2, use, ScanDaten.Wvl, ScanDaten.Dmeas2, ScanDaten.D_searched);
+            g.Dispose();
             string sPath = new System.IO.FileInfo(System.Reflection.Assembly.GetExecutingAssembly().Location).DirectoryName;
             try { System.IO.Directory.SetCurrentDirectory(sPath); }                        
             catch (System.IO.DirectoryNotFoundException) 

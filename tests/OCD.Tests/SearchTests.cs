@@ -196,9 +196,16 @@ namespace OCD.Tests
             using (MainWindow window = Prepared("49.5", "58"))
             {
                 double start = StartChisq();
+                // CD ticked with delta 0: not floated, the swarm's ranges stay those of the floated values
+                window.Tabs.SelectedIndex = 0;
+                ((CheckBox)window.Model.Controls.Find("checkBoxCD", true)[0]).Checked = true;
+                Type(window.Model, "textBoxCDDelta", "0");
+                window.Tabs.SelectedIndex = 1;
                 window.Search.Controls.Find("comboBox_Method", true)[0].Text = "Particle Swarm";
                 Type(window.Search, "tB_Par", "8");
                 Type(window.Search, "tB_Itera_PS", "2");
+                foreach (string partial in new[] { "", "-", "2.", "x" })   // what a user half types keeps the last number
+                    Type(window.Search, "tB_Itera_PS", partial);
                 Press(window.Search, "btSearch");
                 Assert.Equal(3, ((DataGridView)window.Search.Controls.Find("dataGridView1", true)[0]).Rows.Count);
                 Assert.True(Chisq(ScanDaten.D_searched) < start);
