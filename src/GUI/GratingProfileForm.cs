@@ -12,7 +12,7 @@ namespace GUI
     public partial class GratingProfileForm : UserControl
     {
         // the number in a box; false while what the user types is not one yet (empty, a lone minus sign ...)
-        static bool TryNumber(TextBox box, out double value)
+        internal static bool TryNumber(TextBox box, out double value)
         {
             return double.TryParse(box.Text, NumberStyles.Float | NumberStyles.AllowThousands, CultureInfo.InvariantCulture, out value);
         }

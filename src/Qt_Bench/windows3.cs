@@ -178,8 +178,7 @@ namespace GUI
         static double Number(TextBox box, double kept)
         {
             double value;
-            return double.TryParse(box.Text, System.Globalization.NumberStyles.Float | System.Globalization.NumberStyles.AllowThousands,
-                System.Globalization.CultureInfo.InvariantCulture, out value) ? value : kept;
+            return GratingProfileForm.TryNumber(box, out value) ? value : kept;
         }
 
         static int Count(TextBox box, int kept)
