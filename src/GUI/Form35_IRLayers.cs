@@ -714,9 +714,9 @@ namespace GUI
                 MessageBox.Show("H3 is outside the range of a Double.", "Error", MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
                 return;
             }
-            ScanDaten.H3 = Double.Parse(datavalue, CultureInfo.InvariantCulture);
+            ScanDaten.H3 = Double.Parse(datavalue, CultureInfo.InvariantCulture) + ScanDaten.H3R;
 
-            textBoxH3.Text = (1000.0F * (ScanDaten.H3 + ScanDaten.H3R)).ToString();
+            textBoxH3.Text = (1000.0F * ScanDaten.H3).ToString();
 
             //Line 26, slope angle
             datavalue = linedata[1].Trim();

@@ -504,37 +504,37 @@ namespace GUI
                 if (ScanDaten.MatSub)
                     sw.WriteLine("Mat Sub:  1  " + ScanDaten.FmatSub[0]);
                 else
-                    sw.WriteLine("Mat sub:  0  " + ScanDaten.Nks.Real + "  " + ScanDaten.Nks.Imaginary);
+                    sw.WriteLine("Mat sub:  0  " + ScanDaten.Nks.Real.ToString("0.##########") + "  " + ScanDaten.Nks.Imaginary.ToString("0.##########"));
                 //1.layer
                 if (ScanDaten.Mat1)
                     sw.WriteLine("Mat 1:  1  " + ScanDaten.Fmat1[0]);
                 else
-                    sw.WriteLine("Mat 1:  0  " + ScanDaten.Nk1.Real + "  " + ScanDaten.Nk1.Imaginary);
+                    sw.WriteLine("Mat 1:  0  " + ScanDaten.Nk1.Real.ToString("0.##########") + "  " + ScanDaten.Nk1.Imaginary.ToString("0.##########"));
                 //2.layer
                 if (ScanDaten.Mat2)
                     sw.WriteLine("Mat 2:  1  " + ScanDaten.Fmat2[0]);
                 else
-                    sw.WriteLine("Mat 2:  0  " + ScanDaten.Nk2.Real + "  " + ScanDaten.Nk2.Imaginary);
+                    sw.WriteLine("Mat 2:  0  " + ScanDaten.Nk2.Real.ToString("0.##########") + "  " + ScanDaten.Nk2.Imaginary.ToString("0.##########"));
                 //2.layer angle 2
                 if (ScanDaten.Mat2a)
                     sw.WriteLine("Mat 2a:  1  " + ScanDaten.Fmat2a[0]);
                 else
-                    sw.WriteLine("Mat 2a:  0  " + ScanDaten.Nk2a.Real + "  " + ScanDaten.Nk2a.Imaginary);
+                    sw.WriteLine("Mat 2a:  0  " + ScanDaten.Nk2a.Real.ToString("0.##########") + "  " + ScanDaten.Nk2a.Imaginary.ToString("0.##########"));
                 //bulk
                 if (ScanDaten.Mat3)
                     sw.WriteLine("Mat 3:  1  " + ScanDaten.Fmat3[0]);
                 else
-                    sw.WriteLine("Mat 3:  0  " + ScanDaten.Nk3.Real + "  " + ScanDaten.Nk3.Imaginary);
+                    sw.WriteLine("Mat 3:  0  " + ScanDaten.Nk3.Real.ToString("0.##########") + "  " + ScanDaten.Nk3.Imaginary.ToString("0.##########"));
                 //bulk angle 2
                 if (ScanDaten.Mat3a)
                     sw.WriteLine("Mat 3a:  1  " + ScanDaten.Fmat3a[0]);
                 else
-                    sw.WriteLine("Mat 3a:  0  " + ScanDaten.Nk3a.Real + "  " + ScanDaten.Nk3a.Imaginary);
+                    sw.WriteLine("Mat 3a:  0  " + ScanDaten.Nk3a.Real.ToString("0.##########") + "  " + ScanDaten.Nk3a.Imaginary.ToString("0.##########"));
                 //4.layer
                 if (ScanDaten.Mat4)
                     sw.WriteLine("Mat 4:  1  " + ScanDaten.Fmat4[0]);
                 else
-                    sw.WriteLine("Mat 4:  0  " + ScanDaten.Nk4.Real + "  " + ScanDaten.Nk4.Imaginary);
+                    sw.WriteLine("Mat 4:  0  " + ScanDaten.Nk4.Real.ToString("0.##########") + "  " + ScanDaten.Nk4.Imaginary.ToString("0.##########"));
                 sw.Close();
             }
             labelStack.Text = SaveFileDialog1.FileName;

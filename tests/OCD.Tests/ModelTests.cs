@@ -87,6 +87,11 @@ namespace OCD.Tests
                 Assert.Equal(80, ScanDaten.Ang, 9);
                 Assert.Equal(new Complex(3.5, 0.1), ScanDaten.Nk3);
                 Assert.Equal(substrate, ScanDaten.FmatSub[0]);
+
+                // again, the boxes showing the file's values already
+                using (new UserAnswers())
+                    Press(model, "buttonLoad_Stack");
+                Assert.Equal(0.250, ScanDaten.H3, 9);
             }
         }
 
@@ -107,7 +112,7 @@ namespace OCD.Tests
                 Type(model, "textBoxRounding", "15");
                 ((CheckBox)model.Controls.Find("checkBoxMatSel3", true)[0]).Checked = false;
                 Type(model, "textBox_n3", "3.5");
-                Type(model, "textBox_k3", "0.1");
+                Type(model, "textBox_k3", "0.00001");
                 Propose(model, "openFileDialog1", substrate);
                 using (new UserAnswers())
                     Press(model, "buttonMaterialSub");
@@ -121,7 +126,7 @@ namespace OCD.Tests
                 using (new UserAnswers())
                     Press(window.Model, "buttonLoad_Setup");
                 Assert.Equal(0.140, ScanDaten.Cd, 9);
-                Assert.Equal(new Complex(3.5, 0.1), ScanDaten.Nk3);
+                Assert.Equal(new Complex(3.5, 0.00001), ScanDaten.Nk3);
                 Assert.Equal(substrate, ScanDaten.FmatSub[0]);
                 using (new UserAnswers(again))
                     Press(window.Model, "button_Save_Data");
