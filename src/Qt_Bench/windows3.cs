@@ -247,6 +247,9 @@ namespace GUI
             if ((ScanDaten.ChkH4) && (ScanDaten.Delta_H4 > 0)) nv++;
             if ((ScanDaten.ChkH4E) && (ScanDaten.Delta_H4E > 0)) nv++;
             if ((ScanDaten.ChkPer) && (ScanDaten.Delta_P > 0)) nv++;
+            double[] start = new double[nv];   // the floated values before the search: what set_best keeps when Esc stops it
+            setPar0(start);
+            save_best(start);
 
             Complex[] csignal, best_signal;
             csignal = new Complex[sm];
@@ -1771,7 +1774,7 @@ namespace GUI
             } 
             if (saveFileDialog1.FileName != "")
             {
-                System.IO.StreamWriter file = new System.IO.StreamWriter(saveFileDialog1.FileName);
+                using System.IO.StreamWriter file = new System.IO.StreamWriter(saveFileDialog1.FileName);
                 String line;
                 int nn = ScanDaten.D_check.Length;                
                 line = "Wavelength/nm\tCos Delta Meas\tCos Delta Simu\tTan Psi Meas\tTan Psi Simu";

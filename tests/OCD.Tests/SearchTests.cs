@@ -151,6 +151,7 @@ namespace OCD.Tests
                 }
                 Assert.True(((DataGridView)window.Search.Controls.Find("dataGridView1", true)[0]).Rows.Count < 10);
                 Assert.False(ScanDaten.Escape);
+                Assert.Equal(new[] { 47.5, 0.048 }, new[] { ScanDaten.Ang, ScanDaten.H3R });   // the model as it was before the search
             }
         }
 

@@ -441,7 +441,7 @@ namespace GUI
                     MessageBoxButtons.OK,
                     MessageBoxIcon.Error);
             }
-            StreamWriter outfile = new StreamWriter("unigit.ctr");
+            using StreamWriter outfile = new StreamWriter("unigit.ctr");
             outfile.WriteLine("'" + directoryName + "\\input.txt" + "'");
             outfile.WriteLine("'" + directoryName + "\\slant.ust" + "'");
             outfile.WriteLine("'" + directoryName + "\\output.ctr" + "'");
