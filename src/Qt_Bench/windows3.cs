@@ -271,7 +271,12 @@ namespace GUI
                 ang0 = (ScanDaten.CoupleAng ? ScanDaten.Ang : 0) + ScanDaten.Ang2;
             para_log save_para = new para_log(0.0, ScanDaten.Cd, cd0, ScanDaten.Ang, ang0, ScanDaten.H1, ScanDaten.H2, ScanDaten.TopRound, ScanDaten.H3, ScanDaten.Round, ScanDaten.H3R, ScanDaten.H4, ScanDaten.H4E, ScanDaten.Peri, 0.0);
 
-            GetFkt.RunSimulation(checkBoxDos.Checked, CheckBoxParallel.Checked);
+            if (!GetFkt.RunSimulation(checkBoxDos.Checked, CheckBoxParallel.Checked))
+            {
+                MessageBox.Show("The solver gave no result for this model", "Error", MessageBoxButtons.OK, MessageBoxIcon.Error);
+                btSearch.Enabled = true;
+                return;
+            }
             csignal = ScanDaten.D_check;
             best_signal = ScanDaten.D_check;
             for (int n = 0; n < sm; n++)

@@ -291,6 +291,11 @@ namespace OCD.Tests
                 {
                     Assert.False(GetFkt.RunSimulation(false, true));
                     Assert.Same(before, ScanDaten.D_check);
+                    using (UserAnswers user = new UserAnswers())
+                    {
+                        Press(window.Search, "btSearch");
+                        Assert.Equal(new[] { "The solver gave no result for this model" }, user.Messages);
+                    }
                 }
                 finally
                 {
