@@ -26,7 +26,8 @@ namespace GUI
                 return;
             labelStack.Text = Dateiname;
             using System.IO.StreamReader file6 = new System.IO.StreamReader(Dateiname);
-            if (File.ReadAllLines(Dateiname).Length < 26)
+            int lineCount = File.ReadAllLines(Dateiname).Length;
+            if (lineCount < 26)
             {
                 MessageBox.Show("Stack file too short: 26 lines needed", "Error",
                    MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
@@ -744,7 +745,7 @@ namespace GUI
 
             if (n1 > 3)
             {
-                if (File.ReadAllLines(Dateiname).Length < 35)
+                if (lineCount < 35)
                 {
                     MessageBox.Show("Stack file too short: 35 lines needed for 4 layers", "Error",
                        MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
