@@ -19,7 +19,7 @@ namespace GUI
         private double H1Min;
         private int richtung = 1;
         private int decide = 0;
-        private double CriticalDimension, cavityDepth2, perd;
+        private double CriticalDimension, CriticalDimension2, period;
         private double SlantAngle, MaxAng, MinAng, DeltaAng;
         private double Angle2, MaxAng2, MinAng2, DeltaAng2;
         private double delta_CD, delta_CD2, delta_h1, delta_h2, delta_h3, delta_h3r, delta_h4, delta_h4e, delta_p;
@@ -28,7 +28,7 @@ namespace GUI
         
         private double min_h1, min_h2, min_h3, min_h3r, min_h4, min_h4e, min_CD, min_CD2, min_p;
         private double max_h1, max_h2, max_h3, max_h3r, max_h4, max_h4e, max_CD, max_CD2, max_p;
-        private double angleOfIncidence, phase;
+        private double angleOfIncidence, azimuth;
         private double substrateIndex, substrateExtinction;
         private string fmat1, fmat2, fmat3, fmat4, fmat2a, fmat3a, fmatsub;
         private int slices;
@@ -220,8 +220,8 @@ namespace GUI
             extinction3a = double.Parse(textBox_k3a.Text, CultureInfo.InvariantCulture);
             H1Min = double.Parse(textBoxH1Min.Text, CultureInfo.InvariantCulture);
             CriticalDimension = double.Parse(textBoxCD.Text, CultureInfo.InvariantCulture);
-            cavityDepth2 = double.Parse(textBoxCD2.Text, CultureInfo.InvariantCulture);
-            perd = double.Parse(textBoxPeriode.Text, CultureInfo.InvariantCulture);
+            CriticalDimension2 = double.Parse(textBoxCD2.Text, CultureInfo.InvariantCulture);
+            period = double.Parse(textBoxPeriode.Text, CultureInfo.InvariantCulture);
             order = Int32.Parse(textBoxOrder.Text, CultureInfo.InvariantCulture);
             substrateComplexIndex = new Complex(double.Parse(textBox_ns.Text, CultureInfo.InvariantCulture), double.Parse(textBox_ks.Text, CultureInfo.InvariantCulture));
             delta_CD = double.Parse(textBoxCDDelta.Text, CultureInfo.InvariantCulture);
@@ -268,7 +268,7 @@ namespace GUI
             MinTopRound = double.Parse(textBoxTopRoundMin.Text, CultureInfo.InvariantCulture);
             DeltaTopRound = double.Parse(textBoxTopRoundDelta.Text, CultureInfo.InvariantCulture);
             angleOfIncidence = double.Parse(textBoxAOI.Text, CultureInfo.InvariantCulture);
-            phase = double.Parse(textBoxPHI.Text, CultureInfo.InvariantCulture);
+            azimuth = double.Parse(textBoxPHI.Text, CultureInfo.InvariantCulture);
             fmat1 = labelMatFname1.Text;
             fmat2 = labelMatFname2.Text;
             fmat3 = labelMatFname3.Text;
@@ -291,8 +291,8 @@ namespace GUI
             ScanDaten.H4 = 1e-3 * layerHeight4;
             ScanDaten.H4E = 1e-3 * layerHeight4e;
             ScanDaten.Cd = 1e-3 * CriticalDimension;
-            ScanDaten.Cd2 = 1e-3 * cavityDepth2;
-            ScanDaten.Peri = 1e-3 * perd;
+            ScanDaten.Cd2 = 1e-3 * CriticalDimension2;
+            ScanDaten.Peri = 1e-3 * period;
             ScanDaten.Trunc = order;
             ScanDaten.Nks = substrateComplexIndex;
             ScanDaten.ChkH2 = true;
@@ -346,7 +346,7 @@ namespace GUI
             ScanDaten.Min_TopRound = 1e-3 * MinTopRound;
             ScanDaten.Delta_TopRound = 1e-3 * DeltaTopRound;
             ScanDaten.AOI = angleOfIncidence;
-            ScanDaten.PHI = phase;
+            ScanDaten.PHI = azimuth;
             ScanDaten.Nk1 = new Complex(refractiveIndex1, extinction1);
             ScanDaten.Nk2 = new Complex(refractiveIndex2, extinction2);
             ScanDaten.Nk3 = new Complex(refractiveIndex3, extinction3);

@@ -336,7 +336,7 @@ namespace GUI
             this.checkBoxH1.Size = new System.Drawing.Size(15, 14);
             this.checkBoxH1.TabIndex = 14;
             this.checkBoxH1.UseVisualStyleBackColor = true;
-            this.checkBoxH1.CheckedChanged += new System.EventHandler(this.checkBoxHoehe_CheckedChanged);
+            this.checkBoxH1.CheckedChanged += new System.EventHandler(this.checkBoxH1_CheckedChanged);
             // 
             // buttonMaterial1
             // 
@@ -348,7 +348,7 @@ namespace GUI
             this.buttonMaterial1.Text = "Select";
             this.buttonMaterial1.UseVisualStyleBackColor = true;
             this.buttonMaterial1.Visible = false;
-            this.buttonMaterial1.Click += new System.EventHandler(this.buttonMaterial_Click);
+            this.buttonMaterial1.Click += new System.EventHandler(this.buttonMaterial1_Click);
             // 
             // labelMatFname1
             // 
@@ -411,7 +411,7 @@ namespace GUI
             this.rB_nonpar.TabIndex = 11;
             this.rB_nonpar.Text = "Non-Parallel";
             this.rB_nonpar.UseVisualStyleBackColor = true;
-            this.rB_nonpar.CheckedChanged += new System.EventHandler(this.rB_G_or_L);
+            this.rB_nonpar.CheckedChanged += new System.EventHandler(this.rB_Slope_CheckedChanged);
             // 
             // radioParallel
             // 
@@ -425,7 +425,7 @@ namespace GUI
             this.radioParallel.TabStop = true;
             this.radioParallel.Text = "Parallel";
             this.radioParallel.UseVisualStyleBackColor = true;
-            this.radioParallel.CheckedChanged += new System.EventHandler(this.rB_G_or_L);
+            this.radioParallel.CheckedChanged += new System.EventHandler(this.rB_Slope_CheckedChanged);
             // 
             // openFileDialog1
             // 
@@ -1068,7 +1068,7 @@ namespace GUI
             this.checkBoxAng2.TabIndex = 99;
             this.checkBoxAng2.UseVisualStyleBackColor = true;
             this.checkBoxAng2.Visible = false;
-            this.checkBoxAng2.CheckedChanged += new System.EventHandler(this.checkBoxRounding_R_CheckedChanged);
+            this.checkBoxAng2.CheckedChanged += new System.EventHandler(this.checkBoxAng2_CheckedChanged);
             // 
             // labelAngle2
             // 
@@ -1090,7 +1090,7 @@ namespace GUI
             this.textBoxAng2.TabIndex = 98;
             this.textBoxAng2.Text = "30.0";
             this.textBoxAng2.Visible = false;
-            this.textBoxAng2.TextChanged += new System.EventHandler(this.textBoxRounding_R_TextChanged);
+            this.textBoxAng2.TextChanged += new System.EventHandler(this.textBoxAng2_TextChanged);
             // 
             // textBoxRoundDelta
             // 
@@ -1356,7 +1356,7 @@ namespace GUI
             this.buttonMaterial3.TabIndex = 9;
             this.buttonMaterial3.Text = "Select";
             this.buttonMaterial3.UseVisualStyleBackColor = true;
-            this.buttonMaterial3.Click += new System.EventHandler(this.button2_Click);
+            this.buttonMaterial3.Click += new System.EventHandler(this.buttonMaterial3_Click);
             // 
             // labelMatFname3
             // 
@@ -1463,7 +1463,7 @@ namespace GUI
             this.textBoxH4EMin.TabIndex = 40;
             this.textBoxH4EMin.Text = "0.0";
             this.textBoxH4EMin.Visible = false;
-            this.textBoxH4EMin.TextChanged += new System.EventHandler(this.textBox3_TextChanged);
+            this.textBoxH4EMin.TextChanged += new System.EventHandler(this.textBoxH4EMin_TextChanged);
             // 
             // checkBoxH4E
             // 
@@ -1585,7 +1585,7 @@ namespace GUI
             this.buttonMaterial4.TabIndex = 9;
             this.buttonMaterial4.Text = "Select";
             this.buttonMaterial4.UseVisualStyleBackColor = true;
-            this.buttonMaterial4.Click += new System.EventHandler(this.button3_Click);
+            this.buttonMaterial4.Click += new System.EventHandler(this.buttonMaterial4_Click);
             // 
             // labelMatFname4
             // 
@@ -1765,7 +1765,7 @@ namespace GUI
             this.buttonSaveStack.Text = "Save File";
             this.buttonSaveStack.UseVisualStyleBackColor = true;
             this.buttonSaveStack.Visible = false;
-            this.buttonSaveStack.Click += new System.EventHandler(this.button1_Click);
+            this.buttonSaveStack.Click += new System.EventHandler(this.buttonSaveStack_Click);
             // 
             // pictureBox2
             // 

@@ -34,8 +34,8 @@ namespace GUI
         private void textBoxPHI_TextChanged(object sender, EventArgs e)
         {
 
-            if (!TryNumber(textBoxPHI, out phase)) return;
-            ScanDaten.PHI = phase;
+            if (!TryNumber(textBoxPHI, out azimuth)) return;
+            ScanDaten.PHI = azimuth;
             GetFkt.Save_Input();
         }
 
@@ -51,7 +51,7 @@ namespace GUI
 
 
 
-        private void button1_Click(object sender, EventArgs e)
+        private void buttonSaveStack_Click(object sender, EventArgs e)
         {
 
             string FileName = labelStack.Text;
@@ -61,10 +61,10 @@ namespace GUI
             else { return; }
 
 
-            string UniGitStock = new FileInfo(Assembly.GetExecutingAssembly().Location).DirectoryName;
-            try { Directory.SetCurrentDirectory(UniGitStock); }
+            string directoryName = new FileInfo(Assembly.GetExecutingAssembly().Location).DirectoryName;
+            try { Directory.SetCurrentDirectory(directoryName); }
             catch (DirectoryNotFoundException)
-            { System.Windows.Forms.MessageBox.Show(string.Format("The specified directory does not exist. {0}", UniGitStock), "Error", MessageBoxButtons.OK, MessageBoxIcon.Hand); }
+            { System.Windows.Forms.MessageBox.Show(string.Format("The specified directory does not exist. {0}", directoryName), "Error", MessageBoxButtons.OK, MessageBoxIcon.Hand); }
 
 
             this.generate_unigit_ctr();
@@ -271,7 +271,7 @@ namespace GUI
         }
         //===================================================
 
-        private void checkBoxHoehe_CheckedChanged(object sender, EventArgs e)
+        private void checkBoxH1_CheckedChanged(object sender, EventArgs e)
         {
             if (textBoxH1Min.Visible)
             {
@@ -432,8 +432,8 @@ namespace GUI
 
         private void textBoxPeriode_TextChanged(object sender, EventArgs e)
         {
-            if (!TryNumber(textBoxPeriode, out perd)) return;
-            ScanDaten.Peri = 0.001 * perd;
+            if (!TryNumber(textBoxPeriode, out period)) return;
+            ScanDaten.Peri = 0.001 * period;
             show_profile();
         }
 
@@ -525,7 +525,7 @@ namespace GUI
 
 
 
-        private void button3_Click(object sender, EventArgs e)
+        private void buttonMaterial4_Click(object sender, EventArgs e)
         {
             string FileName = "selectDatei";
             if (openFileDialog1.ShowDialog() == DialogResult.OK)
@@ -541,7 +541,7 @@ namespace GUI
 
         }
 
-        private void button2_Click(object sender, EventArgs e)
+        private void buttonMaterial3_Click(object sender, EventArgs e)
         {
             string FileName = "selectDatei";            
             if (openFileDialog1.ShowDialog() == DialogResult.OK)
@@ -653,7 +653,7 @@ namespace GUI
 
 
 
-        private void rB_G_or_L(object sender, EventArgs e)
+        private void rB_Slope_CheckedChanged(object sender, EventArgs e)
         {
             if (radioParallel.Checked)
             {
@@ -709,7 +709,7 @@ namespace GUI
         }
 
 
-        private void buttonMaterial_Click(object sender, EventArgs e)
+        private void buttonMaterial1_Click(object sender, EventArgs e)
         {
             string FileName = "selectDatei";   
             if (openFileDialog1.ShowDialog() == DialogResult.OK)

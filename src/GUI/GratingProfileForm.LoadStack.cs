@@ -25,7 +25,7 @@ namespace GUI
             else
                 return;
             labelStack.Text = Dateiname;
-            using System.IO.StreamReader file6 = new System.IO.StreamReader(Dateiname);
+            using System.IO.StreamReader reader = new System.IO.StreamReader(Dateiname);
             int lineCount = File.ReadAllLines(Dateiname).Length;
             if (lineCount < 26)
             {
@@ -37,10 +37,10 @@ namespace GUI
             Int32 n1val, npart, n1, n;
             double xaa = 0, xab = 0, xba, xbb, ang = 45.0;
 
-            string line = file6.ReadLine().Trim();
+            string line = reader.ReadLine().Trim();
 
             //Line 2
-            line = file6.ReadLine().Trim();
+            line = reader.ReadLine().Trim();
 
             string[] linedata = System.Text.RegularExpressions.Regex.Split(line, "\\t");
             string datavalue = linedata[0].Trim();
@@ -66,7 +66,7 @@ namespace GUI
             ScanDaten.Peri = Double.Parse(datavalue, CultureInfo.InvariantCulture);
 
             //Line 3
-            line = file6.ReadLine().Trim();
+            line = reader.ReadLine().Trim();
             linedata = System.Text.RegularExpressions.Regex.Split(line, "\\t");
             datavalue = linedata[0].Trim();
 
@@ -96,18 +96,18 @@ namespace GUI
             }
 
             //Line 4
-            line = file6.ReadLine().Trim();
+            line = reader.ReadLine().Trim();
             //Comment
 
             //Line 5
-            line = file6.ReadLine().Trim();
+            line = reader.ReadLine().Trim();
             //Comment
 
             //Line 6
-            line = file6.ReadLine().Trim();
+            line = reader.ReadLine().Trim();
 
             //Line 7
-            line = file6.ReadLine().Trim();
+            line = reader.ReadLine().Trim();
 
             linedata = System.Text.RegularExpressions.Regex.Split(line, "\\t");
             datavalue = linedata[0].Trim();
@@ -132,7 +132,7 @@ namespace GUI
             if (n1val == 0)
             {
                 //Line 8
-                line = file6.ReadLine().Trim();
+                line = reader.ReadLine().Trim();
 
                 linedata = System.Text.RegularExpressions.Regex.Split(line, "\\,");
                 datavalue = linedata[0].Trim();
@@ -180,7 +180,7 @@ namespace GUI
             }
             else
             { //Line 8
-                line = file6.ReadLine().Trim();
+                line = reader.ReadLine().Trim();
                 //Substrate material filename
 
                 int ia = line.IndexOf("'");
@@ -194,13 +194,13 @@ namespace GUI
             checkBoxMSub();
 
             //Line 9
-            line = file6.ReadLine().Trim();
+            line = reader.ReadLine().Trim();
             //Comment
 
             // Layer 4
 
             //Line 10
-            line = file6.ReadLine().Trim();
+            line = reader.ReadLine().Trim();
 
             linedata = System.Text.RegularExpressions.Regex.Split(line, "\\t");
             datavalue = linedata[0].Trim();
@@ -230,7 +230,7 @@ namespace GUI
             }
 
             //Line 11
-            line = file6.ReadLine().Trim();
+            line = reader.ReadLine().Trim();
             linedata = System.Text.RegularExpressions.Regex.Split(line, "\\t");
             datavalue = linedata[0].Trim();
             datavalue = System.Text.RegularExpressions.Regex.Replace(datavalue, "[^.0-9]", "");
@@ -254,7 +254,7 @@ namespace GUI
             if (n1val == 0)
             {
                 //Line 12
-                line = file6.ReadLine().Trim();
+                line = reader.ReadLine().Trim();
 
                 linedata = System.Text.RegularExpressions.Regex.Split(line, "\\,");
                 datavalue = linedata[0].Trim();
@@ -301,7 +301,7 @@ namespace GUI
             }
             else
             { //Line 12
-                line = file6.ReadLine().Trim();
+                line = reader.ReadLine().Trim();
                 //Material 4 filename
 
                 int ia = line.IndexOf("'");
@@ -316,7 +316,7 @@ namespace GUI
             checkBoxMat4();
 
             //Line 13
-            line = file6.ReadLine().Trim();
+            line = reader.ReadLine().Trim();
 
             linedata = System.Text.RegularExpressions.Regex.Split(line, "\\t");
             datavalue = linedata[0].Trim();
@@ -342,7 +342,7 @@ namespace GUI
             // Layer 3
 
             //Line 14
-            line = file6.ReadLine().Trim();
+            line = reader.ReadLine().Trim();
 
             linedata = System.Text.RegularExpressions.Regex.Split(line, "\\t");
             datavalue = linedata[0].Trim();
@@ -372,7 +372,7 @@ namespace GUI
             }
 
             //Line 15
-            line = file6.ReadLine().Trim();
+            line = reader.ReadLine().Trim();
             linedata = System.Text.RegularExpressions.Regex.Split(line, "\\t");
             datavalue = linedata[0].Trim();
             datavalue = System.Text.RegularExpressions.Regex.Replace(datavalue, "[^.0-9]", "");
@@ -394,10 +394,10 @@ namespace GUI
             }
 
             //Line 16
-            line = file6.ReadLine().Trim();
+            line = reader.ReadLine().Trim();
 
             //Line 17
-            line = file6.ReadLine().Trim();
+            line = reader.ReadLine().Trim();
 
             linedata = System.Text.RegularExpressions.Regex.Split(line, "\\t");
             datavalue = linedata[0].Trim();
@@ -422,7 +422,7 @@ namespace GUI
             textBoxH3R.Text = (1000.0F * (ScanDaten.H3R)).ToString();
 
             //Line 18
-            line = file6.ReadLine().Trim();
+            line = reader.ReadLine().Trim();
             linedata = System.Text.RegularExpressions.Regex.Split(line, "\\t");
             datavalue = linedata[0].Trim();
             datavalue = System.Text.RegularExpressions.Regex.Replace(datavalue, "[^.0-9]", "");
@@ -450,7 +450,7 @@ namespace GUI
             }
 
             //Line 19
-            line = file6.ReadLine().Trim();
+            line = reader.ReadLine().Trim();
             linedata = System.Text.RegularExpressions.Regex.Split(line, "\\t");
             datavalue = linedata[0].Trim();
 
@@ -479,7 +479,7 @@ namespace GUI
             }
 
             //Line 20
-            line = file6.ReadLine().Trim();
+            line = reader.ReadLine().Trim();
             linedata = System.Text.RegularExpressions.Regex.Split(line, "\\t");
             datavalue = linedata[0].Trim();
             datavalue = System.Text.RegularExpressions.Regex.Replace(datavalue, "[^.0-9]", "");
@@ -502,7 +502,7 @@ namespace GUI
             if (n1val == 0)
             {
                 //Line 21
-                line = file6.ReadLine().Trim();
+                line = reader.ReadLine().Trim();
 
                 linedata = System.Text.RegularExpressions.Regex.Split(line, "\\,");
                 datavalue = linedata[0].Trim();
@@ -549,7 +549,7 @@ namespace GUI
             }
             else
             {//Line 21
-                line = file6.ReadLine().Trim();
+                line = reader.ReadLine().Trim();
 
                 //Material filename
                 int ia = line.IndexOf("'");
@@ -563,7 +563,7 @@ namespace GUI
             checkBoxMat3();
 
             //Line 22
-            line = file6.ReadLine().Trim();
+            line = reader.ReadLine().Trim();
 
             linedata = System.Text.RegularExpressions.Regex.Split(line, "\\t");
             datavalue = linedata[0].Trim();
@@ -586,7 +586,7 @@ namespace GUI
             xba = Double.Parse(datavalue, CultureInfo.InvariantCulture);
 
             //Line 23
-            line = file6.ReadLine().Trim();
+            line = reader.ReadLine().Trim();
             linedata = System.Text.RegularExpressions.Regex.Split(line, "\\t");
             datavalue = linedata[0].Trim();
             datavalue = System.Text.RegularExpressions.Regex.Replace(datavalue, "[^.0-9]", "");
@@ -610,7 +610,7 @@ namespace GUI
             {
 
                 //Line 24
-                line = file6.ReadLine().Trim();
+                line = reader.ReadLine().Trim();
 
                 linedata = System.Text.RegularExpressions.Regex.Split(line, "\\,");
                 datavalue = linedata[0].Trim();
@@ -656,7 +656,7 @@ namespace GUI
             }
             else
             {//Line 24
-                line = file6.ReadLine().Trim();
+                line = reader.ReadLine().Trim();
 
                 //Material filename
                 int ia = line.IndexOf("'");
@@ -670,7 +670,7 @@ namespace GUI
             checkBoxMat3a();
 
             //Line 25
-            line = file6.ReadLine().Trim();
+            line = reader.ReadLine().Trim();
 
             linedata = System.Text.RegularExpressions.Regex.Split(line, "\\t");
             datavalue = linedata[0].Trim();
@@ -695,7 +695,7 @@ namespace GUI
             textBoxCD.Text = (2.0E+3F * xba).ToString();
 
             //Line 26
-            line = file6.ReadLine().Trim();
+            line = reader.ReadLine().Trim();
 
             linedata = System.Text.RegularExpressions.Regex.Split(line, "\\s{1,}");
             datavalue = linedata[0].Trim();
@@ -753,7 +753,7 @@ namespace GUI
                 }
 
                 //Line 27
-                line = file6.ReadLine().Trim();
+                line = reader.ReadLine().Trim();
 
                 linedata = System.Text.RegularExpressions.Regex.Split(line, "\\t");
                 datavalue = linedata[0].Trim();
@@ -783,7 +783,7 @@ namespace GUI
                 }
 
                 //Line 28
-                line = file6.ReadLine().Trim();
+                line = reader.ReadLine().Trim();
                 linedata = System.Text.RegularExpressions.Regex.Split(line, "\\t");
                 datavalue = linedata[0].Trim();
                 datavalue = System.Text.RegularExpressions.Regex.Replace(datavalue, "[^.0-9]", "");
@@ -811,7 +811,7 @@ namespace GUI
                 }
 
                 //Line 29
-                line = file6.ReadLine().Trim();
+                line = reader.ReadLine().Trim();
                 linedata = System.Text.RegularExpressions.Regex.Split(line, "\\t");
                 datavalue = linedata[0].Trim();
                 datavalue = System.Text.RegularExpressions.Regex.Replace(datavalue, "[^.0-9]", "");
@@ -835,7 +835,7 @@ namespace GUI
                 {
 
                     //Line 30
-                    line = file6.ReadLine().Trim();
+                    line = reader.ReadLine().Trim();
 
                     linedata = System.Text.RegularExpressions.Regex.Split(line, "\\,");
                     datavalue = linedata[0].Trim();
@@ -882,7 +882,7 @@ namespace GUI
                 }
                 else
                 { //Line 30
-                    line = file6.ReadLine().Trim();
+                    line = reader.ReadLine().Trim();
                     //Material filename
                     int ia = line.IndexOf("'");
                     int enda = line.LastIndexOf("'");
@@ -896,7 +896,7 @@ namespace GUI
 
 
                 //Line 31
-                line = file6.ReadLine().Trim();
+                line = reader.ReadLine().Trim();
                 linedata = System.Text.RegularExpressions.Regex.Split(line, "\\t");
                 datavalue = linedata[0].Trim();
 
@@ -917,7 +917,7 @@ namespace GUI
                 }
 
                 //Line 32
-                line = file6.ReadLine().Trim();
+                line = reader.ReadLine().Trim();
                 linedata = System.Text.RegularExpressions.Regex.Split(line, "\\t");
                 datavalue = linedata[0].Trim();
                 datavalue = System.Text.RegularExpressions.Regex.Replace(datavalue, "[^.0-9]", "");
@@ -942,7 +942,7 @@ namespace GUI
                 {
 
                     //Line 33
-                    line = file6.ReadLine().Trim();
+                    line = reader.ReadLine().Trim();
 
                     linedata = System.Text.RegularExpressions.Regex.Split(line, "\\,");
                     datavalue = linedata[0].Trim();
@@ -988,7 +988,7 @@ namespace GUI
                 }
                 else
                 { //Line 33
-                    line = file6.ReadLine().Trim();
+                    line = reader.ReadLine().Trim();
                     //Material filename
                     int ia = line.IndexOf("'");
                     int enda = line.LastIndexOf("'");
@@ -1001,7 +1001,7 @@ namespace GUI
                 checkBoxMat2a();
 
                 //Line 34
-                line = file6.ReadLine().Trim();
+                line = reader.ReadLine().Trim();
 
                 linedata = System.Text.RegularExpressions.Regex.Split(line, "\\t");
                 datavalue = linedata[0].Trim();
@@ -1025,7 +1025,7 @@ namespace GUI
                 textBoxCD2.Text = (1.0E+3 * (xaa + mypitch - xab)).ToString();
 
                 //Line 35
-                line = file6.ReadLine().Trim();
+                line = reader.ReadLine().Trim();
 
                 linedata = System.Text.RegularExpressions.Regex.Split(line, "\\s{1,}");
                 datavalue = linedata[0].Trim();
@@ -1076,7 +1076,7 @@ namespace GUI
             if (n1 > 4)
             {
                 //Line 36
-                line = file6.ReadLine().Trim();
+                line = reader.ReadLine().Trim();
 
                 linedata = System.Text.RegularExpressions.Regex.Split(line, "\\t");
                 datavalue = linedata[0].Trim();
@@ -1106,7 +1106,7 @@ namespace GUI
                 }
 
                 //Line 37
-                line = file6.ReadLine().Trim();
+                line = reader.ReadLine().Trim();
                 linedata = System.Text.RegularExpressions.Regex.Split(line, "\\t");
                 datavalue = linedata[0].Trim();
                 datavalue = System.Text.RegularExpressions.Regex.Replace(datavalue, "[^.0-9]", "");
@@ -1130,7 +1130,7 @@ namespace GUI
                 {
 
                     //Line 38
-                    line = file6.ReadLine().Trim();
+                    line = reader.ReadLine().Trim();
 
                     linedata = System.Text.RegularExpressions.Regex.Split(line, "\\,");
                     datavalue = linedata[0].Trim();
@@ -1177,7 +1177,7 @@ namespace GUI
                 }
                 else
                 { //Line 38
-                    line = file6.ReadLine().Trim();
+                    line = reader.ReadLine().Trim();
                     //Material filename
                     int ia = line.IndexOf("'");
                     int enda = line.LastIndexOf("'");
@@ -1190,7 +1190,7 @@ namespace GUI
                 checkBoxMat1();
 
                 //Line 39
-                line = file6.ReadLine().Trim();
+                line = reader.ReadLine().Trim();
 
                 linedata = System.Text.RegularExpressions.Regex.Split(line, "\\s{1,}");
                 datavalue = linedata[0].Trim();
@@ -1215,7 +1215,7 @@ namespace GUI
                 textBoxH1.Text = (1000.0F * (ScanDaten.H1)).ToString();
             }
 
-            file6.Close();
+            reader.Close();
 
             textBoxPeriode.Text = (1000.0F * ScanDaten.Peri).ToString();
 

@@ -18,7 +18,7 @@ namespace GUI
         {
             decide = 0;
             double hges = ScanDaten.H1 + ScanDaten.H2 + ScanDaten.H3 + ScanDaten.H4;
-            perd = Convert.ToDouble(ScanDaten.Peri);
+            period = ScanDaten.Peri;
             myImage?.Dispose();
             myImage = new Bitmap(pictureBox1.Width, pictureBox1.Height);
             using Graphics graphics = Graphics.FromImage(myImage);

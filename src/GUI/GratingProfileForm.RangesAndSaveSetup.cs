@@ -220,8 +220,8 @@ namespace GUI
 
         private void textBoxCD2_TextChanged(object sender, EventArgs e)
         {
-            if (!TryNumber(textBoxCD2, out cavityDepth2)) return;
-            ScanDaten.Cd2 = 0.001 * cavityDepth2;
+            if (!TryNumber(textBoxCD2, out CriticalDimension2)) return;
+            ScanDaten.Cd2 = 0.001 * CriticalDimension2;
             show_profile();
             if (ScanDaten.Cd2 > ScanDaten.Peri) MessageBox.Show("CD2 > grating periode", "Error", MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
         }
@@ -397,7 +397,7 @@ namespace GUI
             show_profile();
         }
 
-        private void textBox3_TextChanged(object sender, EventArgs e)
+        private void textBoxH4EMin_TextChanged(object sender, EventArgs e)
         {
             if (!TryNumber(textBoxH4EMin, out min_h4e)) return;
             ScanDaten.Min_H4E = 0.001 * min_h4e;

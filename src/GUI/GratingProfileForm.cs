@@ -29,7 +29,7 @@ namespace GUI
             ScanDaten.Delta_CD2 = 0.001 * delta_CD2;
         }
 
-        private void checkBoxRounding_R_CheckedChanged(object sender, EventArgs e)
+        private void checkBoxAng2_CheckedChanged(object sender, EventArgs e)
         {
             if (textBoxAng2Min.Visible)
             {
@@ -47,7 +47,7 @@ namespace GUI
             }
         }
 
-        private void textBoxRounding_R_TextChanged(object sender, EventArgs e)
+        private void textBoxAng2_TextChanged(object sender, EventArgs e)
         {
             if (!TryNumber(textBoxAng2, out Angle2)) return;
             ScanDaten.Ang2 = Angle2;

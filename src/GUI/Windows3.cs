@@ -137,7 +137,7 @@ namespace GUI
         }
 
         
-        private void button1_Click(object sender, System.EventArgs e)      //button check
+        private void btCheck_Click(object sender, System.EventArgs e)
         {
             btCheck.Enabled = false;
             if (ScanDaten.UserStop)
@@ -210,7 +210,7 @@ namespace GUI
         {
             btSearch.Enabled = false;
             labelTime.Text = "...";
-            DateTime daten1=DateTime.Now;            
+            DateTime startTime=DateTime.Now;            
             if (ScanDaten.UserStop)
             {
                 MessageBox.Show("Restart only possible after model reload", "Error", MessageBoxButtons.OK, MessageBoxIcon.Error);                
@@ -377,8 +377,8 @@ namespace GUI
                 button_search_druck.Enabled = true;
             }
             last_act = true;
-            DateTime daten2=DateTime.Now;
-            int i = (int)(daten2 - daten1).TotalSeconds;
+            DateTime endTime=DateTime.Now;
+            int i = (int)(endTime - startTime).TotalSeconds;
             labelTxtTime.Visible = true;
             labelTime.Visible = true;
             labelTime.Text = i.ToString("F0");
@@ -512,7 +512,7 @@ namespace GUI
             double[] gpara_best = new double[nv];
             double[,] speed0 = new double[parti, nv];
             double[,] search_bereich = new double[nv, 2];
-            double[,] csignal = new double[parti, 2];
+            double[,] chisq_part = new double[parti, 2];
             
             double cd0;
             if (ScanDaten.CoupleCD)
@@ -555,13 +555,13 @@ namespace GUI
                 setPar_PSO(para);
                 GetFkt.RunSimulation(checkBoxDos.Checked, CheckBoxParallel.Checked);
                 if (ScanDaten.OpMode)
-                    csignal[ii, 0] = getChisq(ScanDaten.D_check, ScanDaten.Dmeas);
+                    chisq_part[ii, 0] = getChisq(ScanDaten.D_check, ScanDaten.Dmeas);
                 else
-                    csignal[ii, 0] = getChisq(ScanDaten.D_check, ScanDaten.Dmeas2);
-                if (ii == 0) chisq_best = csignal[0, 0];
-                if (csignal[ii, 0] <= chisq_best)
+                    chisq_part[ii, 0] = getChisq(ScanDaten.D_check, ScanDaten.Dmeas2);
+                if (ii == 0) chisq_best = chisq_part[0, 0];
+                if (chisq_part[ii, 0] <= chisq_best)
                 {
-                    chisq_best = csignal[ii, 0];
+                    chisq_best = chisq_part[ii, 0];
                     bestpart = ii;
                     best_signal = ScanDaten.D_check;
                     if (ScanDaten.CoupleCD)
@@ -578,7 +578,7 @@ namespace GUI
                 }
                 Label_chi2.Text = chisq_best.ToString("F5");
                 Label_chi2c.Text = chisq_best.ToString("F5");
-                Label_chi2p.Text = csignal[ii, 0].ToString("F5");
+                Label_chi2p.Text = chisq_part[ii, 0].ToString("F5");
                 Label_chi2.Refresh();
                 Label_chi2c.Refresh();
                 Label_chi2p.Refresh();
@@ -589,7 +589,7 @@ namespace GUI
             {
                 gpara_best[i] = para_best[bestpart, i];                               
             }
-            chisq_best = csignal[bestpart, 0];
+            chisq_best = chisq_part[bestpart, 0];
             para_pos = (double[,])para_best.Clone();
             Text_upDatePar(true, gpara_best);
             save_best(gpara_best);
@@ -635,15 +635,15 @@ namespace GUI
                     setPar_PSO(para);
                     GetFkt.RunSimulation(checkBoxDos.Checked, CheckBoxParallel.Checked);
                     if (ScanDaten.OpMode)
-                        csignal[ii, 1] = getChisq(ScanDaten.D_check, ScanDaten.Dmeas);
+                        chisq_part[ii, 1] = getChisq(ScanDaten.D_check, ScanDaten.Dmeas);
                     else
-                        csignal[ii, 1] = getChisq(ScanDaten.D_check, ScanDaten.Dmeas2);
-                    if (csignal[ii, 1] < csignal[ii, 0])
+                        chisq_part[ii, 1] = getChisq(ScanDaten.D_check, ScanDaten.Dmeas2);
+                    if (chisq_part[ii, 1] < chisq_part[ii, 0])
                     {
-                        csignal[ii, 0] = csignal[ii, 1];
-                        if (csignal[ii, 0] < chisq_best)
+                        chisq_part[ii, 0] = chisq_part[ii, 1];
+                        if (chisq_part[ii, 0] < chisq_best)
                         {
-                            chisq_best = csignal[ii, 0];
+                            chisq_best = chisq_part[ii, 0];
                             for (int i = 0; i < nv; i++)
                                 gpara_best[i] = para[i];                                                        
                             best_signal = ScanDaten.D_check;
@@ -651,9 +651,9 @@ namespace GUI
                         for (int i = 0; i < nv; i++)
                             para_best[ii, i] = para[i];
                     }
-                    if (csignal[ii, 1] < chisq_ps)
+                    if (chisq_part[ii, 1] < chisq_ps)
                     {
-                        chisq_ps = csignal[ii, 1];
+                        chisq_ps = chisq_part[ii, 1];
                         if (ScanDaten.CoupleCD)
                             cd0 = ScanDaten.Cd + ScanDaten.Cd2;
                         else
@@ -664,9 +664,9 @@ namespace GUI
                             ang0 = 180 - ScanDaten.Ang;
                         else
                             ang0 = (ScanDaten.CoupleAng ? ScanDaten.Ang : 0) + ScanDaten.Ang2;
-                        save_para = new para_log((k + 1), ScanDaten.Cd, cd0, ScanDaten.Ang, ang0, ScanDaten.H1, ScanDaten.H2, ScanDaten.TopRound, ScanDaten.H3, ScanDaten.Round, ScanDaten.H3R, ScanDaten.H4, ScanDaten.H4E, ScanDaten.Peri, csignal[ii, 1]);
+                        save_para = new para_log((k + 1), ScanDaten.Cd, cd0, ScanDaten.Ang, ang0, ScanDaten.H1, ScanDaten.H2, ScanDaten.TopRound, ScanDaten.H3, ScanDaten.Round, ScanDaten.H3R, ScanDaten.H4, ScanDaten.H4E, ScanDaten.Peri, chisq_part[ii, 1]);
                     }
-                    Label_chi2p.Text = csignal[ii, 1].ToString("F5");
+                    Label_chi2p.Text = chisq_part[ii, 1].ToString("F5");
                     Label_chi2p.Refresh();
                     Label_chi2c.Text = chisq_ps.ToString("F5");
                     Label_chi2c.Refresh();
@@ -2059,7 +2059,7 @@ namespace GUI
             this.btCheck.TabIndex = 5;
             this.btCheck.Text = "Check";
             this.btCheck.UseVisualStyleBackColor = true;
-            this.btCheck.Click += new System.EventHandler(this.button1_Click);
+            this.btCheck.Click += new System.EventHandler(this.btCheck_Click);
             // 
             // btStop
             // 
