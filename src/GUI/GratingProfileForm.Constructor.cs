@@ -16,8 +16,6 @@ namespace GUI
         private double extinction1, extinction2, extinction2a, extinction3, extinction3a, Extinction4;
         private Bitmap myImage;
         private int sliceCr, sliceTcr, slc_slant;
-        private double H1Min;
-        private int richtung = 1;
         private int decide = 0;
         private double CriticalDimension, CriticalDimension2, period;
         private double SlantAngle, MaxAng, MinAng, DeltaAng;
@@ -31,7 +29,6 @@ namespace GUI
         private double angleOfIncidence, azimuth;
         private double substrateIndex, substrateExtinction;
         private string fmat1, fmat2, fmat3, fmat4, fmat2a, fmat3a, fmatsub;
-        private int slices;
         private int order;
         private System.ComponentModel.IContainer components = null;
         private Complex substrateComplexIndex;
@@ -218,7 +215,6 @@ namespace GUI
             Extinction4 = double.Parse(textBox_k4.Text, CultureInfo.InvariantCulture);
             extinction2a = double.Parse(textBox_k2a.Text, CultureInfo.InvariantCulture);
             extinction3a = double.Parse(textBox_k3a.Text, CultureInfo.InvariantCulture);
-            H1Min = double.Parse(textBoxH1Min.Text, CultureInfo.InvariantCulture);
             CriticalDimension = double.Parse(textBoxCD.Text, CultureInfo.InvariantCulture);
             CriticalDimension2 = double.Parse(textBoxCD2.Text, CultureInfo.InvariantCulture);
             period = double.Parse(textBoxPeriode.Text, CultureInfo.InvariantCulture);

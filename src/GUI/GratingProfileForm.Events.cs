@@ -726,22 +726,12 @@ namespace GUI
         }
 
 
-        private void checkBoxPeriode_CheckedChanged(object sender, EventArgs e)
-        {
-        }
 
 
 
 
 
-        private void textBoxWvl_TextChanged(object sender, EventArgs e)
-        {
-        }
 
-        private void textBoxSlices_TextChanged(object sender, EventArgs e)
-        {
-            
-        }
 
         
 

@@ -1225,7 +1225,7 @@ namespace GUI
         }
 
 
-        #endregion OnUpdateStack
+        #endregion
 
 
 

@@ -1,7 +1,6 @@
 using System;
 using System.Windows.Forms;
 using System.Drawing;
-using System.Drawing.Printing;
 using System.ComponentModel;
 using System.Numerics;
 using System.Threading;
@@ -12,12 +11,10 @@ namespace GUI
 {
     public class Windows3 : UserControl
     {
-        #region MyRegion
+        #region Search state
 
         BindingList<para_log> list_para;
         Bitmap myImage;
-        bool last_act = false;
-        int ii; double signal_max;
         int itera_ps;
         int itera_lm;        
         int parti;
@@ -32,7 +29,6 @@ namespace GUI
         int sm;
         
 
-        private BackgroundWorker _worker = null;
         #endregion
 
         System.IO.StreamWriter swl;
@@ -121,7 +117,6 @@ namespace GUI
         private System.Windows.Forms.Label labelTxtTime;
         private System.Windows.Forms.Label labelTime;
         private System.ComponentModel.IContainer components = null;
-        private static readonly object _locker = new object();
         
         public Windows3()
         {            
@@ -170,7 +165,7 @@ namespace GUI
             else
               GetFkt.OnPaint(g, ScanDaten.Ymax2, 2, ScanDaten.Wvl, ScanDaten.Dmeas2, ScanDaten.D_check);
             g.Dispose();
-            button_search_druck.Enabled = true; last_act = false;
+            button_search_druck.Enabled = true;
             btCheck.Enabled = true ;
         }
 
@@ -254,22 +249,6 @@ namespace GUI
             Complex[] csignal, best_signal;
             csignal = new Complex[sm];
             best_signal = new Complex[sm];
-          
-            double cd, ang;
-            Complex[] msignal = new Complex[sm];
-            double cd0;
-            if (ScanDaten.CoupleCD)
-                cd0 = ScanDaten.Cd + ScanDaten.Cd2;
-            else
-                cd0 = ScanDaten.Cd2;
-            double ang0;
-            if (ScanDaten.SlantPar)
-                ang0 = ScanDaten.Ang;
-            else if(ScanDaten.SymTrap)
-                ang0 = 180-ScanDaten.Ang;
-            else
-                ang0 = (ScanDaten.CoupleAng ? ScanDaten.Ang : 0) + ScanDaten.Ang2;
-            para_log save_para = new para_log(0.0, ScanDaten.Cd, cd0, ScanDaten.Ang, ang0, ScanDaten.H1, ScanDaten.H2, ScanDaten.TopRound, ScanDaten.H3, ScanDaten.Round, ScanDaten.H3R, ScanDaten.H4, ScanDaten.H4E, ScanDaten.Peri, 0.0);
 
             if (!GetFkt.RunSimulation(checkBoxDos.Checked, CheckBoxParallel.Checked))
             {
@@ -279,12 +258,6 @@ namespace GUI
             }
             csignal = ScanDaten.D_check;
             best_signal = ScanDaten.D_check;
-            for (int n = 0; n < sm; n++)
-            {
-                cd = ScanDaten.D_check[n].Real;
-                ang = ScanDaten.D_check[n].Imaginary;                
-                msignal[n] = new Complex(cd, ang);                 
-            }
             if (ScanDaten.OpMode)
                 chisq_old = getChisq(ScanDaten.D_check, ScanDaten.Dmeas);
             else
@@ -376,7 +349,6 @@ namespace GUI
                 set_best(false);
                 button_search_druck.Enabled = true;
             }
-            last_act = true;
             DateTime endTime=DateTime.Now;
             int i = (int)(endTime - startTime).TotalSeconds;
             labelTxtTime.Visible = true;
@@ -384,8 +356,6 @@ namespace GUI
             labelTime.Text = i.ToString("F0");
             btSearch.Enabled = true;
         }
-
-        public object KeyInput { get; private set; }
 
         private void runLM(System.Numerics.Complex[] csignal, System.Numerics.Complex[] best_signal)
         {
@@ -1692,15 +1662,7 @@ namespace GUI
             }
         }
 
-        private void comboBox_Solver_SelectedIndexChanged(object sender, System.EventArgs e)
-        {
 
-        }
-
-        private void labelSignalFile_Click(object sender, System.EventArgs e)
-        {
-
-        }
 
         private void buttonLog_Click(object sender, EventArgs e)
         {
