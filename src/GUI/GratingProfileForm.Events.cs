@@ -5,8 +5,6 @@ using System.Reflection;
 using System.IO;
 using System.Windows.Forms;
 using System.Globalization;
-using System.Windows;
-using System.Numerics;
 
 #endregion
 

@@ -1,11 +1,6 @@
-using MathNet.Numerics.LinearAlgebra.Double;
-using MathNet.Numerics.Optimization;
-using MathNet.Numerics.Optimization.ObjectiveFunctions;
 using System;
-using System.Collections.Concurrent;
 using System.Windows.Forms;
 using System.Globalization;
-using System.Numerics;
 
 namespace GUI
 {

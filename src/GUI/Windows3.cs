@@ -3,8 +3,6 @@ using System.Windows.Forms;
 using System.Drawing;
 using System.ComponentModel;
 using System.Numerics;
-using System.Threading;
-using System.Threading.Tasks;
 using MathNet.Numerics.LinearAlgebra;
 
 namespace GUI
