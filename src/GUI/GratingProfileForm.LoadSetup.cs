@@ -26,8 +26,8 @@ namespace GUI
                 return;
             }
             s = reader.ReadLine().Trim();
-            string[] lines = Regex.Split(s, "\t");
-            string value = lines[0].Trim();
+            string[] parts = Regex.Split(s, "\t");
+            string value = parts[0].Trim();
             value = Regex.Replace(value, "[^.0-9]", "");
             try
             {
@@ -47,8 +47,8 @@ namespace GUI
             textBoxAOI.Text = (ScanDaten.AOI).ToString("F2");
 
             s = reader.ReadLine().Trim();
-            lines = Regex.Split(s, "\t");
-            value = lines[0].Trim();
+            parts = Regex.Split(s, "\t");
+            value = parts[0].Trim();
             value = Regex.Replace(value, "[^.0-9]", "");
             try
             {
@@ -68,8 +68,8 @@ namespace GUI
             textBoxPHI.Text = (ScanDaten.PHI).ToString("F2");
 
             s = reader.ReadLine().Trim();
-            lines = Regex.Split(s, "\t");
-            value = lines[0].Trim();
+            parts = Regex.Split(s, "\t");
+            value = parts[0].Trim();
             value = Regex.Replace(value, "[^.0-9]", "");
             try
             {
@@ -89,8 +89,8 @@ namespace GUI
             textBoxOrder.Text = (ScanDaten.Trunc).ToString("F0");
 
             s = reader.ReadLine().Trim();
-            lines = Regex.Split(s, "  ");
-            value = lines[1].Trim();
+            parts = Regex.Split(s, "  ");
+            value = parts[1].Trim();
             try
             {
                 ScanDaten.Peri = Convert.ToDouble(value);
@@ -112,7 +112,7 @@ namespace GUI
             }
             else
             {
-                value = lines[2].Trim();
+                value = parts[2].Trim();
                 try
                 {
                     ScanDaten.Min_P = Convert.ToDouble(value);
@@ -129,7 +129,7 @@ namespace GUI
                 }
                 ScanDaten.Min_P = 1.0e-3 * Double.Parse(value, CultureInfo.InvariantCulture);
 
-                value = lines[3].Trim();
+                value = parts[3].Trim();
                 try
                 {
                     ScanDaten.Max_P = Convert.ToDouble(value);
@@ -146,7 +146,7 @@ namespace GUI
                 }
                 ScanDaten.Max_P = 1.0e-3 * Double.Parse(value, CultureInfo.InvariantCulture);
 
-                value = lines[4].Trim();
+                value = parts[4].Trim();
                 try
                 {
                     ScanDaten.Delta_P = Convert.ToDouble(value);
@@ -169,8 +169,8 @@ namespace GUI
                 textBoxPDelta.Text = (1.0e+3 * ScanDaten.Delta_P).ToString("F2");
 
                 s = reader.ReadLine().Trim();
-                lines = Regex.Split(s, "  ");
-                value = lines[1].Trim();
+                parts = Regex.Split(s, "  ");
+                value = parts[1].Trim();
                 try
                 {
                     ScanDaten.Cd = Convert.ToDouble(value);
@@ -187,7 +187,7 @@ namespace GUI
                 }
                 ScanDaten.Cd = 1.0e-3 * Double.Parse(value, CultureInfo.InvariantCulture);
 
-                value = lines[2].Trim();
+                value = parts[2].Trim();
                 try
                 {
                     ScanDaten.Min_CD = Convert.ToDouble(value);
@@ -204,7 +204,7 @@ namespace GUI
                 }
                 ScanDaten.Min_CD = 1.0e-3 * Double.Parse(value, CultureInfo.InvariantCulture);
 
-                value = lines[3].Trim();
+                value = parts[3].Trim();
                 try
                 {
                     ScanDaten.Max_CD = Convert.ToDouble(value);
@@ -221,7 +221,7 @@ namespace GUI
                 }
                 ScanDaten.Max_CD = 1.0e-3 * Double.Parse(value, CultureInfo.InvariantCulture);
 
-                value = lines[4].Trim();
+                value = parts[4].Trim();
                 try
                 {
                     ScanDaten.Delta_CD = Convert.ToDouble(value);
@@ -244,8 +244,8 @@ namespace GUI
                 textBoxCDDelta.Text = (1.0e+3 * ScanDaten.Delta_CD).ToString("F2");
 
                 s = reader.ReadLine().Trim();
-                lines = Regex.Split(s, "  ");
-                value = lines[1].Trim();
+                parts = Regex.Split(s, "  ");
+                value = parts[1].Trim();
                 try
                 {
                     ScanDaten.Cd2 = Convert.ToDouble(value);
@@ -262,7 +262,7 @@ namespace GUI
                 }
                 ScanDaten.Cd2 = 1.0e-3 * Double.Parse(value, CultureInfo.InvariantCulture);
 
-                value = lines[2].Trim();
+                value = parts[2].Trim();
                 try
                 {
                     ScanDaten.Min_CD2 = Convert.ToDouble(value);
@@ -279,7 +279,7 @@ namespace GUI
                 }
                 ScanDaten.Min_CD2 = 1.0e-3 * Double.Parse(value, CultureInfo.InvariantCulture);
 
-                value = lines[3].Trim();
+                value = parts[3].Trim();
                 try
                 {
                     ScanDaten.Max_CD2 = Convert.ToDouble(value);
@@ -296,7 +296,7 @@ namespace GUI
                 }
                 ScanDaten.Max_CD2 = 1.0e-3 * Double.Parse(value, CultureInfo.InvariantCulture);
 
-                value = lines[4].Trim();
+                value = parts[4].Trim();
                 try
                 {
                     ScanDaten.Delta_CD2 = Convert.ToDouble(value);
@@ -319,8 +319,8 @@ namespace GUI
                 textBoxCD2Delta.Text = (1.0e+3 * ScanDaten.Delta_CD2).ToString("F2");
 
                 s = reader.ReadLine().Trim();
-                lines = Regex.Split(s, "  ");
-                value = lines[1].Trim();
+                parts = Regex.Split(s, "  ");
+                value = parts[1].Trim();
                 try
                 {
                     ScanDaten.H1 = Convert.ToDouble(value);
@@ -337,7 +337,7 @@ namespace GUI
                 }
                 ScanDaten.H1 = 1.0e-3 * Double.Parse(value, CultureInfo.InvariantCulture);
 
-                value = lines[2].Trim();
+                value = parts[2].Trim();
                 try
                 {
                     ScanDaten.Min_H1 = Convert.ToDouble(value);
@@ -354,7 +354,7 @@ namespace GUI
                 }
                 ScanDaten.Min_H1 = 1.0e-3 * Double.Parse(value, CultureInfo.InvariantCulture);
 
-                value = lines[3].Trim();
+                value = parts[3].Trim();
                 try
                 {
                     ScanDaten.Max_H1 = Convert.ToDouble(value);
@@ -371,7 +371,7 @@ namespace GUI
                 }
                 ScanDaten.Max_H1 = 1.0e-3 * Double.Parse(value, CultureInfo.InvariantCulture);
 
-                value = lines[4].Trim();
+                value = parts[4].Trim();
                 try
                 {
                     ScanDaten.Delta_H1 = Convert.ToDouble(value);
@@ -394,8 +394,8 @@ namespace GUI
                 textBoxH1Delta.Text = (1.0e+3 * ScanDaten.Delta_H1).ToString("F2");
 
                 s = reader.ReadLine().Trim();
-                lines = Regex.Split(s, "  ");
-                value = lines[1].Trim();
+                parts = Regex.Split(s, "  ");
+                value = parts[1].Trim();
                 try
                 {
                     ScanDaten.H2 = Convert.ToDouble(value);
@@ -412,7 +412,7 @@ namespace GUI
                 }
                 ScanDaten.H2 = 1.0e-3 * Double.Parse(value, CultureInfo.InvariantCulture);
 
-                value = lines[2].Trim();
+                value = parts[2].Trim();
                 try
                 {
                     ScanDaten.Min_H2 = Convert.ToDouble(value);
@@ -429,7 +429,7 @@ namespace GUI
                 }
                 ScanDaten.Min_H2 = 1.0e-3 * Double.Parse(value, CultureInfo.InvariantCulture);
 
-                value = lines[3].Trim();
+                value = parts[3].Trim();
                 try
                 {
                     ScanDaten.Max_H2 = Convert.ToDouble(value);
@@ -446,7 +446,7 @@ namespace GUI
                 }
                 ScanDaten.Max_H2 = 1.0e-3 * Double.Parse(value, CultureInfo.InvariantCulture);
 
-                value = lines[4].Trim();
+                value = parts[4].Trim();
                 try
                 {
                     ScanDaten.Delta_H2 = Convert.ToDouble(value);
@@ -469,8 +469,8 @@ namespace GUI
                 textBoxH2Delta.Text = (1.0e+3 * ScanDaten.Delta_H2).ToString("F2");
 
                 s = reader.ReadLine().Trim();
-                lines = Regex.Split(s, "  ");
-                value = lines[1].Trim();
+                parts = Regex.Split(s, "  ");
+                value = parts[1].Trim();
                 try
                 {
                     ScanDaten.H3 = Convert.ToDouble(value);
@@ -487,7 +487,7 @@ namespace GUI
                 }
                 ScanDaten.H3 = 1.0e-3 * Double.Parse(value, CultureInfo.InvariantCulture);
 
-                value = lines[2].Trim();
+                value = parts[2].Trim();
                 try
                 {
                     ScanDaten.Min_H3 = Convert.ToDouble(value);
@@ -504,7 +504,7 @@ namespace GUI
                 }
                 ScanDaten.Min_H3 = 1.0e-3 * Double.Parse(value, CultureInfo.InvariantCulture);
 
-                value = lines[3].Trim();
+                value = parts[3].Trim();
                 try
                 {
                     ScanDaten.Max_H3 = Convert.ToDouble(value);
@@ -521,7 +521,7 @@ namespace GUI
                 }
                 ScanDaten.Max_H3 = 1.0e-3 * Double.Parse(value, CultureInfo.InvariantCulture);
 
-                value = lines[4].Trim();
+                value = parts[4].Trim();
                 try
                 {
                     ScanDaten.Delta_H3 = Convert.ToDouble(value);
@@ -544,8 +544,8 @@ namespace GUI
                 textBoxH3Delta.Text = (1.0e+3 * ScanDaten.Delta_H3).ToString("F2");
 
                 s = reader.ReadLine().Trim();
-                lines = Regex.Split(s, "  ");
-                value = lines[1].Trim();
+                parts = Regex.Split(s, "  ");
+                value = parts[1].Trim();
                 try
                 {
                     ScanDaten.H3R = Convert.ToDouble(value);
@@ -562,7 +562,7 @@ namespace GUI
                 }
                 ScanDaten.H3R = 1.0e-3 * Double.Parse(value, CultureInfo.InvariantCulture);
 
-                value = lines[2].Trim();
+                value = parts[2].Trim();
                 try
                 {
                     ScanDaten.Min_H3R = Convert.ToDouble(value);
@@ -579,7 +579,7 @@ namespace GUI
                 }
                 ScanDaten.Min_H3R = 1.0e-3 * Double.Parse(value, CultureInfo.InvariantCulture);
 
-                value = lines[3].Trim();
+                value = parts[3].Trim();
                 try
                 {
                     ScanDaten.Max_H3R = Convert.ToDouble(value);
@@ -596,7 +596,7 @@ namespace GUI
                 }
                 ScanDaten.Max_H3R = 1.0e-3 * Double.Parse(value, CultureInfo.InvariantCulture);
 
-                value = lines[4].Trim();
+                value = parts[4].Trim();
                 try
                 {
                     ScanDaten.Delta_H3R = Convert.ToDouble(value);
@@ -619,8 +619,8 @@ namespace GUI
                 textBoxH3RDelta.Text = (1.0e+3 * ScanDaten.Delta_H3R).ToString("F2");
 
                 s = reader.ReadLine().Trim();
-                lines = Regex.Split(s, "  ");
-                value = lines[1].Trim();
+                parts = Regex.Split(s, "  ");
+                value = parts[1].Trim();
                 try
                 {
                     ScanDaten.H4 = Convert.ToDouble(value);
@@ -637,7 +637,7 @@ namespace GUI
                 }
                 ScanDaten.H4 = 1.0e-3 * Double.Parse(value, CultureInfo.InvariantCulture);
 
-                value = lines[2].Trim();
+                value = parts[2].Trim();
                 try
                 {
                     ScanDaten.Min_H4 = Convert.ToDouble(value);
@@ -654,7 +654,7 @@ namespace GUI
                 }
                 ScanDaten.Min_H4 = 1.0e-3 * Double.Parse(value, CultureInfo.InvariantCulture);
 
-                value = lines[3].Trim();
+                value = parts[3].Trim();
                 try
                 {
                     ScanDaten.Max_H4 = Convert.ToDouble(value);
@@ -671,7 +671,7 @@ namespace GUI
                 }
                 ScanDaten.Max_H4 = 1.0e-3 * Double.Parse(value, CultureInfo.InvariantCulture);
 
-                value = lines[4].Trim();
+                value = parts[4].Trim();
                 try
                 {
                     ScanDaten.Delta_H4 = Convert.ToDouble(value);
@@ -694,8 +694,8 @@ namespace GUI
                 textBoxH4Delta.Text = (1.0e+3 * ScanDaten.Delta_H4).ToString("F2");
 
                 s = reader.ReadLine().Trim();
-                lines = Regex.Split(s, "  ");
-                value = lines[1].Trim();
+                parts = Regex.Split(s, "  ");
+                value = parts[1].Trim();
                 try
                 {
                     ScanDaten.H4E = Convert.ToDouble(value);
@@ -722,7 +722,7 @@ namespace GUI
                     ScanDaten.H4E = 0.0;
                 }
 
-                value = lines[2].Trim();
+                value = parts[2].Trim();
                 try
                 {
                     ScanDaten.Min_H4E = Convert.ToDouble(value);
@@ -739,7 +739,7 @@ namespace GUI
                 }
                 ScanDaten.Min_H4E = 1.0e-3 * Double.Parse(value, CultureInfo.InvariantCulture);
 
-                value = lines[3].Trim();
+                value = parts[3].Trim();
                 try
                 {
                     ScanDaten.Max_H4E = Convert.ToDouble(value);
@@ -756,7 +756,7 @@ namespace GUI
                 }
                 ScanDaten.Max_H4E = 1.0e-3 * Double.Parse(value, CultureInfo.InvariantCulture);
 
-                value = lines[4].Trim();
+                value = parts[4].Trim();
                 try
                 {
                     ScanDaten.Delta_H4E = Convert.ToDouble(value);
@@ -779,8 +779,8 @@ namespace GUI
                 textBoxH4EDelta.Text = (1.0e+3 * ScanDaten.Delta_H4E).ToString("F2");
 
                 s = reader.ReadLine().Trim();
-                lines = Regex.Split(s, "  ");
-                value = lines[1].Trim();
+                parts = Regex.Split(s, "  ");
+                value = parts[1].Trim();
                 try
                 {
                     ScanDaten.Ang = Convert.ToDouble(value);
@@ -797,7 +797,7 @@ namespace GUI
                 }
                 ScanDaten.Ang = Double.Parse(value, CultureInfo.InvariantCulture);
 
-                value = lines[2].Trim();
+                value = parts[2].Trim();
                 try
                 {
                     ScanDaten.Min_Ang = Convert.ToDouble(value);
@@ -814,7 +814,7 @@ namespace GUI
                 }
                 ScanDaten.Min_Ang = Double.Parse(value, CultureInfo.InvariantCulture);
 
-                value = lines[3].Trim();
+                value = parts[3].Trim();
                 try
                 {
                     ScanDaten.Max_Ang = Convert.ToDouble(value);
@@ -831,7 +831,7 @@ namespace GUI
                 }
                 ScanDaten.Max_Ang = Double.Parse(value, CultureInfo.InvariantCulture);
 
-                value = lines[4].Trim();
+                value = parts[4].Trim();
                 try
                 {
                     ScanDaten.Delta_Ang = Convert.ToDouble(value);
@@ -854,8 +854,8 @@ namespace GUI
                 textBoxAngDelta.Text = ScanDaten.Delta_Ang.ToString("F2");
 
                 s = reader.ReadLine().Trim();
-                lines = Regex.Split(s, "  ");
-                value = lines[1].Trim();
+                parts = Regex.Split(s, "  ");
+                value = parts[1].Trim();
                 try
                 {
                     ScanDaten.Ang2 = Convert.ToDouble(value);
@@ -872,7 +872,7 @@ namespace GUI
                 }
                 ScanDaten.Ang2 = Double.Parse(value, CultureInfo.InvariantCulture);
 
-                value = lines[2].Trim();
+                value = parts[2].Trim();
                 try
                 {
                     ScanDaten.Min_Ang2 = Convert.ToDouble(value);
@@ -889,7 +889,7 @@ namespace GUI
                 }
                 ScanDaten.Min_Ang2 = Double.Parse(value, CultureInfo.InvariantCulture);
 
-                value = lines[3].Trim();
+                value = parts[3].Trim();
                 try
                 {
                     ScanDaten.Max_Ang2 = Convert.ToDouble(value);
@@ -906,7 +906,7 @@ namespace GUI
                 }
                 ScanDaten.Max_Ang2 = Double.Parse(value, CultureInfo.InvariantCulture);
 
-                value = lines[4].Trim();
+                value = parts[4].Trim();
                 try
                 {
                     ScanDaten.Delta_Ang2 = Convert.ToDouble(value);
@@ -929,8 +929,8 @@ namespace GUI
                 textBoxAng2Delta.Text = ScanDaten.Delta_Ang2.ToString("F2");
 
                 s = reader.ReadLine().Trim();
-                lines = Regex.Split(s, "  ");
-                value = lines[1].Trim();
+                parts = Regex.Split(s, "  ");
+                value = parts[1].Trim();
                 try
                 {
                     ScanDaten.Round = Convert.ToDouble(value);
@@ -947,7 +947,7 @@ namespace GUI
                 }
                 ScanDaten.Round = 1.0e-3 * Double.Parse(value, CultureInfo.InvariantCulture);
 
-                value = lines[2].Trim();
+                value = parts[2].Trim();
                 try
                 {
                     ScanDaten.Min_Round = Convert.ToDouble(value);
@@ -964,7 +964,7 @@ namespace GUI
                 }
                 ScanDaten.Min_Round = 1.0e-3 * Double.Parse(value, CultureInfo.InvariantCulture);
 
-                value = lines[3].Trim();
+                value = parts[3].Trim();
                 try
                 {
                     ScanDaten.Max_Round = Convert.ToDouble(value);
@@ -981,7 +981,7 @@ namespace GUI
                 }
                 ScanDaten.Max_Round = 1.0e-3 * Double.Parse(value, CultureInfo.InvariantCulture);
 
-                value = lines[4].Trim();
+                value = parts[4].Trim();
                 try
                 {
                     ScanDaten.Delta_Round = Convert.ToDouble(value);
@@ -1004,8 +1004,8 @@ namespace GUI
                 textBoxRoundDelta.Text = (1.0e+3 * ScanDaten.Delta_Round).ToString("F2");
 
                 s = reader.ReadLine().Trim();
-                lines = Regex.Split(s, "  ");
-                value = lines[1].Trim();
+                parts = Regex.Split(s, "  ");
+                value = parts[1].Trim();
                 try
                 {
                     ScanDaten.TopRound = Convert.ToDouble(value);
@@ -1022,7 +1022,7 @@ namespace GUI
                 }
                 ScanDaten.TopRound = 1.0e-3 * Double.Parse(value, CultureInfo.InvariantCulture);
 
-                value = lines[2].Trim();
+                value = parts[2].Trim();
                 try
                 {
                     ScanDaten.Min_TopRound = Convert.ToDouble(value);
@@ -1039,7 +1039,7 @@ namespace GUI
                 }
                 ScanDaten.Min_TopRound = 1.0e-3 * Double.Parse(value, CultureInfo.InvariantCulture);
 
-                value = lines[3].Trim();
+                value = parts[3].Trim();
                 try
                 {
                     ScanDaten.Max_TopRound = Convert.ToDouble(value);
@@ -1056,7 +1056,7 @@ namespace GUI
                 }
                 ScanDaten.Max_TopRound = 1.0e-3 * Double.Parse(value, CultureInfo.InvariantCulture);
 
-                value = lines[4].Trim();
+                value = parts[4].Trim();
                 try
                 {
                     ScanDaten.Delta_TopRound = Convert.ToDouble(value);
@@ -1093,8 +1093,8 @@ namespace GUI
                 }
 
                 s = reader.ReadLine().Trim();
-                lines = Regex.Split(s, "  ");
-                value = lines[1].Trim();
+                parts = Regex.Split(s, "  ");
+                value = parts[1].Trim();
                 int id;
                 try
                 {
@@ -1113,7 +1113,7 @@ namespace GUI
                 id = Int32.Parse(value, CultureInfo.InvariantCulture);
                 if (id == 0)
                 {
-                    value = lines[2].Trim();
+                    value = parts[2].Trim();
                     value = Regex.Replace(value, "[^.0-9]", "");
                     try
                     {
@@ -1131,7 +1131,7 @@ namespace GUI
                     }
                     textBox_ns.Text = substrateIndex.ToString("F5");
 
-                    value = lines[3].Trim();
+                    value = parts[3].Trim();
                     value = Regex.Replace(value, "[^.0-9]", "");
                     try
                     {
@@ -1153,15 +1153,15 @@ namespace GUI
                 }
                 else
                 {
-                    value = lines[2].Trim();
+                    value = parts[2].Trim();
                     labelFnameSub.Text = value;
                     ScanDaten.FmatSub[0] = value;
                     checkBoxMatSub.Checked = true;
                 }
 
                 s = reader.ReadLine().Trim();
-                lines = Regex.Split(s, "  ");
-                value = lines[1].Trim();
+                parts = Regex.Split(s, "  ");
+                value = parts[1].Trim();
                 try
                 {
                     id = Convert.ToInt32(value);
@@ -1179,7 +1179,7 @@ namespace GUI
                 id = Int32.Parse(value, CultureInfo.InvariantCulture);
                 if (id == 0)
                 {
-                    value = lines[2].Trim();
+                    value = parts[2].Trim();
                     value = Regex.Replace(value, "[^.0-9]", "");
                     try
                     {
@@ -1197,7 +1197,7 @@ namespace GUI
                     }
                     textBox_n1.Text = substrateIndex.ToString("F5");
 
-                    value = lines[3].Trim();
+                    value = parts[3].Trim();
                     value = Regex.Replace(value, "[^.0-9]", "");
                     try
                     {
@@ -1219,15 +1219,15 @@ namespace GUI
                 }
                 else
                 {
-                    value = lines[2].Trim();
+                    value = parts[2].Trim();
                     labelMatFname1.Text = value;
                     ScanDaten.Fmat1[0] = value;
                     checkBoxMatSel1.Checked = true;
                 }
 
                 s = reader.ReadLine().Trim();
-                lines = Regex.Split(s, "  ");
-                value = lines[1].Trim();
+                parts = Regex.Split(s, "  ");
+                value = parts[1].Trim();
                 try
                 {
                     id = Convert.ToInt32(value);
@@ -1245,7 +1245,7 @@ namespace GUI
                 id = Int32.Parse(value, CultureInfo.InvariantCulture);
                 if (id == 0)
                 {
-                    value = lines[2].Trim();
+                    value = parts[2].Trim();
                     value = Regex.Replace(value, "[^.0-9]", "");
                     try
                     {
@@ -1263,7 +1263,7 @@ namespace GUI
                     }
                     textBox_n2.Text = substrateIndex.ToString("F5");
 
-                    value = lines[3].Trim();
+                    value = parts[3].Trim();
                     value = Regex.Replace(value, "[^.0-9]", "");
                     try
                     {
@@ -1285,15 +1285,15 @@ namespace GUI
                 }
                 else
                 {
-                    value = lines[2].Trim();
+                    value = parts[2].Trim();
                     labelMatFname2.Text = value;
                     ScanDaten.Fmat2[0] = value;
                     checkBoxMatSel2.Checked = true;
                 }
 
                 s = reader.ReadLine().Trim();
-                lines = Regex.Split(s, "  ");
-                value = lines[1].Trim();
+                parts = Regex.Split(s, "  ");
+                value = parts[1].Trim();
                 try
                 {
                     id = Convert.ToInt32(value);
@@ -1311,7 +1311,7 @@ namespace GUI
                 id = Int32.Parse(value, CultureInfo.InvariantCulture);
                 if (id == 0)
                 {
-                    value = lines[2].Trim();
+                    value = parts[2].Trim();
                     value = Regex.Replace(value, "[^.0-9]", "");
                     try
                     {
@@ -1329,7 +1329,7 @@ namespace GUI
                     }
                     textBox_n2a.Text = substrateIndex.ToString("F5");
 
-                    value = lines[3].Trim();
+                    value = parts[3].Trim();
                     value = Regex.Replace(value, "[^.0-9]", "");
                     try
                     {
@@ -1351,15 +1351,15 @@ namespace GUI
                 }
                 else
                 {
-                    value = lines[2].Trim();
+                    value = parts[2].Trim();
                     labelMatFname2a.Text = value;
                     ScanDaten.Fmat2a[0] = value;
                     checkBoxMatSel2a.Checked = true;
                 }
 
                 s = reader.ReadLine().Trim();
-                lines = Regex.Split(s, "  ");
-                value = lines[1].Trim();
+                parts = Regex.Split(s, "  ");
+                value = parts[1].Trim();
                 try
                 {
                     id = Convert.ToInt32(value);
@@ -1377,7 +1377,7 @@ namespace GUI
                 id = Int32.Parse(value, CultureInfo.InvariantCulture);
                 if (id == 0)
                 {
-                    value = lines[2].Trim();
+                    value = parts[2].Trim();
                     value = Regex.Replace(value, "[^.0-9]", "");
                     try
                     {
@@ -1395,7 +1395,7 @@ namespace GUI
                     }
                     textBox_n3.Text = substrateIndex.ToString("F5");
 
-                    value = lines[3].Trim();
+                    value = parts[3].Trim();
                     value = Regex.Replace(value, "[^.0-9]", "");
                     try
                     {
@@ -1417,15 +1417,15 @@ namespace GUI
                 }
                 else
                 {
-                    value = lines[2].Trim();
+                    value = parts[2].Trim();
                     labelMatFname3.Text = value;
                     ScanDaten.Fmat3[0] = value;
                     checkBoxMatSel3.Checked = true;
                 }
 
                 s = reader.ReadLine().Trim();
-                lines = Regex.Split(s, "  ");
-                value = lines[1].Trim();
+                parts = Regex.Split(s, "  ");
+                value = parts[1].Trim();
                 try
                 {
                     id = Convert.ToInt32(value);
@@ -1443,7 +1443,7 @@ namespace GUI
                 id = Int32.Parse(value, CultureInfo.InvariantCulture);
                 if (id == 0)
                 {
-                    value = lines[2].Trim();
+                    value = parts[2].Trim();
                     value = Regex.Replace(value, "[^.0-9]", "");
                     try
                     {
@@ -1461,7 +1461,7 @@ namespace GUI
                     }
                     textBox_n3a.Text = substrateIndex.ToString("F5");
 
-                    value = lines[3].Trim();
+                    value = parts[3].Trim();
                     value = Regex.Replace(value, "[^.0-9]", "");
                     try
                     {
@@ -1483,15 +1483,15 @@ namespace GUI
                 }
                 else
                 {
-                    value = lines[2].Trim();
+                    value = parts[2].Trim();
                     labelMatFname3a.Text = value;
                     ScanDaten.Fmat3a[0] = value;
                     checkBoxMatSel3a.Checked = true;
                 }
 
                 s = reader.ReadLine().Trim();
-                lines = Regex.Split(s, "  ");
-                value = lines[1].Trim();
+                parts = Regex.Split(s, "  ");
+                value = parts[1].Trim();
                 try
                 {
                     id = Convert.ToInt32(value);
@@ -1509,7 +1509,7 @@ namespace GUI
                 id = Int32.Parse(value, CultureInfo.InvariantCulture);
                 if (id == 0)
                 {
-                    value = lines[2].Trim();
+                    value = parts[2].Trim();
                     value = Regex.Replace(value, "[^.0-9]", "");
                     try
                     {
@@ -1527,7 +1527,7 @@ namespace GUI
                     }
                     textBox_n4.Text = substrateIndex.ToString("F5");
 
-                    value = lines[3].Trim();
+                    value = parts[3].Trim();
                     value = Regex.Replace(value, "[^.0-9]", "");
                     try
                     {
@@ -1549,7 +1549,7 @@ namespace GUI
                 }
                 else
                 {
-                    value = lines[2].Trim();
+                    value = parts[2].Trim();
                     labelMatFname4.Text = value;
                     ScanDaten.Fmat4[0] = value;
                     checkBoxMatSel4.Checked = true;

@@ -33,8 +33,8 @@ namespace GUI
                 return;
             }
 
-            Int32 n1val, npart, n1, n;
-            double xaa = 0, xab = 0, xba, xbb, ang = 45.0;
+            Int32 nmode, npart, nol, n;
+            double cd11 = 0, cd12 = 0, cd21, cd22, ang = 45.0;
 
             string line = reader.ReadLine().Trim();
 
@@ -61,7 +61,7 @@ namespace GUI
             }
 
 
-            double mypitch = Double.Parse(datavalue, CultureInfo.InvariantCulture);
+            double pitch = Double.Parse(datavalue, CultureInfo.InvariantCulture);
             ScanDaten.Peri = Double.Parse(datavalue, CultureInfo.InvariantCulture);
 
             //Line 3
@@ -72,7 +72,7 @@ namespace GUI
             datavalue = System.Text.RegularExpressions.Regex.Replace(datavalue, "[^.0-9]", "");
             try
             {
-                n1 = Convert.ToInt32(datavalue);
+                nol = Convert.ToInt32(datavalue);
             }
             catch (FormatException)
             {
@@ -86,8 +86,8 @@ namespace GUI
                    MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
                 return;
             }
-            ScanDaten.NoL = n1;
-            if (n1 > 4 | n1 < 2)
+            ScanDaten.NoL = nol;
+            if (nol > 4 | nol < 2)
             {
                 MessageBox.Show("Number of layers must be between 2 and 4", "Error",
                 MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
@@ -113,7 +113,7 @@ namespace GUI
             datavalue = System.Text.RegularExpressions.Regex.Replace(datavalue, "[^.0-9]", "");
             try
             {
-                n1val = Convert.ToInt32(datavalue);
+                nmode = Convert.ToInt32(datavalue);
             }
             catch (FormatException)
             {
@@ -128,7 +128,7 @@ namespace GUI
                 return;
             }
 
-            if (n1val == 0)
+            if (nmode == 0)
             {
                 //Line 8
                 line = reader.ReadLine().Trim();
@@ -235,7 +235,7 @@ namespace GUI
             datavalue = System.Text.RegularExpressions.Regex.Replace(datavalue, "[^.0-9]", "");
             try
             {
-                n1val = Convert.ToInt32(datavalue);
+                nmode = Convert.ToInt32(datavalue);
             }
             catch (FormatException)
             {
@@ -250,7 +250,7 @@ namespace GUI
                 return;
             }
 
-            if (n1val == 0)
+            if (nmode == 0)
             {
                 //Line 12
                 line = reader.ReadLine().Trim();
@@ -377,7 +377,7 @@ namespace GUI
             datavalue = System.Text.RegularExpressions.Regex.Replace(datavalue, "[^.0-9]", "");
             try
             {
-                n1val = Convert.ToInt32(datavalue);
+                nmode = Convert.ToInt32(datavalue);
             }
             catch (FormatException)
             {
@@ -484,7 +484,7 @@ namespace GUI
             datavalue = System.Text.RegularExpressions.Regex.Replace(datavalue, "[^.0-9]", "");
             try
             {
-                n1val = Convert.ToInt32(datavalue);
+                nmode = Convert.ToInt32(datavalue);
             }
             catch (FormatException)
             {
@@ -498,7 +498,7 @@ namespace GUI
                    MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
                 return;
             }
-            if (n1val == 0)
+            if (nmode == 0)
             {
                 //Line 21
                 line = reader.ReadLine().Trim();
@@ -570,7 +570,7 @@ namespace GUI
             datavalue = System.Text.RegularExpressions.Regex.Replace(datavalue, "[^.0-9]", "");
             try
             {
-                xba = Convert.ToDouble(datavalue);
+                cd21 = Convert.ToDouble(datavalue);
             }
             catch (FormatException)
             {
@@ -582,7 +582,7 @@ namespace GUI
                 MessageBox.Show("CD21 is outside the range of a Double.", "Error", MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
                 return;
             }
-            xba = Double.Parse(datavalue, CultureInfo.InvariantCulture);
+            cd21 = Double.Parse(datavalue, CultureInfo.InvariantCulture);
 
             //Line 23
             line = reader.ReadLine().Trim();
@@ -591,7 +591,7 @@ namespace GUI
             datavalue = System.Text.RegularExpressions.Regex.Replace(datavalue, "[^.0-9]", "");
             try
             {
-                n1val = Convert.ToInt32(datavalue);
+                nmode = Convert.ToInt32(datavalue);
             }
             catch (FormatException)
             {
@@ -605,7 +605,7 @@ namespace GUI
                    MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
                 return;
             }
-            if (n1val == 0)
+            if (nmode == 0)
             {
 
                 //Line 24
@@ -677,7 +677,7 @@ namespace GUI
             datavalue = System.Text.RegularExpressions.Regex.Replace(datavalue, "[^.0-9]", "");
             try
             {
-                xbb = Convert.ToDouble(datavalue);
+                cd22 = Convert.ToDouble(datavalue);
             }
             catch (FormatException)
             {
@@ -689,9 +689,9 @@ namespace GUI
                 MessageBox.Show("CD22 is outside the range of a Double.", "Error", MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
                 return;
             }
-            xbb = Double.Parse(datavalue, CultureInfo.InvariantCulture);
+            cd22 = Double.Parse(datavalue, CultureInfo.InvariantCulture);
 
-            textBoxCD.Text = (2.0E+3F * xba).ToString();
+            textBoxCD.Text = (2.0E+3F * cd21).ToString();
 
             //Line 26
             line = reader.ReadLine().Trim();
@@ -742,7 +742,7 @@ namespace GUI
 
             //Layer 2
 
-            if (n1 > 3)
+            if (nol > 3)
             {
                 if (lineCount < 35)
                 {
@@ -816,7 +816,7 @@ namespace GUI
                 datavalue = System.Text.RegularExpressions.Regex.Replace(datavalue, "[^.0-9]", "");
                 try
                 {
-                    n1val = Convert.ToInt32(datavalue);
+                    nmode = Convert.ToInt32(datavalue);
                 }
                 catch (FormatException)
                 {
@@ -830,7 +830,7 @@ namespace GUI
                        MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
                     return;
                 }
-                if (n1val == 0)
+                if (nmode == 0)
                 {
 
                     //Line 30
@@ -902,7 +902,7 @@ namespace GUI
                 datavalue = System.Text.RegularExpressions.Regex.Replace(datavalue, "[^.0-9]", "");
                 try
                 {
-                    xaa = Convert.ToDouble(datavalue, CultureInfo.InvariantCulture);
+                    cd11 = Convert.ToDouble(datavalue, CultureInfo.InvariantCulture);
                 }
                 catch (FormatException)
                 {
@@ -922,7 +922,7 @@ namespace GUI
                 datavalue = System.Text.RegularExpressions.Regex.Replace(datavalue, "[^.0-9]", "");
                 try
                 {
-                    n1val = Convert.ToInt32(datavalue);
+                    nmode = Convert.ToInt32(datavalue);
                 }
                 catch (FormatException)
                 {
@@ -937,7 +937,7 @@ namespace GUI
                     return;
                 }
 
-                if (n1val == 0)
+                if (nmode == 0)
                 {
 
                     //Line 33
@@ -1008,7 +1008,7 @@ namespace GUI
                 datavalue = System.Text.RegularExpressions.Regex.Replace(datavalue, "[^.0-9]", "");
                 try
                 {
-                    xab = Convert.ToDouble(datavalue, CultureInfo.InvariantCulture);
+                    cd12 = Convert.ToDouble(datavalue, CultureInfo.InvariantCulture);
                 }
                 catch (FormatException)
                 {
@@ -1021,7 +1021,7 @@ namespace GUI
                     return;
                 }
 
-                textBoxCD2.Text = (1.0E+3 * (xaa + mypitch - xab)).ToString();
+                textBoxCD2.Text = (1.0E+3 * (cd11 + pitch - cd12)).ToString();
 
                 //Line 35
                 line = reader.ReadLine().Trim();
@@ -1072,7 +1072,7 @@ namespace GUI
 
 
             //Layer 1 (Top)
-            if (n1 > 4)
+            if (nol > 4)
             {
                 //Line 36
                 line = reader.ReadLine().Trim();
@@ -1111,7 +1111,7 @@ namespace GUI
                 datavalue = System.Text.RegularExpressions.Regex.Replace(datavalue, "[^.0-9]", "");
                 try
                 {
-                    n1val = Convert.ToInt32(datavalue);
+                    nmode = Convert.ToInt32(datavalue);
                 }
                 catch (FormatException)
                 {
@@ -1125,7 +1125,7 @@ namespace GUI
                        MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
                     return;
                 }
-                if (n1val == 0)
+                if (nmode == 0)
                 {
 
                     //Line 38

@@ -20,8 +20,8 @@ namespace GUI
             pictureBox1.Image = myImage;
             
             graphics.TranslateTransform(
-              Convert.ToSingle(pictureBox1.Width / 2),
-              Convert.ToSingle(pictureBox1.Height / 2));
+              pictureBox1.Width / 2,
+              pictureBox1.Height / 2);
             int posX = 220; 
             int posY = 160;
             graphics.Clear(Color.WhiteSmoke);
