@@ -292,7 +292,7 @@ namespace GUI
             ScanDaten.Nks = substrateComplexIndex;
             ScanDaten.ChkH2 = true;
             ScanDaten.ChkPer = false;
-            ScanDaten.ChkWidht = false;
+            ScanDaten.ChkWidth = false;
             ScanDaten.ChkCD2 = true;
             ScanDaten.ChkAng = true;
             ScanDaten.ChkH3R = true;

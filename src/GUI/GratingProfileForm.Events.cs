@@ -352,14 +352,14 @@ namespace GUI
                 textBoxCDMin.Visible = false;
                 textBoxCDMax.Visible = false;
                 textBoxCDDelta.Visible = false;
-                ScanDaten.ChkWidht = false;
+                ScanDaten.ChkWidth = false;
             }
             else
             {
                 textBoxCDMin.Visible = true;
                 textBoxCDMax.Visible = true;
                 textBoxCDDelta.Visible = true;
-                ScanDaten.ChkWidht = true;
+                ScanDaten.ChkWidth = true;
             }
         }
 
@@ -581,7 +581,7 @@ namespace GUI
             if (ScanDaten.ChkH3R) this.textBoxH3R.Text = (1000 * ScanDaten.Best_h3r).ToString("F2", CultureInfo.InvariantCulture);
             if (ScanDaten.ChkH4) this.textBoxH4.Text = (1000 * ScanDaten.Best_h4).ToString("F2", CultureInfo.InvariantCulture);
             if (ScanDaten.ChkH4E) this.textBoxH4E.Text = (1000 * ScanDaten.Best_h4e).ToString("F2", CultureInfo.InvariantCulture);
-            if (ScanDaten.ChkWidht) this.textBoxCD.Text = (1000 * ScanDaten.Best_b).ToString("F2", CultureInfo.InvariantCulture);
+            if (ScanDaten.ChkWidth) this.textBoxCD.Text = (1000 * ScanDaten.Best_b).ToString("F2", CultureInfo.InvariantCulture);
             if (ScanDaten.ChkCD2) 
                 if (ScanDaten.CoupleCD)
             {

@@ -61,7 +61,6 @@ namespace GUI
             }
 
 
-            double pitch = Double.Parse(datavalue, CultureInfo.InvariantCulture);
             ScanDaten.Peri = Double.Parse(datavalue, CultureInfo.InvariantCulture);
 
             //Line 3
@@ -1021,7 +1020,7 @@ namespace GUI
                     return;
                 }
 
-                textBoxCD2.Text = (1.0E+3 * (cd11 + pitch - cd12)).ToString();
+                textBoxCD2.Text = (1.0E+3 * (cd11 + ScanDaten.Peri - cd12)).ToString();
 
                 //Line 35
                 line = reader.ReadLine().Trim();

@@ -5,7 +5,7 @@ namespace GUI
     // Shared state of the Model and Search tabs: lengths in µm, angles in degrees, wavelengths in µm.
     public static class ScanDaten
     {
-        public static bool ChkAng, ChkAng2, ChkCD2, ChkH1, ChkH2, ChkH3, ChkH3R, ChkH4, ChkH4E, ChkInvert, ChkPer, ChkRound, ChkSearch, ChkTopRound, ChkWidht;
+        public static bool ChkAng, ChkAng2, ChkCD2, ChkH1, ChkH2, ChkH3, ChkH3R, ChkH4, ChkH4E, ChkInvert, ChkPer, ChkRound, ChkSearch, ChkTopRound, ChkWidth;
         public static bool CoupleAng, CoupleCD, Escape, IsStart, UserStop, RunParallel, SlantPar, SymTrap;
         public static bool Mat1, Mat2, Mat2a, Mat3, Mat3a, Mat4, MatSub;
         public static bool OpMode = true;

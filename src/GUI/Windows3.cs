@@ -227,7 +227,7 @@ namespace GUI
             ScanDaten.ChkSearch = true;            
             nv = 0;
             sm = ScanDaten.Dmeas.Length;
-            if ((ScanDaten.ChkWidht) && (ScanDaten.Delta_CD > 0)) nv++;
+            if ((ScanDaten.ChkWidth) && (ScanDaten.Delta_CD > 0)) nv++;
             if ((ScanDaten.ChkCD2) && (ScanDaten.Delta_CD2 > 0)) nv++;
             if ((ScanDaten.ChkAng) && (ScanDaten.Delta_Ang > 0)) nv++;
             if ((!ScanDaten.SlantPar) && (ScanDaten.ChkAng2) && (ScanDaten.Delta_Ang2 > 0)) nv++;
@@ -316,7 +316,6 @@ namespace GUI
             {
                 
                 
-                string dateiname;
                 try
                 {
                     swl = new System.IO.StreamWriter(filename, true);
@@ -332,8 +331,7 @@ namespace GUI
                 Label_iter_LM.Text = "0";
                 runPS(csignal, ref best_signal);
                 set_best(true);
-                dateiname = "slant.ust";
-                if (!GetFkt.Save_Stack_File(dateiname)) System.Environment.Exit(1);
+                if (!GetFkt.Save_Stack_File("slant.ust")) System.Environment.Exit(1);
                 try
                 {
                     swl = new System.IO.StreamWriter(filename, true);
@@ -664,7 +662,7 @@ namespace GUI
             }
             if (ScanDaten.CoupleCD)
             {
-                ScanDaten.Best_b2 += ((ScanDaten.ChkWidht) && (ScanDaten.Delta_CD > 0)) ? ScanDaten.Best_b : ScanDaten.Cd;
+                ScanDaten.Best_b2 += ((ScanDaten.ChkWidth) && (ScanDaten.Delta_CD > 0)) ? ScanDaten.Best_b : ScanDaten.Cd;
             }
         }        
 
@@ -673,7 +671,7 @@ namespace GUI
             Jmat = new double[nv, 2 * sm];
             Complex[] simu1 = new Complex[sm];
             int ii = 0;
-            if ((ScanDaten.ChkWidht) && (ScanDaten.Delta_CD > 0))
+            if ((ScanDaten.ChkWidth) && (ScanDaten.Delta_CD > 0))
             {
                 ScanDaten.Cd = ScanDaten.Cd + ScanDaten.Delta_CD;
                 GetFkt.RunSimulation(checkBoxDos.Checked, CheckBoxParallel.Checked);
@@ -925,7 +923,7 @@ namespace GUI
         private void setPar(double[] pard, double[] params_old, double[] params_0)
         {
             int ii = 0;
-            if ((ScanDaten.ChkWidht) && (ScanDaten.Delta_CD > 0))
+            if ((ScanDaten.ChkWidth) && (ScanDaten.Delta_CD > 0))
             {
                 params_old[ii] = ScanDaten.Cd;
                 if ((ScanDaten.Cd + pard[ii]) > ScanDaten.Max_CD) ScanDaten.Cd = ScanDaten.Max_CD;
@@ -1063,7 +1061,7 @@ namespace GUI
         private void setPar0(double[] params_0)
         {
             int ii = 0;
-            if ((ScanDaten.ChkWidht) && (ScanDaten.Delta_CD > 0))
+            if ((ScanDaten.ChkWidth) && (ScanDaten.Delta_CD > 0))
             {
                 params_0[ii] = ScanDaten.Cd;
                 ii++;
@@ -1133,7 +1131,7 @@ namespace GUI
         private void resetPar(double[] params_old, double[] params_0)
         {
             int ii = 0;
-            if ((ScanDaten.ChkWidht) && (ScanDaten.Delta_CD > 0))
+            if ((ScanDaten.ChkWidth) && (ScanDaten.Delta_CD > 0))
             {
                 ScanDaten.Cd = params_old[ii];
                 params_0[ii] = params_old[ii];
@@ -1218,7 +1216,7 @@ namespace GUI
         private void setPar_PSO(double[] para)
         {
             int ii = 0;
-            if ((ScanDaten.ChkWidht) && (ScanDaten.Delta_CD > 0))
+            if ((ScanDaten.ChkWidth) && (ScanDaten.Delta_CD > 0))
             {
                 ScanDaten.Cd = para[ii];
                 ii++;
@@ -1325,7 +1323,7 @@ namespace GUI
         {
             bereich = new double[nv, 2];
             int j = 0;
-            if ((ScanDaten.ChkWidht) && (ScanDaten.Delta_CD > 0))
+            if ((ScanDaten.ChkWidth) && (ScanDaten.Delta_CD > 0))
             {
                 bereich[j, 0] = ScanDaten.Min_CD;
                 bereich[j, 1] = ScanDaten.Max_CD;
@@ -1407,7 +1405,7 @@ namespace GUI
 
         private void set_best(bool mode)
         {
-            if ((ScanDaten.ChkWidht) && (ScanDaten.Delta_CD > 0))
+            if ((ScanDaten.ChkWidth) && (ScanDaten.Delta_CD > 0))
             {
                 ScanDaten.Cd = ScanDaten.Best_b;
             }
@@ -1466,7 +1464,7 @@ namespace GUI
         private void save_best(double[] para)
         {
             int ii = 0;
-            if ((ScanDaten.ChkWidht) && (ScanDaten.Delta_CD > 0))
+            if ((ScanDaten.ChkWidth) && (ScanDaten.Delta_CD > 0))
             {
                 ScanDaten.Best_b = para[ii];
                 ii++;
@@ -1563,7 +1561,7 @@ namespace GUI
         private void Text_upDatePar(bool mode, double[] params_0)
         {
             int ii = 0;
-            if ((ScanDaten.ChkWidht) && (ScanDaten.Delta_CD > 0))
+            if ((ScanDaten.ChkWidth) && (ScanDaten.Delta_CD > 0))
             {
                 CD.Text = (1000.0 * params_0[ii]).ToString("F2");
                 ii++;
@@ -1686,10 +1684,7 @@ namespace GUI
             {
                 System.IO.Directory.CreateDirectory(sPath);
             }
-            String dateiname = "slant.ust";
-            if (!GetFkt.Save_Stack_File(dateiname)) System.Environment.Exit(1);
-            double wl0 = ScanDaten.Wvl[0];
-            string wlstr = wl0.ToString();
+            if (!GetFkt.Save_Stack_File("slant.ust")) System.Environment.Exit(1);
             System.Diagnostics.Process p = new System.Diagnostics.Process();
             try
             {
@@ -1703,8 +1698,8 @@ namespace GUI
             catch (Exception)
             {
                 MessageBox.Show("Could not set up Process unigit", "Error", MessageBoxButtons.OK, MessageBoxIcon.Error);
-            };
-            p.StartInfo.Arguments = wlstr + " 0 0";
+            }
+            p.StartInfo.Arguments = ScanDaten.Wvl[0] + " 0 0";
 
             p.Start();
             p.WaitForExit();
@@ -1768,12 +1763,9 @@ namespace GUI
 
         private void button_save_bild_Click(object sender, EventArgs e)
         {
-            string dateiname="xxxx";
-            if (openFileDialog3.ShowDialog() == DialogResult.OK)
-                dateiname = openFileDialog3.FileName;
-            else
+            if (openFileDialog3.ShowDialog() != DialogResult.OK)
                 return;
-            myImage.Save(dateiname, System.Drawing.Imaging.ImageFormat.Jpeg);
+            myImage.Save(openFileDialog3.FileName, System.Drawing.Imaging.ImageFormat.Jpeg);
         }
 
         public void UpdateSearch()
@@ -1782,7 +1774,7 @@ namespace GUI
             btSearch.Enabled = false;
             btStop.Enabled = false;
             labelMeasFile.Text = ScanDaten.FNameMeas[0];
-            if (ScanDaten.ChkWidht) CD.ForeColor = Color.Red; else CD.ForeColor = Color.Black;
+            if (ScanDaten.ChkWidth) CD.ForeColor = Color.Red; else CD.ForeColor = Color.Black;
             if (ScanDaten.ChkCD2) CD2.ForeColor = Color.Red; else CD2.ForeColor = Color.Black;
             if (ScanDaten.ChkAng) Ang.ForeColor = Color.Red; else Ang.ForeColor = Color.Black;
             if ((!ScanDaten.SlantPar) && (ScanDaten.ChkAng2)) Ang2.ForeColor = Color.Red; else Ang2.ForeColor = Color.Black;
